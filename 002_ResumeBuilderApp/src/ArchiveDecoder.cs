@@ -1,0 +1,11 @@
+internal sealed partial class ArchiveDecoder
+{
+    internal static NodePair CreatePair(Span2[] before, Span2[] after)
+    {
+        return new NodePair
+        {
+            First = ListDiff(before),
+            Second = ListDiff(after)
+        };
+    }
+}

@@ -1,0 +1,8 @@
+internal sealed class NodePair
+{
+	internal TreeNode First;
+	internal TreeNode Second;
+	public NodePair()
+	{
+	}
+}

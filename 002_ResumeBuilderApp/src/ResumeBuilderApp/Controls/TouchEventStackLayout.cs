@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ResumeBuilderApp.Controls
+{
+    public class TouchEventStackLayout : StackLayout
+    {
+        public TouchEventStackLayout()
+        {
+        }
+    }
+}

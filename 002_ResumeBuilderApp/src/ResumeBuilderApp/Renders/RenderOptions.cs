@@ -1,0 +1,11 @@
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal class RenderOptions
+    {
+        public RenderOptions()
+        {
+        }
+    }
+}

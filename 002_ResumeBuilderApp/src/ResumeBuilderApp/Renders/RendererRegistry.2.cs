@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+namespace ResumeBuilderApp.Renders {
+    internal partial class RendererRegistry
+    {
+        public static IDictionary<Type, RenderKind> RenderersByType
+        {
+            get
+            {
+                // Later reads skip the lock once entries exist.
+                if (renderers.Count == 0)
+                {
+                    lock (syncLock)
+                    {
+                        // Rechecked under the lock so a thread that waited doesn't register
+                        // everything twice.
+                        if (renderers.Count == 0)
+                            RegisterRenderers();
+                    }
+                }
+                return renderers;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class RendererRegistry
+    {
+        public static IList<ITemplateRenderer> CreateSortedInstances()
+        {
+            IList<ITemplateRenderer> list = new List<ITemplateRenderer>();
+            // Ordering by full type name fixes creation order, and the stable sort below keeps
+            // that order for renderers with equal Name and Kind.
+            foreach (Type type in RenderersByType.Keys.OrderBy((Type t) => t.FullName))
+            {
+                IList<ITemplateRenderer> list2 = list;
+                // Each registered type needs a parameterless constructor.
+                ITemplateRenderer renderer = Activator.CreateInstance(type) as ITemplateRenderer;
+                list2.Add(renderer);
+            }
+            return list.OrderBy((ITemplateRenderer t) => t.Name).ThenBy((ITemplateRenderer t) => t.Kind).ToList<ITemplateRenderer>();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Text;
+using Aspose.Words;
+using Aspose.Words.Drawing;
+using Aspose.Words.Layout;
+using Aspose.Words.Tables;
+using Aspose.Words.Lists;
+using System.Drawing;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Resx;
+using Xamarin.Essentials;
+
+namespace ResumeBuilderApp.Renders
+{
+    partial class ResumeDocumentRenderer : SectionRenderer
+    {
+        private void RenderResume(DocumentBuilder builder, Resume resume)
+        {
+            builder.Font.Color = Color.Black;
+            builder.PushFont();
+            builder.Font.Size = cellCount * 2.6;
+            builder.Writeln(StringResources.GetString(515));
+            builder.CellFormat.ClearFormatting();
+            builder.CellFormat.SetPaddings(0, 0, cellCount, 0);
+            builder.PopFont();
+            builder.ParagraphFormat.ClearFormatting();
+            builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
+            foreach (var section in GetSecondarySections(resume))
+            {
+                if (section is EducationSection)
+                    WriteEducationSection(builder, section as EducationSection, true);
+                if (section is ExperienceSection)
+                    WriteExperienceSection(builder, section as ExperienceSection, true);
+                if (section is TextSection)
+                    DrawTextSection(builder, section as TextSection, true);
+                if (section is ContactSection)
+                    DrawContactSection(builder, section as ContactSection, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Drawing;
+using Aspose.Words;
+using Aspose.Words.Drawing;
+using Aspose.Words.Tables;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeDocumentRenderer2 : SectionRenderer
+    {
+        private void RenderResume(DocumentBuilder builder, Resume resume)
+        {
+            builder.Font.Color = Color.Black;
+            RenderHeader(builder, resume);
+            builder.CellFormat.ClearFormatting();
+            builder.CellFormat.SetPaddings(0d, 0d, sectionCount * 2, 0d);
+            builder.ParagraphFormat.ClearFormatting();
+            builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
+
+            foreach (Section section in GetPrimarySections(resume))
+            {
+                if (section is EducationSection)
+                {
+                    RenderEducation(builder, (EducationSection)section, false);
+                }
+                if (section is ExperienceSection)
+                {
+                    RenderSection(builder, (ExperienceSection)section, false);
+                }
+                if (section is TextSection)
+                {
+                    RenderText(builder, (TextSection)section, false);
+                }
+                if (section is ContactSection)
+                {
+                    RenderContact(builder, (ContactSection)section, false);
+                }
+            }
+        }
+    }
+}

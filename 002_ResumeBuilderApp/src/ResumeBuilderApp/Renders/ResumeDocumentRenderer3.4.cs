@@ -1,0 +1,46 @@
+using System.Drawing;
+
+using ResumeBuilderApp.Models;
+using Aspose.Words;
+using Aspose.Words.Tables;
+using Aspose.Words.Lists;
+using Aspose.Words.Drawing;
+
+namespace ResumeBuilderApp.Renders {
+    partial class ResumeDocumentRenderer3 : SectionRenderer {
+        private void RenderAsWord1(DocumentBuilder builder, Resume resume) {
+            builder.Font.Color = Color.Black;
+
+            this.BeginDocument(builder, resume);
+
+            ParagraphFormat pf = builder.ParagraphFormat; pf.ClearFormatting();
+            pf.Alignment = ParagraphAlignment.Left;
+
+            CellFormat cf = builder.CellFormat;
+            cf.SetPaddings(0, 0, currentStep*2, 0);
+            cf.ClearFormatting();
+
+            foreach(Section item in this.GetPrimarySections(resume)) {
+                if (item is ContactSection) // 联系方式
+                {
+                    this.WriteContactSection(builder, (ContactSection)item, false);
+                }
+
+                if (item is ExperienceSection) // 工作经历
+                {
+                    this.RenderExperience(builder, (ExperienceSection)item, false);
+                }
+
+                if (item is EducationSection) // 教育经历
+                {
+                    this.WriteEducationSection(builder, (EducationSection)item, false);
+                }
+
+                if (item is TextSection) // 文本
+                {
+                    this.WriteTextSection(builder, (TextSection)item, false);
+                }
+            }
+        }
+    }
+}

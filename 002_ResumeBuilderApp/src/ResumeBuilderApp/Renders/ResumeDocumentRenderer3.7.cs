@@ -1,0 +1,20 @@
+using Aspose.Words;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeDocumentRenderer3 : SectionRenderer
+    {
+        protected static int[] GetMargins3(string cityId)
+        {
+            if (cityId == StringResources.GetString(4016))
+            {
+                return new int[] { 72, 72, 72, 72 };
+            } else if (cityId == StringResources.GetString(4029)) { 
+                return new int[] { 54, 54, 54, 54 };
+            } else if (cityId == StringResources.GetString(4004))
+                return new int[] { 36, 36, 36, 36 };
+
+            return new int[] { 54, 54, 54, 54 };
+        }
+    }
+}

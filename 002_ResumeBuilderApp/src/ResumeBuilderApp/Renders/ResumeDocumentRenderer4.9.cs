@@ -1,0 +1,26 @@
+using System.Drawing;
+using Aspose.Words;
+using Aspose.Words.Tables;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+	partial class ResumeDocumentRenderer4 : SectionRenderer
+	{
+		void RenderContactSection(DocumentBuilder builder, Resume resume)
+		{
+			ContactSection contact = GetContactSection(resume);
+			ParagraphFormat paragraphFormat = builder.ParagraphFormat;
+			paragraphFormat.ClearFormatting();
+			paragraphFormat.Alignment = ParagraphAlignment.Left;
+			builder.Font.Size = pageCount * 2.6;
+			// Saved after the size is set, so PopFont keeps this size for later text but drops the
+			// grey and capitals.
+			builder.PushFont();
+			builder.Font.Color = Color.FromArgb(240, 240, 240);
+			builder.Font.AllCaps = true;
+			builder.Writeln(FormatFullName(contact));
+			builder.PopFont();
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using Aspose.Words;
+using Aspose.Words.Tables;
+using ResumeBuilderApp.Helpers;
+using ResumeBuilderApp.Models;
+using System.Linq;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeDocumentRenderer5 : SectionRenderer
+    {
+        private static void WriteExperienceSection(DocumentBuilder builder, ExperienceSection section)
+        {
+            builder.ParagraphFormat.ClearFormatting();
+            builder.ParagraphFormat.StyleName = AppResources.TableBody;
+            builder.Write(section.Heading);
+
+            Table table = builder.StartTable();
+
+            foreach (var exp in section.Experiences.OrderBy(e => e.Order))
+            {
+                if (exp == null)
+                    continue;
+
+                builder.InsertCell();
+                builder.CellFormat.Width = 80;
+                builder.ParagraphFormat.ClearFormatting();
+                builder.ParagraphFormat.StyleName = AppResources.TableValue;
+                builder.Write(FormatExperienceDates(exp));
+
+                builder.InsertCell();
+                builder.CellFormat.Width = ComputeContentWidth(builder.PageSetup.LeftMargin, builder.PageSetup.RightMargin) - 80;
+                builder.ParagraphFormat.ClearFormatting();
+                builder.ParagraphFormat.StyleName = AppResources.TableValue;
+                builder.Write(exp.Company ?? "");
+                builder.Writeln(string.IsNullOrEmpty(FormatExperienceLocation(exp))
+                    ? ""
+                    : StringResources.GetString(1584) + FormatExperienceLocation(exp));
+                builder.Font.Italic = true;
+                builder.Write(exp.Position ?? "");
+                builder.Font.Italic = false;
+                if (!string.IsNullOrWhiteSpace(exp.Description))
+                {
+                    builder.InsertHtml(RendExptable(exp.Description), true);
+                }
+                else
+                {
+                    builder.InsertHtml(RendExptable(AppResources.TextPending), true);
+                }
+
+                builder.EndRow();
+            }
+            _ = builder.EndTable();
+
+            table.ClearBorders();
+        }
+    }
+}

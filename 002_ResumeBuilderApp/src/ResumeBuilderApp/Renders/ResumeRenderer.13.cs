@@ -1,0 +1,20 @@
+using Aspose.Words;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeRenderer : SectionRenderer
+    {
+        private void RenderTextSection(DocumentBuilder builder, TextSection section)
+        {
+            FormatParagraph(builder, StringResources.GetString(30));
+            builder.Write(section.Heading);
+            FormatParagraph(builder, StringResources.GetString(5));
+            builder.InsertParagraph();
+            // True makes the inserted HTML use the builder's current formatting.
+            builder.InsertHtml(FormatText(section.Text), true);
+            // Affects only the paragraph where the cursor ends after insertion.
+            builder.ParagraphFormat.SpaceAfter = 0.0;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using Aspose.Words.Tables;
+using Aspose.Words;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+	internal partial class ResumeRenderer : SectionRenderer
+	{
+		// We did create section separately to support multiple experience/education section + any other section user wants to add
+		private void RenderResume2(DocumentBuilder builder, Resume resume)
+		{
+			//clear cetiain formattings applied to the table cell
+			builder.CellFormat.ClearFormatting();
+			builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
+			builder.CellFormat.SetPaddings(pageCount, 0, 0, 0);
+			builder.ParagraphFormat.ClearFormatting();
+			foreach (ResumeBuilderApp.Models.Section section in GetPrimarySections(resume))
+			{
+				if (section is ResumeBuilderApp.Models.EducationSection)
+				{
+					this.WriteEducationSection(builder, (ResumeBuilderApp.Models.EducationSection)section);
+				}
+				else if (section is ResumeBuilderApp.Models.ExperienceSection)
+				{
+					this.WriteExperienceSection(builder, (ResumeBuilderApp.Models.ExperienceSection)section);
+				}
+
+				else if (section is ResumeBuilderApp.Models.TextSection)
+				{
+					this.WriteTextSection(builder, (ResumeBuilderApp.Models.TextSection)section);
+				}
+				else if (section is ResumeBuilderApp.Models.ContactSection)
+				{
+					this.WriteContactSection(builder, (ResumeBuilderApp.Models.ContactSection)section);
+				}
+
+			}
+		}
+	}
+}

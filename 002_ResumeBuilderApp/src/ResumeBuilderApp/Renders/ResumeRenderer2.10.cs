@@ -1,0 +1,25 @@
+using Aspose.Words;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeRenderer2 : SectionRenderer
+    {
+        // Handle Name and Contact Details
+        private void RenderContact(DocumentBuilder builder, Resume resume)
+        {
+            ContactSection contact = GetContactSection(resume);
+
+            builder.ParagraphFormat.ClearFormatting();
+            builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
+
+            // Saved so size and capitals don't leak into later text.
+            builder.PushFont();
+            // Size scales with sectionCount; 10 sections gives 26 points.
+            builder.Font.Size = sectionCount * 2.6;
+            builder.Font.AllCaps = true;
+            builder.Writeln(FormatFullName(contact));
+            builder.PopFont();
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Aspose.Words;
+using Aspose.Words.Drawing;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Utilities;
+using ResumeBuilderApp.Utilities.Enums;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeRenderer2 : SectionRenderer
+    {
+        private void RenderResume3(DocumentBuilder documentBuilder, Resume resume)
+        {
+            documentBuilder.Font.Color = System.Drawing.Color.Black;
+            RenderHeader(documentBuilder, resume);
+            documentBuilder.CellFormat.ClearFormatting();
+            documentBuilder.ParagraphFormat.ClearFormatting();
+            documentBuilder.CellFormat.SetPaddings(sectionCount * 2, 0d, 0d, 0d);
+            documentBuilder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
+
+            foreach (Models.Section section in GetPrimarySections(resume))
+            {
+                switch (section)
+                {
+                    case EducationSection educationSection:
+                        {
+                            WriteEducation(documentBuilder, educationSection, false);
+                        }
+                        break;
+                    case ExperienceSection experienceSection:
+                        {
+                            RenderExperience(documentBuilder, experienceSection, false);
+                        }
+                        break;
+                    case TextSection textSection:
+                        {
+                            RenderTextSection(documentBuilder, textSection, false);
+                        }
+                        break;
+                    case ContactSection contactSection:
+                        {
+                            RenderContactSection(documentBuilder, contactSection, false);
+                        }
+                        break;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Aspose.Words;
+using Aspose.Words.Tables;
+using ResumeBuilderApp.Helpers;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Resx;
+using System.Text;
+
+namespace ResumeBuilderApp.Renders
+{
+    partial class ResumeRenderer2 : SectionRenderer
+    {
+        private void RenderLetter(Aspose.Words.DocumentBuilder builder, ResumeBuilderApp.Models.Letter letter)
+        {
+            builder.ParagraphFormat.ClearFormatting();
+            builder.ParagraphFormat.StyleName = StringResources.GetString(217);
+            // Passing true makes the HTML take the builder's paragraph style set above.
+            builder.InsertHtml(SectionRenderer.FormatText(letter.Body), true);
+        }
+        private void BuildResumeTables(Aspose.Words.DocumentBuilder builder, ResumeBuilderApp.Models.Resume resume)
+        {
+            this.RenderHeader(builder);
+            Table outerTable = builder.StartTable();
+            // Zero padding on the outer cell keeps the inner table flush with the header's edges.
+            builder.InsertCell().CellFormat.SetPaddings(0, 0, 0, 0);
+            Table innerTable = builder.StartTable();
+            // Widths are in points; if columnWidths[3] were 24, this column would be 180 points
+            // wide.
+            builder.InsertCell().CellFormat.Width = 204 - this.columnWidths[3];
+            this.RenderResume2(builder, resume);
+            builder.InsertCell().CellFormat.Width = 408 - this.columnWidths[1];
+            this.RenderResume3(builder, resume);
+            builder.EndRow();
+            builder.EndTable();
+            // Borders are cleared only after the table is ended, so every cell loses them.
+            innerTable.ClearBorders();
+            builder.EndRow();
+            builder.EndTable();
+            outerTable.ClearBorders();
+        }
+    }
+}

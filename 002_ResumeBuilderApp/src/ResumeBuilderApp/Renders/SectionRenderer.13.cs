@@ -1,0 +1,9 @@
+namespace ResumeBuilderApp.Renders
+{
+    internal abstract partial class SectionRenderer : ITemplateRenderer
+    {
+        #region Constructors
+        protected SectionRenderer() : base() { }
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,18 @@
+namespace ResumeBuilderApp.Renders
+{
+    internal abstract partial class SectionRenderer : ITemplateRenderer
+    {
+        private bool CanRender(Models.Section section)
+        {
+            Models.ColumnTarget column = section.ColumnTarget;
+
+            if (column == Models.ColumnTarget.Both) return true;
+            if (section.ColumnTarget != Models.ColumnTarget.Left) return false;
+
+            if (section is Models.ContactSection) return true;
+            if (section is Models.EducationSection && ValidateSection(section)) return true;
+            if (section is Models.TextSection) return ValidateSection(section);
+            else return false;
+        }
+    }
+}

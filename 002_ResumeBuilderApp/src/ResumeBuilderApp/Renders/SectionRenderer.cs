@@ -1,0 +1,49 @@
+using Aspose.Words;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Services;
+using System;
+using System.IO;
+using Aspose.Words.Saving;
+using ResumeBuilderApp.Views;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal abstract partial class SectionRenderer : ITemplateRenderer
+    {
+        public abstract string Id { get; }
+        public abstract string Name { get; }
+        public abstract RenderKind Type { get; }
+
+        protected internal abstract Document RenderToDocument(Resume resume, Letter letter);
+
+        #region [License details]
+        private static string Key = "<License>ASPOSE_LICENSE_PLACEHOLDER</License>";
+        static SectionRenderer()
+        {
+            var lic = new License();
+            using (MemoryStream stream = new MemoryStream())
+            {
+                using (StreamWriter writer = new StreamWriter(stream))
+                {
+                    writer.Write(Key);
+                    writer.Flush();
+                    stream.Position = 0;
+                    lic.SetLicense(stream);
+                }
+            }
+            ConfigureFontFolder();
+        }
+        #endregion
+
+        private static SaveFormat ParseSaveFormat(string name)
+        {
+            return (SaveFormat)Enum.Parse(typeof(SaveFormat), name);
+        }
+
+        protected static double ComputeContentWidth(double leftMargin, double rightMargin)
+        {
+            return 612 - leftMargin - rightMargin;
+        }
+
+    }
+}

@@ -1,0 +1,17 @@
+using ResumeBuilderApp.Models;
+using System.Threading.Tasks;
+
+namespace ResumeBuilderApp.Services
+{
+	internal partial class AccountService
+	{
+		//----------------------------
+		// save the local profile in the profile store
+		//----------------------------
+		public async Task SaveProfileAsync(LocalProfile profile)
+		{
+			// awaited so the returned task finishes or fails with the store call
+			await profileStore.v(profile);
+		}
+	}
+}

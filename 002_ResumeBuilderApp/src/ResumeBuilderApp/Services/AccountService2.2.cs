@@ -1,0 +1,23 @@
+using System.Net.Http;
+using System.IO;
+using System.IO.Compression;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Views;
+using Xamarin.Forms.Shapes;
+using Xamarin.Forms;
+using Plugin.InAppBilling;
+using System.Runtime.ExceptionServices;
+using Path = System.IO.Path;
+using Rg.Plugins.Popup.Services;
+using Newtonsoft.Json.Serialization;
+
+namespace ResumeBuilderApp.Services {
+    internal partial class AccountService2 {
+        internal partial class JsonContractResolver : DefaultContractResolver {
+            public JsonContractResolver() {
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ResumeBuilderApp.Services
+{
+    /// <summary>
+    /// Declares no members, so it carries no state or behaviour.
+    /// </summary>
+    class ResumeGenerator
+    {
+    }
+}

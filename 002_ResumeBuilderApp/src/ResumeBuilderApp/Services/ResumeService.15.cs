@@ -1,0 +1,20 @@
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Views;
+using SQLite;
+using System;
+using System.Collections.Generic;
+using Xamarin.Essentials;
+using ResumeBuilderApp.Constants;
+using System.Linq;
+using ResumeBuilderApp.Helper;
+using System.Threading.Tasks;
+
+#nullable enable
+
+namespace ResumeBuilderApp.Services
+{
+    internal partial class ResumeService
+    {
+        public async Task<List<Resume>> GetAllResumes() => await asyncConnection.Table<Resume>().ToListAsync();
+    }
+}

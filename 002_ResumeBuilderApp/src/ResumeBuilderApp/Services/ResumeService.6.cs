@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Services
+{
+    internal partial class ResumeService
+    {
+        private async Task<int> RegisterUser()
+        {
+            Reset();
+            return await asyncConnection
+            .DeleteAllAsync<Account>(); // delete any account currently in database
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Linq;
+using System.Threading.Tasks;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Utilities;
+
+namespace ResumeBuilderApp.Services
+{
+    internal partial class ResumeService2
+    {
+        public async Task MoveSectionAsync(Section section, int index)
+        {
+            var resume = section.Resume;
+            var sectionUuid = section.Uuid;
+            var sectionOrder = resume.Sections.Select((s) => s.Uuid).ToList();
+            GuidListOrdering.MoveToIndex(sectionUuid, sectionOrder, index);
+            resume.SortSections(sectionOrder);
+            await SaveResumeAsync(resume);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Utilities;
+
+namespace ResumeBuilderApp.Services
+{
+    internal partial class ResumeService2
+    {
+        /// <summary>
+        /// Moves the given letter up by the given number of places and saves the resume.
+        /// </summary>
+        public async Task MoveLetterAsync(Letter letter, int step)
+        {
+            var resume = letter.Resume;
+            Guid letterUuid = letter.Uuid;
+
+            List<Guid> letterUuids = resume.Letters.Select(x => x.Uuid).ToList();
+            GuidListOrdering.MoveUp(letterUuid, letterUuids, step);
+            resume.SortLetters(letterUuids);
+
+            await UpdateResumeAsync(resume);
+        }
+    }
+}

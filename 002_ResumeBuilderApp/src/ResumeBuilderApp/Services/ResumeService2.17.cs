@@ -1,0 +1,5 @@
+namespace ResumeBuilderApp.Services
+{ 
+    class ResumeService2
+    { }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Views;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using System.Net.Http;
+using System.Timers;
+
+namespace ResumeBuilderApp.Services
+{
+    internal partial class ResumeService2
+    {
+        /// <summary>
+        /// Returns the awaited result as is; failures from that call reach the caller unhandled.
+        /// </summary>
+        async Task<IList<Resume>> GetResumesAsync()
+        {
+            var av = await PrimaryDependency.i();
+            return av;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Services
+{
+    internal partial class ResumeService2
+    {
+        public async void CleanupEmptyResumes()
+        {
+            foreach (Resume resume in await GetResumesAsync())
+            {
+                if (resume.CalculateCompleteness() != 0)
+                {
+                    continue;
+                }
+                await PrimaryDependency.p(resume.Uuid);
+            }
+        }
+    }
+}

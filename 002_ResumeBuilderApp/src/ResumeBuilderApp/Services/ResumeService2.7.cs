@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Services
+{
+    partial class ResumeService2
+    {
+        public async Task MoveResumeToRecycleBinAsync(Resume resume)
+        {
+            var recycleResume = new RecycleResume(resume);
+            await PrimaryDependency.s(recycleResume);
+            await PrimaryDependency.sw(resume);
+        }
+    }
+}

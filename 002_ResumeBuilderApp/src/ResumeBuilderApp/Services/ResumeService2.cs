@@ -1,0 +1,42 @@
+using Xamarin.Essentials;
+using SQLite;
+using Xamarin.Forms;
+using System.Resources;
+using ResumeBuilderApp.Resx;
+using System.Net.Http;
+
+using ResumeBuilderApp.Models;
+using SQLiteNetExtensions.Extensions;
+using SQLiteNetExtensionsAsync.Extensions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+using Newtonsoft.Json.Linq;
+using System.Net.Http.Headers;
+
+namespace ResumeBuilderApp.Services
+{
+  internal partial class ResumeService2
+  {
+    private static bool isSyncing;
+
+    private ResumeService PrimaryDependency
+    {
+      get
+      {
+        return DependencyService.Get<ResumeService>();
+      }
+    }
+
+    private AccountService2 SecondaryDependency
+    {
+      get
+      {
+        return DependencyService.Get<AccountService2>();
+      }
+    }
+
+    public ResumeService2()
+    {
+    }
+  }
+}

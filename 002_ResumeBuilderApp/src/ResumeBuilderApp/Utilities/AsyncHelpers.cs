@@ -1,0 +1,9 @@
+namespace ResumeBuilderApp.Utilities
+
+{
+
+    static class AsyncHelpers
+
+    {
+	}
+}

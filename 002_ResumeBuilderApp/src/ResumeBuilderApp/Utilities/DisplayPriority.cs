@@ -1,0 +1,11 @@
+namespace ResumeBuilderApp.Utilities
+{
+    internal enum DisplayPriority
+    {
+        Lowest = 0,
+        Low = 1,
+        Medium = 2,
+        High = 3,
+        Highest = 4
+    }
+}

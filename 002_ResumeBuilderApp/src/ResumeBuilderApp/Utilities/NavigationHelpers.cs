@@ -1,0 +1,6 @@
+namespace ResumeBuilderApp.Utilities
+{
+    static class NavigationHelpers
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ResumeBuilderApp.Utilities
+{
+    public class RichTextEditorWebView : WebView
+    {
+        public RichTextEditorWebView()
+        {
+        }
+    }
+}

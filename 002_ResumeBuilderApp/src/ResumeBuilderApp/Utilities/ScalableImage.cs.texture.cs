@@ -1,0 +1,35 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Essentials;
+
+namespace ResumeBuilderApp.Utilities
+{
+    internal partial class AnimatedContentView : ContentView
+    {
+        private double startTranslationX, startTranslationY;
+        private double lastPinchScale;
+        public Func<bool> ShouldStartPan;
+        public Func<bool> ShouldStartPinch;
+        private double savedScaleX = 1;
+        private double savedScaleY = 1;
+
+        public AnimatedContentView()
+        { 
+            PinchGestureRecognizer pinchGesture = new PinchGestureRecognizer();
+            PanGestureRecognizer panGesture = new PanGestureRecognizer();
+            TapGestureRecognizer tapGesture = new TapGestureRecognizer();
+
+            tapGesture.Tapped += AnimateContent;
+
+            tapGesture.NumberOfTapsRequired = 2;
+
+            pinchGesture.PinchUpdated += OnPinchUpdated;
+            panGesture.PanUpdated += HandlePanUpdated;
+
+            this.GestureRecognizers.Add(pinchGesture);
+            this.GestureRecognizers.Add(panGesture);
+
+            GestureRecognizers.Add(tapGesture);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using ResumeBuilderApp.Language;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.ViewModels
+{
+    public class EditTextViewModel : BaseViewModel
+    {
+        TextSection section;
+        public TextSection Section
+        {
+            get => section;
+            set => SetProperty(ref section, value);
+        }
+
+        string help;
+        public string Help
+        {
+            get => help;
+            set => SetProperty(ref help, value);
+        }
+
+        public EditTextViewModel(TextSection section)
+        {
+            Section = section;
+            Help = LanguageResources.EditTextHelpDetails;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Runtime.CompilerServices;
+
+namespace ResumeBuilderApp.ViewModels
+{
+    public partial class LeftMenuViewModel : BaseViewModel
+    {
+        /// <summary>
+        /// Each refresh source rebuilds the whole menu the same way, whichever view or page sent
+        /// the request.
+        /// </summary>
+        private void RefreshFromResumeList(ResumeListViewModel view)
+        {
+            RebuildMenu();
+        }
+
+        private void RefreshFromResume(ResumeViewModel view)
+        {
+            RebuildMenu();
+        }
+
+        private void RefreshFromResumePage(ResumeBuilderApp.Views.ResumePage view)
+        {
+            RebuildMenu();
+        }
+
+        private void RefreshFromLoginAgainPage(ResumeBuilderApp.Views.LoginAgainPage view)
+        {
+            RebuildMenu();
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using ResumeBuilderApp.Interfaces;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Renders;
+using ResumeBuilderApp.Views;
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace ResumeBuilderApp.ViewModels
+{
+    public partial class LeftMenuViewModel : BaseViewModel
+    {
+        private ObservableCollection<LeftMenuItem> menuItems = new ObservableCollection<LeftMenuItem>();
+        public ObservableCollection<LeftMenuItem> MenuItems
+        {
+            get { return menuItems; }
+            set { SetProperty(ref menuItems, value); }
+        }
+
+		private LeftMenuItem selectedItem;
+		public LeftMenuItem SelectedItem
+		{
+			get { return selectedItem; }
+			set { SetProperty(ref selectedItem, value); }
+		}
+
+		public LeftMenuViewModel()
+		{
+			Task.Run(new Func<Task>(InitializeAsync)).Wait();
+			BuildMenuItems();
+			SubscribeToMessages();
+		}
+
+		private void BuildMenuItems()
+		{
+			MenuItems.Clear();
+			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Heading, Title = Strings.Resumes , CanPersist = false, Enabled = false });
+			if (App.Resumes != null)
+			{
+				foreach (Resume resume in App.Resumes.OrderBy(r => r.Name))
+				{
+					MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Resume, Message = Strings.Resume, Title = resume.Name ?? "", CanPersist = true, Data = resume.Uuid.ToString() });
+				}
+			}
+            MenuItems.Add(new LeftMenuItem { Type = MenuItemType.ManageResumes, Message = Strings.ManageResumes, Title = Strings.Manage, CanPersist = false });
+			if(App.CurrentAccount.IsLocalAccount)
+				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Login, Message = Strings.Login, Title = Strings.LogIn, CanPersist = false });
+			else
+				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Sync, Message = Strings.Sync, Title = Strings.Sync, CanPersist = false });
+			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.About, Message = Strings.AboutResumeBuilder, Title = Strings.About, CanPersist = false });
+			if (!App.CurrentAccount.IsLocalAccount)
+				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Logout, Message = Strings.Logout, Title = Strings.LogOut, CanPersist = false });
+			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.RateApp, Message = Strings.RateThisApp, Title = Strings.Rate, CanPersist = false });
+			SelectedItem = MenuItems.FirstOrDefault(m => m.Data == App.CurrentResume.Uuid.ToString());
+		}
+
+		public async Task RefreshDataAsync()
+        {
+            App.CurrentAccount = await PrimaryService.GetCurrentAccountAsync();
+            App.Resumes = await SecondaryService.GetResumeListAsync();
+            App.CurrentResume = App.Resumes.First();
+            App.CurrentProfile = await PrimaryService.GetLocalProfileAsync();
+            await PrimaryService.GetRecentResumeVersionAsync();
+        }
+
+		private void RefreshMenuItem(ResumeListViewModel vm)
+		{
+			BuildMenuItems();
+		}
+
+		private void RefreshMenuItem(ResumeViewModel vm)
+		{
+			BuildMenuItems();
+		}
+
+		private void RefreshMenuItem(ResumePage p)
+		{
+			BuildMenuItems();
+		}
+
+		private void RefreshMenuItem(LoginAgainPage p)
+		{
+			BuildMenuItems();
+		}
+	}
+}

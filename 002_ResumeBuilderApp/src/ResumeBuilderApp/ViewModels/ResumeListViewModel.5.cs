@@ -1,0 +1,24 @@
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Renders;
+using System;
+using Xamarin.Essentials;
+using System.Threading.Tasks;
+using Aspose.Words;
+using ResumeBuilderApp.Views;
+using ResumeBuilderApp.Services;
+using Xamarin.Forms;
+
+namespace ResumeBuilderApp.ViewModels
+{
+   public partial class ResumeListViewModel : BaseViewModel
+   {
+        private async Task SaveResumeAsync(Resume resume, string key)
+        {
+            // If this update throws, App.Resumes stays unchanged and the reload never runs.
+            var saved = await SecondaryService.UpdateResumeAsync(resume, key);
+            // Adds the service's returned object rather than the passed-in resume.
+            App.Resumes.Add(saved);
+            LoadResumes(true);
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using ResumeBuilderApp.Models;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Xamarin.Forms;
+
+namespace ResumeBuilderApp.ViewModels
+{
+    public class ResumeListViewModel : BaseViewModel
+    {
+        public ResumeListViewModel()
+        {
+            PageTitle = "Resumes";
+            Resumes = new ObservableCollection<Resume>();
+            UpdateResumes(false);
+        }
+
+        ObservableCollection<Resume> resumes;
+        public ObservableCollection<Resume> Resumes
+        {
+            get { return resumes; }
+            set { resumes = value; }
+        }
+
+        void UpdateResumes(bool delay = true)
+        {
+            Resumes.Clear();
+            foreach (var item in App.Resumes.OrderBy(a => a.Name))
+            {
+                Resumes.Add(item);
+            }
+            if (delay)
+            {
+                NotifyResumesChanged();
+            }
+        }
+
+        internal void NotifyResumesChanged()
+        {
+            MessagingCenter.Send(this, "SetResume");
+        }
+
+        internal async void CreateNewResume(string name)
+        {
+            var resume = await SecondaryService.CreateResumeAsync(name);
+
+            Resumes.Add(resume);
+        }
+
+        void Resumes_Add(Resume r)
+        {
+            Resumes.Add(r);
+        }
+
+        internal async void DeleteResume(Resume resume)
+        {
+            await SecondaryService.DeleteResumeAsync(resume);
+
+            // refresh list
+            App.Resumes.Remove(resume);
+            if (!App.Resumes.Any())
+            {
+                var newResume = await SecondaryService.CreateDefaultResumeAsync();
+                App.Resumes.Add(newResume);
+            }
+
+            if (App.CurrentResume == resume)
+            {
+                App.CurrentResume = App.Resumes.First();
+            }
+
+            UpdateResumes();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Threading.Tasks;
+
+using Xamarin.Forms;
+using ResumeBuilderApp.Views;
+using ResumeBuilderApp.Helpers;
+using ResumeBuilderApp.Models;
+
+
+namespace ResumeBuilderApp.ViewModels
+{
+    public partial class ResumeViewModel : BaseViewModel
+    {
+        public partial class ResumeContentItem
+        {
+            public object Item { get; set; }
+            public bool IsFirst { get; set; }
+            public bool IsLast { get; set; }
+        }
+
+        /// <summary>
+        /// Being async void, callers cannot await this, and exceptions escape to the
+        /// synchronization context.
+        /// </summary>
+        async void SynchronizeResumesAsync(LoginViewModel sender, Account arg)
+        {
+            // Waits 800 ms before synchronizing, unlike the sign-in-again path, which runs the
+            // command immediately.
+            await Task.Delay(800);
+            SynchronizeResumesCommand.Execute(null);
+
+        }
+        void SynchronizeResumes(LoginAgainViewModel sender, Account arg)
+        {
+            SynchronizeResumesCommand.Execute(null);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ResumeBuilderApp.ViewModels
+{
+    public partial class ResumeViewModel : BaseViewModel
+    {
+        private async void RefreshAndSynchronize()
+        {
+            await SecondaryService.RefreshAsync();
+            // Starts only after RefreshAsync completes; a throwing refresh skips it.
+            SynchronizeResumesCommand.Execute(null);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.ViewModels
+{
+    public partial class ResumeViewModel : BaseViewModel
+    {
+        public async void MoveItemDown(ResumeContentItem contentItem)
+        {
+            var item = contentItem.Item;
+
+            if (item is Education education)
+            {
+                await SecondaryService.j(education, 1);
+            }
+            else if (item is Experience experience)
+            {
+                await SecondaryService.l(experience, 1);
+            }
+            else if (item is Section section)
+            {
+                await SecondaryService.n(section, 1);
+            }
+            else if (item is Letter letter)
+            {
+                await SecondaryService.sy(letter, 1);
+            }
+
+            BuildContentItems();
+        }
+    }
+}

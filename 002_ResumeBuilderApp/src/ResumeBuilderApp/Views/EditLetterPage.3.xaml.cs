@@ -1,0 +1,27 @@
+using System;
+using System.Threading.Tasks;
+
+using ResumeBuilderApp.Interfaces;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Services;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ResumeBuilderApp.Views
+{
+	public partial class EditLetterPage : ContentPage
+	{
+		private async Task SaveLetterAndCloseAsync ()
+		{
+			var (body, changed) = await GetLetterBodyAsync ();
+			if (changed)
+			{
+				viewModel.Letter.Body = body;
+				viewModel.Letter.Template = viewModel.SelectedLetterTemplate;
+				await viewModel.SaveLetterAsync ();
+			}
+			await Navigation.PopAsync ();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace ResumeBuilderApp.Views
+{
+    public partial class LoginAgainPage : Xamarin.Forms.ContentPage
+    {
+        private void PopAfterLogin(ViewModels.LoginAgainViewModel vm, Models.Account e)
+        {
+            Navigation.PopAsync();
+        }
+
+        private void InitializeComponent()
+        {
+            Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(LoginAgainPage));
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using ResumeBuilderApp.Models;
+using Rg.Plugins.Popup.Pages;
+
+namespace ResumeBuilderApp.Views
+{
+    public partial class RateAppPage : PopupPage
+    {
+        private async Task PromptForRatingAsync()
+        {
+            RunBaseOnAppearing();
+            await rateAppViewModel.HandleActionAsync(RateAppAction.Prompt);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.ViewModels;
+using Xamarin.Forms;
+using ResumeBuilderApp.Data;
+using Aspose.Words;
+using ResumeBuilderApp.Renders;
+using Rg.Plugins.Popup.Services;
+using ResumeBuilderApp.Models.PaymentModels;
+
+namespace ResumeBuilderApp.Views
+{
+    [Xamarin.Forms.Xaml.XamlFilePath("Views\\ResumeListPage.xaml")]
+    public partial class ResumeListPage : ContentPage
+    {
+        private ResumeListViewModel resumeViewModel;
+
+        public ResumeListPage()
+        {
+            InitializeComponent();
+
+            // Field and BindingContext share one instance, so the page's XAML bindings and
+            // code-behind see the same list.
+            BindingContext = resumeViewModel = new ResumeListViewModel();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Rg.Plugins.Popup.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Views.Templates;
+using System;
+using System.Net.Http;
+using Aspose.Words;
+using Aspose.Words.Drawing;
+using HtmlAgilityPack;
+using Plugin.InAppBilling;
+using Save = ResumeBuilderApp.Models.Save;
+using Document = Aspose.Words.Document;
+
+namespace ResumeBuilderApp.Views
+{
+	public partial class ResumePage : ContentPage
+	{
+		/// <summary>
+		/// Event handlers must return void, so exceptions from the awaited push escape to the
+		/// synchronization context.
+		/// </summary>
+		private async void AddExperienceClick(object sender, EventArgs e)
+		{
+			// PushAsync needs this page hosted in a NavigationPage.
+			await Navigation.PushAsync(new AddSectionPage());
+		}
+	}
+}
