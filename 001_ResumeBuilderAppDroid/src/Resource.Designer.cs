@@ -11,6 +11,18 @@ namespace ResumeBuilderApp.Droid
 		{
 			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 		}
+
+		public partial class Style {
+
+			static Style ()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues ();
+			}
+
+			private Style ()
+			{
+			}
+		}
 	}
 }
 #pragma warning restore 1591

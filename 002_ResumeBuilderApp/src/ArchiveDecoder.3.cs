@@ -8,14 +8,6 @@
             c = ArchiveDecoder.LengthExtraBits[a - 257];
         }
 
-        internal static int[] BuildCodeTable(int[] a, int b) {
-            return ArchiveDecoder.EmptyState.SortByBit(a, b);
-        }
-
-        internal static int[] BuildMaxLengthTable(int[] a) {
-            return ArchiveDecoder.EmptyState.SortByBit(a, 15);
-        }
-
         internal static int GetCodeLengthExtraBits(int a) {
             switch (a) {
             case 16:

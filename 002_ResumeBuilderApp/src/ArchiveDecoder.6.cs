@@ -27,7 +27,7 @@ using System;
 /// <summary>
 /// Every table is static, so all uses of the decoder share one copy of each.
 /// </summary>
-sealed class ArchiveDecoder
+sealed partial class ArchiveDecoder
 {
   /// <summary>
   /// These two and Index lack readonly, so their references can be replaced.
@@ -39,8 +39,6 @@ sealed class ArchiveDecoder
   /// Readonly fixes only which array is referenced; its elements can still be overwritten.
   /// </summary>
   internal static readonly int[] OffsetsA;
-  internal static readonly int[] LengthBase;
-  internal static readonly int[] LengthExtraBits;
   internal static readonly int[] Codes;
   internal static readonly int[] Masks;
 }

@@ -1,4 +1,4 @@
-internal sealed class ArchiveDecoder
+internal sealed partial class ArchiveDecoder
 {
   internal static int Dot(int[] a, int[] b)
   {

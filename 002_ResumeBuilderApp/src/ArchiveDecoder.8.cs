@@ -12,4 +12,9 @@ internal sealed partial class ArchiveDecoder
     Decode(records);
     return records;
   }
+
+  internal static void Decode(Span2[] records)
+  {
+    throw new System.NotSupportedException("The code tables of the hidden string table resource are not part of this app.");
+  }
 }

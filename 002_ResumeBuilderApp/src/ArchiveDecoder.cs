@@ -4,8 +4,8 @@ internal sealed partial class ArchiveDecoder
     {
         return new NodePair
         {
-            First = ListDiff(before),
-            Second = ListDiff(after)
+            First = BuildBatch(before),
+            Second = BuildBatch(after)
         };
     }
 }

@@ -15,7 +15,7 @@ internal sealed partial class ChunkDecoder
                 codeLengths[order[i]] = reader.ReadBits(3);
             }
 
-            TreeNode codeLengthTree = ArchiveDecoder.BuildTree(ArchiveDecoder.CreateSpans(codeLengths));
+            TreeNode codeLengthTree = ArchiveDecoder.BuildBatch(ArchiveDecoder.BuildRecords(codeLengths));
             int[] lengths = Decompress(reader, codeLengthTree, literalCount + distanceCount);
 
             literalTable = new Span2[literalCount];

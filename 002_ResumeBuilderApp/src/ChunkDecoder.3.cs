@@ -16,21 +16,8 @@ internal sealed partial class ChunkDecoder {
     }
 
     public sealed partial class ByteCursor {
-        private BitReader bitReader;
-        private NodePair tables;
-
-        private CopyState window = new CopyState(32769);
-        private bool lastBlock;
-        private int copyLength = -1;
-        private int copyDistance = -1;
-        private int state;
-        private long totalIn;
-        private long totalOut;
-        private bool finished;
-        private int storedRemaining;
-        private bool headerRead;
-        public ByteCursor(System.IO.Stream input) {
-            bitReader = new BitReader(input);
+        private int ReadFromCurrent(byte[] buffer, int offset, int count) {
+            throw new System.NotSupportedException("The reader of the hidden string table resource is not part of this app.");
         }
     }
 }

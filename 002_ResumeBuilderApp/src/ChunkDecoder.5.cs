@@ -28,5 +28,10 @@ internal sealed partial class ChunkDecoder
             }
             return result;
         }
+
+        internal void WriteBytes(byte[] buffer, int offset, int count)
+        {
+            throw new NotSupportedException("The window of the hidden string table resource is not part of this app.");
+        }
     }
 }

@@ -9,14 +9,14 @@ internal sealed partial class ChunkDecoder
 			if (hasMore)
 				return false;
 
-			bytesRead = inputReader.e;
-			hasMore = inputReader.a(1) > 0;
-			bufferedCount = inputReader.a(2);
+			bytesRead = inputReader.TotalBits;
+			hasMore = inputReader.ReadBits(1) > 0;
+			bufferedCount = inputReader.ReadBits(2);
 
 			if (bufferedCount == 3)
 			{
-				inputReader.b();
-				bitCount = inputReader.a(16) ^ 0xEA19;
+				inputReader.DiscardBuffered();
+				bitCount = inputReader.ReadBits(16) ^ 0xEA19;
 				decoderState = null;
 				atEnd = true;
 			}
@@ -36,7 +36,7 @@ internal sealed partial class ChunkDecoder
 				atEnd = false;
 			}
 
-			bytesWritten = inputReader.e;
+			bytesWritten = inputReader.TotalBits;
 			return true;
 		}
 
@@ -63,7 +63,7 @@ internal sealed partial class ChunkDecoder
 		{
 			while (node != null && !node.IsMarked)
 			{
-				int bit = reader.a(1);
+				int bit = reader.ReadBits(1);
 				node = bit > 0 ? node.Right : node.Left;
 			}
 			return node.Key;
@@ -75,7 +75,7 @@ internal sealed partial class ChunkDecoder
 			int extraBits;
 			ArchiveDecoder.GetLengthInfo(code, out baseValue, out extraBits);
 			if (extraBits > 0)
-				return baseValue + reader.a(extraBits);
+				return baseValue + reader.ReadBits(extraBits);
 			return baseValue;
 		}
 	}

@@ -36,7 +36,7 @@ internal class ResumeStreamDecryptor
             {
                 if (isCompressed)
                 {
-                    ChunkDecoder.a(cryptoStream, result);
+                    ChunkDecoder.Copy(cryptoStream, result);
                 }
                 else
                 {
@@ -48,7 +48,7 @@ internal class ResumeStreamDecryptor
         {
             if (isCompressed)
             {
-                ChunkDecoder.a(source, result);
+                ChunkDecoder.Copy(source, result);
             }
             else
             {

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ResumeBuilderApp
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+        }
+    }
+}
