@@ -19,5 +19,9 @@ namespace ResumeBuilderApp.Views
                 continueButton.IsVisible = true;
             }
         }
+
+        void OnContinueClicked(object sender, EventArgs e)
+        {
+        }
     }
 }

@@ -13,6 +13,8 @@ namespace ResumeBuilderApp.Views
     {
         IList<DateTime> placeholderDates = new List<DateTime>() { DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue };
         AboutViewModel viewModel;
+        Image logoImage;
+        Button continueButton;
 
         public AboutPage()
         {

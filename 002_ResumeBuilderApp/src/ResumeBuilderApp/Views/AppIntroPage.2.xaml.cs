@@ -4,16 +4,13 @@ using Xamarin.Forms.Xaml;
 
 namespace ResumeBuilderApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppIntroPage : PopupPage
     {
-        public AppIntroPage()
-        {
-            InitializeComponent();
-        }
-
         private sealed partial class ClosureScope
         {
+            internal object[] Values;
+            internal AppIntroPage Page;
+
             internal object BuildContent()
             {
                 var image = new Image
@@ -25,7 +22,7 @@ namespace ResumeBuilderApp.Views
                     HorizontalOptions = LayoutOptions.CenterAndExpand
                 };
                 image.SetBinding(Image.SourceProperty, StringResources.GetString(30842));
-                image.SizeChanged += Page.OnImageSizeChanged;
+                image.SizeChanged += Page.SizeImageToPage;
 
                 var label = new Label
                 {

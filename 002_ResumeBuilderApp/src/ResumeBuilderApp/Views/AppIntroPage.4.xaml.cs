@@ -23,7 +23,6 @@ using ResumeBuilderApp.Renders;
 
 namespace ResumeBuilderApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppIntroPage : PopupPage
     {
 

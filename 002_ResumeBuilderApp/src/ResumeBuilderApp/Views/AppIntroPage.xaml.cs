@@ -18,11 +18,6 @@ namespace ResumeBuilderApp.Views
         private IndicatorView Indicator;
         private Button CloseBtn;
 
-        public AppIntroPage()
-        {
-            LoadXamlContent();   
-        }
-
         private void LoadXamlContent()
         {
             var animation = new FadeAnimation();
@@ -63,7 +58,7 @@ namespace ResumeBuilderApp.Views
             CloseBtn.BorderWidth = 0;
             CloseBtn.BackgroundColor = (Color)Application.Current.Resources[StringResources.GetString(32380)];
             CloseBtn.Margin = new Thickness(10);
-            CloseBtn.Clicked += OnCloseClicked;
+            CloseBtn.Clicked += RunIntroAsync;
 
             MainLayout = new StackLayout();
             MainLayout.VerticalOptions = LayoutOptions.FillAndExpand;

@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Handlers;
 using ResumeBuilderApp.Utilities;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;

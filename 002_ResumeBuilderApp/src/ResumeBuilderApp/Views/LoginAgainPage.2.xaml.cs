@@ -7,6 +7,11 @@ namespace ResumeBuilderApp.Views
             Navigation.PopAsync();
         }
 
+        private void OnForgotPasswordClicked(object sender, System.EventArgs e)
+        {
+            Xamarin.Essentials.Launcher.OpenAsync(StringResources.GetString(22298));
+        }
+
         private void InitializeComponent()
         {
             Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(LoginAgainPage));

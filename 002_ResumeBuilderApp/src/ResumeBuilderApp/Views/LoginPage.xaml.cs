@@ -9,11 +9,6 @@ namespace ResumeBuilderApp.Views
 {
     public partial class LoginPage : TabbedPage
     {
-        public LoginPage()
-        {
-            InitializeComponent();
-            BindingContext = new LoginViewModel();
-        }
         private void OpenHelpLink(object sender, EventArgs e)
             => Launcher.OpenAsync(StringResources.GetString(22298));
 

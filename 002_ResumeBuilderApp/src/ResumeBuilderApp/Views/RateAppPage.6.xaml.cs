@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Views
         private async Task PromptForRatingAsync()
         {
             RunBaseOnAppearing();
-            await rateAppViewModel.HandleActionAsync(RateAppAction.Prompt);
+            await rateAppViewModel.RateApp(RateAppAction.Prompt);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Views
     {
         private async Task OnChosenOptionButtonClickedAsync()
         {
-            await rateAppViewModel.RateAppTask(RateAppAction.Rated);
+            await rateAppViewModel.RateApp(RateAppAction.Rated);
 
             await PopupNavigation.Instance.PopAsync(true);
         }

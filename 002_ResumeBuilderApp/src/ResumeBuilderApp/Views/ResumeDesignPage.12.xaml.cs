@@ -1,6 +1,4 @@
 using System;
-using Aspose.Words;
-using Aspose.Words.Saving;
 using Rg.Plugins.Popup.Services;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.ViewModels;

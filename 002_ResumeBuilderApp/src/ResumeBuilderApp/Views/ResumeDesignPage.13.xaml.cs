@@ -4,7 +4,6 @@ using ResumeBuilderApp.Renders;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using ResumeBuilderApp.Managers;
 
 namespace ResumeBuilderApp.Views
 {

@@ -1,10 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Helpers;
 using System.Linq;
-using Aspose.Words;
-using Aspose.Words.Saving;
+using System.IO;
 using ResumeBuilderApp.Renders;
 
 namespace ResumeBuilderApp.Views
@@ -15,19 +13,23 @@ namespace ResumeBuilderApp.Views
         {
                 var resume = App.CurrentResume;
                 string template = resume.Format.Template ?? StringResources.GetString(23918);
-                var renderer = RendererRegistry.GetRenderer(template);
+                var renderer = RendererRegistry.FindInstanceById(template);
                 imageChunks.Clear();
                 var letter = resume.Letters.FirstOrDefault(IsSelectedLetter);
                 int page;
                 using (var stream = renderer.RenderToPng(resume, letter, 0, null, out page))
+                using (var bytes = new MemoryStream())
                 {
-                    imageChunks.Add(stream.ToArray());
+                    stream.CopyTo(bytes);
+                    imageChunks.Add(bytes.ToArray());
                 }
                 for (int i = 1; i < page; i++)
                 {
                     using (var stream = renderer.RenderToPng(resume, letter, i, null, out _))
+                    using (var bytes = new MemoryStream())
                     {
-                        imageChunks.Add(stream.ToArray());
+                        stream.CopyTo(bytes);
+                        imageChunks.Add(bytes.ToArray());
                     }
                 }
                 contentLayout.Children.Clear();

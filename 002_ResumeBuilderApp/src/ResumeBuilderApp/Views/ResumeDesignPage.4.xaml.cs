@@ -1,5 +1,4 @@
 using System;
-using ResumeBuilderApp.Controllers;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.ViewModels;

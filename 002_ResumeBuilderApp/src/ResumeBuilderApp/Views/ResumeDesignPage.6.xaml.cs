@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Views
                 // Needs InitializeComponent first, which creates both images; they share one
                 // handler.
                 var tap = new TapGestureRecognizer();
-                tap.Tapped += OnPageAppearingAsync;
+                tap.Tapped += OnDesignImageTapped;
                 photoImage.GestureRecognizers.Add(tap);
                 accentImage.GestureRecognizers.Add(tap);
             }

@@ -2,17 +2,9 @@ using System;
 using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 using Xamarin.Forms;
-using Plugin.InAppBilling;
-using SQLiteNetExtensionsAsync.Extensions;
-using static SQLiteNetExtensions.Extensions.CascadeOperations;
 using ResumeBuilderApp.Renders;
 using Rg.Plugins.Popup.Services;
-using ResumeBuilderApp.CustomPopups;
 using Rg.Plugins.Popup.Extensions;
-using static ResumeBuilderApp.Models.ResumePaths;
-using static ResumeBuilderApp.App;
-using static ResumeBuilderApp.Renders.ResumeRenderer6;
-using ResumeBuilderApp.Models.RenderModel;
 
 namespace ResumeBuilderApp.Views
 {

@@ -40,6 +40,11 @@ namespace ResumeBuilderApp.Views
             public PageTapContext()
             {
             }
+
+            internal async void OnTapped(object sender, System.EventArgs e)
+            {
+                await holder.page.previewtapped(attempts);
+            }
         }
     }
 }

@@ -27,8 +27,8 @@ namespace ResumeBuilderApp.Views
                 .Replace(StringResources.GetString(22974), "")
                 .Replace(StringResources.GetString(22971), "")
                 .Replace(StringResources.GetString(22945), StringResources.GetString(22959));
-            var kvp = SelectedResume.FontFaceOptions.FirstOrDefault(k => k.Value == fontName);
-            SelectedResume.SelectedFontFace = kvp;
+            var kvp = resumeDesignViewModel.FontFaceOptions.FirstOrDefault(k => k.Value == fontName);
+            resumeDesignViewModel.SelectedFontFace = kvp;
             await PopupNavigation.Instance.PopAsync(true);
         }
     }

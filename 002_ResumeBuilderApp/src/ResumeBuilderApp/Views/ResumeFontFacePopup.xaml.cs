@@ -45,8 +45,8 @@ namespace ResumeBuilderApp.Views
                 list.StyleId = StringResources.GetString(24182);
             }
 
-            popupFrame = frame;
-            fontList = list;
+            FontFacePreviewFrame = frame;
+            ContentStack = list;
 
             Resources = resources;
             CloseWhenBackgroundIsClicked = true;
@@ -73,7 +73,7 @@ namespace ResumeBuilderApp.Views
                 {
                     Source = (ImageSource)new ImageSourceConverter().ConvertFromInvariantString(StringResources.GetString(sourceKey))
                 };
-                button.Clicked += OnFontFaceClicked;
+                button.Clicked += OnFontFaceButtonClicked;
                 list.Children.Add(button);
                 return button;
             }
@@ -96,7 +96,7 @@ namespace ResumeBuilderApp.Views
                 BackgroundColor = Color.White,
                 Margin = new Thickness(0d, 20d, 0d, 0d)
             };
-            closeButton.Clicked += OnCloseClicked;
+            closeButton.Clicked += SelectFontFace;
             list.Children.Add(closeButton);
 
             scrollView.Content = list;

@@ -4,11 +4,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.ViewModels;
-using ResumeBuilderApp.Helpers;
 
 namespace ResumeBuilderApp.Views
 {
-    [XamlFilePath("Views\\ResumeLayoutPage.xaml")]
     public partial class ResumeLayoutPage : ContentPage
     {
         #region Private Members
@@ -22,14 +20,11 @@ namespace ResumeBuilderApp.Views
         public ResumeLayoutPage()
         {
             InitializeComponent();
-            SetAdView(this);
+            ResumeList.ItemTemplate = new DataTemplate(new PageState { Owner = this, Values = new object[] { ResumeList, this } }.BuildLayout);
 
-            ResumeList.SelectedItemChanged += OnSectionSelectionChanged;
-            upSectionButton.Clicked += OnMoveUpClicked;
-            downSectionButton.Clicked += OnMoveDownClicked;
-            removeSectionButton.Clicked += OnDeleteClicked;
+            ResumeList.ItemSelected += OnSectionSelectionChanged;
 
-            viewModel = new ResumeLayoutViewModel(Navigation);
+            viewModel = new ResumeLayoutViewModel();
             BindingContext = viewModel;
         }
 

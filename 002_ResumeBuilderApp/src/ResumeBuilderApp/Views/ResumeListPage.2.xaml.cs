@@ -13,17 +13,12 @@ namespace ResumeBuilderApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ResumeListPage : ContentPage
     {
-        public ResumeListPage()
-        {
-            InitializeComponent();
-        }
-
         async void AddResumeBtnClicked(System.Object sender, System.EventArgs e)
         {
             string resumeName = await DisplayPromptAsync("Create New CV/Resume", "Please enter a name for your CV/Resume", StringResources.GetString(18096), StringResources.GetString(18111), initialValue: "");
             if (!string.IsNullOrEmpty(resumeName))
             {
-                viewModel.AddNewResume(resumeName);
+                resumeViewModel.CreateNewResume(resumeName);
             }
         }
     }

@@ -5,8 +5,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.ViewModels;
 using System;
-using Aspose.Words.Saving;
-using Aspose.Words;
 using Xamarin.Essentials;
 
 namespace ResumeBuilderApp.Views
@@ -24,7 +22,7 @@ namespace ResumeBuilderApp.Views
 
             if (!string.IsNullOrEmpty(text))
             {
-                po.Update(item, text);
+                resumeViewModel.RenameResume(item, text);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Views
 			bool confirmed = await DisplayAlert(StringResources.GetString(18171), StringResources.GetString(18157) + resume.Name + StringResources.GetString(18123), StringResources.GetString(16694), StringResources.GetString(16690));
 			if (confirmed)
 			{
-				resumeRepository.DeleteResume(resume);
+				resumeViewModel.DeleteResume(resume);
 			}
 		}
 	}

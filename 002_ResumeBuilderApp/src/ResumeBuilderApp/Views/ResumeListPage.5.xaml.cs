@@ -1,14 +1,8 @@
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using ResumeBuilderApp.Services.RenderEngine;
-using ResumeBuilderApp.Note;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Space_Management;
 using ResumeBuilderApp.Services;
-using ResumeBuilderApp.Services.CloudConvert;
-using ResumeBuilderApp.Pages;
-using Aspose.Words;
 
 namespace ResumeBuilderApp.Views
 {
@@ -18,10 +12,10 @@ namespace ResumeBuilderApp.Views
 			Resume selectedResume = ev.SelectedItem as Resume;
 			if (selectedResume != null)
 			{
-                if (await DisplayAlert("Open resume", "Edit " + selectedResume.Name + "?", "Cancel", "Edit"))
+                if (await DisplayAlert("Open resume", "Edit " + selectedResume.Name + "?", "Edit", "Cancel"))
                 {
                     App.CurrentResume = selectedResume;
-                    resumeNotifier.Notify();
+                    resumeViewModel.NotifyResumesChanged();
 					await Navigation.PopAsync();
 				}
                 else

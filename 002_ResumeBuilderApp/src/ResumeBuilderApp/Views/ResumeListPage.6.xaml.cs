@@ -27,7 +27,7 @@ namespace ResumeBuilderApp.Views
 
             if (!string.IsNullOrEmpty(newName))
             {
-                resumeService.RenameResume(resume, newName);
+                resumeViewModel.RenameResume(resume, newName);
             }
         }
     }

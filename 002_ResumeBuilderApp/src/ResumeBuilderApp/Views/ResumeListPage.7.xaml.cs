@@ -1,15 +1,11 @@
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.ViewModels;
 using Xamarin.Forms;
-using ResumeBuilderApp.Data;
-using Aspose.Words;
 using ResumeBuilderApp.Renders;
 using Rg.Plugins.Popup.Services;
-using ResumeBuilderApp.Models.PaymentModels;
 
 namespace ResumeBuilderApp.Views
 {
-    [Xamarin.Forms.Xaml.XamlFilePath("Views\\ResumeListPage.xaml")]
     public partial class ResumeListPage : ContentPage
     {
         private ResumeListViewModel resumeViewModel;

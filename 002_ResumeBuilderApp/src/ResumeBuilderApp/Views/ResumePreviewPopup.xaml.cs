@@ -4,12 +4,16 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ResumeBuilderApp.Utilities;
 
 namespace ResumeBuilderApp.Views
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ResumePreviewPopup : PopupPage
 	{
+		Image previewImage;
+		AnimatedContentView navigator;
+		ImageButton closeButton;
 		List<ImageSource> imageSources;
 		int currentIndex;
 

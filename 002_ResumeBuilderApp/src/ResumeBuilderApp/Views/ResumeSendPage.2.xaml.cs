@@ -79,7 +79,7 @@ namespace ResumeBuilderApp.Views
 				BackgroundColor = Color.FromRgb(33, 150, 243),
 				Margin = new Thickness(0)
 			};
-			downloadButton.Clicked += OnDownloadClicked;
+			downloadButton.Clicked += OnSendButtonClicked;
 
 			var footerLabel = new Label
 			{
@@ -93,7 +93,7 @@ namespace ResumeBuilderApp.Views
 				BackgroundColor = Color.FromRgb(33, 150, 243),
 				Margin = new Thickness(0)
 			};
-			doneButton.Clicked += OnDoneCounterClicked;
+			doneButton.Clicked += TapSend_Tapped;
 
 			var stack = new StackLayout
 			{

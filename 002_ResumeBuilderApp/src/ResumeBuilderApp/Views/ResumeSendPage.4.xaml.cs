@@ -18,9 +18,9 @@ namespace ResumeBuilderApp.Views
             var letter = viewModel.SelectedResumeLetter;
             if (letter.Key != Guid.Empty)
             {
-                body = viewModel.d(letter.Key);
+                body = viewModel.RenderSendPreview(letter.Key);
             }
-            await Utilities.EmailComposer.a(StringResources.GetString(9559), body, null, new List<string> { attachment });
+            await Utilities.EmailComposer.sendEmail(StringResources.GetString(9559), body, null, new List<string> { attachment });
             if (viewModel.CanSend())
             {
                 await PopupNavigation.Instance.PushAsync(new RateAppPage(), false);

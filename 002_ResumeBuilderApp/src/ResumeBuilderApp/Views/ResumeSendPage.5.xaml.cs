@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Views
     {
 		public async Task SendResume()
         {
-			string FilePath = viewModel.GetFilePath("temp");
+			string FilePath = viewModel.ExportResume();
 
 			await Share.RequestAsync(new ShareFileRequest
 			{
@@ -20,7 +20,7 @@ namespace ResumeBuilderApp.Views
 				File = new ShareFile(FilePath)
 			});
 
-			if (viewModel.RateDataPopup())
+			if (viewModel.CanSend())
 			{
 				await PopupNavigation.Instance.PushAsync(new RateAppPage(), false);
 			}

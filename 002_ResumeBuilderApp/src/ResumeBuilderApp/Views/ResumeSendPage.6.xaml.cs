@@ -26,18 +26,9 @@ namespace ResumeBuilderApp.Views
 
         }
 
-        void SendResume()
-        {
-            viewModel.Reset();
-
-        }
-
         async void OnSendButtonClicked(object sender, EventArgs e)
         {
-           
-
-
-           
+            await SendResume();
         }
         
 }

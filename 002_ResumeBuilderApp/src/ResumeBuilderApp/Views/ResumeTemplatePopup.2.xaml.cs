@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Services;
 using Rg.Plugins.Popup.Pages;
 using ResumeBuilderApp.ViewModels;
-using HtmlAgilityPack;
 using System.IO;
 using Plugin.InAppBilling;
 using Xamarin.Essentials;
@@ -31,11 +30,16 @@ namespace ResumeBuilderApp.Views
 
             string selectedKey = ((FileImageSource)imageButton.Source).File.Replace("Images", "").Replace("/", "");
 
-            var templateOption = viewModel;
+            var templateOption = designViewModel;
 
             templateOption.SelectedTemplate = templateOption.TemplateOptions.FirstOrDefault(e => e.Key == selectedKey);
 
             //close the pop up
+            await PopupNavigation.Instance.PopAsync();
+        }
+
+        private async void CloseButtonClicked(object sender, EventArgs args)
+        {
             await PopupNavigation.Instance.PopAsync();
         }
     }

@@ -7,6 +7,9 @@ namespace ResumeBuilderApp.Views
 {
 	public partial class ResumeTemplatePopup : PopupPage
     {
+        private Frame popupLayout;
+        private FlexLayout mainview;
+
 		public ResumeTemplatePopup ()
 		{
 			InitializeComponent ();
@@ -54,7 +57,7 @@ namespace ResumeBuilderApp.Views
             {
                 var templateButton = new ImageButton();
                 templateButton.Source = (ImageSource)new ImageSourceConverter().ConvertFromInvariantString(StringResources.GetString(imageKey));
-                templateButton.Clicked += ButtonClicked;
+                templateButton.Clicked += OnImageClicked;
                 mainview.Children.Add(templateButton);
             }
 

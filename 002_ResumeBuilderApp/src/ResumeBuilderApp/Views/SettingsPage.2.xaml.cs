@@ -8,12 +8,6 @@ namespace ResumeBuilderApp.Views
 {
     public partial class SettingsPage : ContentPage
     {
-        public SettingsPage()
-        {
-            LoadXamlView();
-            
-        }
-
         private void LoadXamlView()
         {
             var viewModel = new AboutViewModel();
@@ -51,13 +45,12 @@ namespace ResumeBuilderApp.Views
 
         void Button_Clicked(object sender, System.EventArgs e)
         {
-            this.Navigation.PopModalAsync();
+            this.Navigation.PopAsync();
         }
 
-        void Upgrade_Clicked(object sender, System.EventArgs e)
+        async void Upgrade_Clicked(object sender, System.EventArgs e)
         {
-            Resources.Add("BindingContext", ((AboutViewModel)this.BindingContext));
-            Content = new AppUpgradePageL() { Resources = Resources };
+            await PurchaseSubscription();
         }
 
     }

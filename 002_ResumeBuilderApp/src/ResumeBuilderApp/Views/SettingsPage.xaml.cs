@@ -1,5 +1,4 @@
 using Plugin.InAppBilling;
-using ResumeBuilderApp.Languages;
 using ResumeBuilderApp.Models;
 using System;
 using System.Threading.Tasks;
