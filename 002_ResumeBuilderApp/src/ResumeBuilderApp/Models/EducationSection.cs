@@ -20,6 +20,21 @@ namespace ResumeBuilderApp.Models
             Type = SectionType.Education;
         }
 
+        internal override Section Clone(bool newUuid)
+        {
+            var copy = new EducationSection();
+            Clone(copy, newUuid);
+            foreach (var education in Educations)
+            {
+                var item = education.Clone(newUuid);
+                item.EducationSection = copy;
+                item.SectionUuid = copy.Uuid;
+                copy.Educations.Add(item);
+            }
+
+            return copy;
+        }
+
         internal override void Update(Section section)
         {
             UpdateBase(section);

@@ -14,6 +14,21 @@ namespace ResumeBuilderApp.Models
             Type = SectionType.Experience;
         }
 
+        internal override Section Clone(bool newUuid)
+        {
+            var copy = new ExperienceSection();
+            Clone(copy, newUuid);
+            foreach (var experience in Experiences)
+            {
+                var item = experience.Clone(newUuid);
+                item.ExperienceSection = copy;
+                item.SectionUuid = copy.Uuid;
+                copy.Experiences.Add(item);
+            }
+
+            return copy;
+        }
+
         internal override void Update(Section a)
         {
             UpdateBase(a);

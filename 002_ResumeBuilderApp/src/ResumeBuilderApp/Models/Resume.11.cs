@@ -1,8 +1,6 @@
 using System;
-using ResumeBuilderApp.ViewModels.Utility;
 using Newtonsoft.Json;
 using JsonSubTypes;
-using ResumeBuilderApp.Resx;
 
 namespace ResumeBuilderApp.Models
 {
@@ -38,12 +36,6 @@ namespace ResumeBuilderApp.Models
                     experience.EndYear = experienceDto.EndYear;
                     experience.Position = experienceDto.Position;
                     experience.Description = experienceDto.Description;
-
-                    if (experienceDto.EndMonth == TextResources.Generic_YearEndToday || experienceDto.EndMonth == Experience.CurrentPosition)
-                    {
-                        experience.EndYear = TextResources.Generic_YearEndToday;
-                        experience.EndMonth = Experience.CurrentPosition;
-                    }
 
                     return experience;
                 }

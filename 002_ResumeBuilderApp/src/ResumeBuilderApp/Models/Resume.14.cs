@@ -1,5 +1,4 @@
 using ResumeBuilderApp.Utilities;
-using ResumeBuilderApp.Views;
 using SQLiteNetExtensions.Attributes;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,22 +23,22 @@ namespace ResumeBuilderApp.Models
             DateCreated = resumeDto.DateCreated;
             foreach (var section in Sections.ToList())
             {
-                if (resumeDto.Sections.All(se => se.Uid != section.Uid))
+                if (resumeDto.Sections.All(se => se.Uuid != section.Uuid))
                 {
-                    Sections.Remove(section);
+                    DeleteSection(section.Uuid);
                 }
             }
             foreach (var section in resumeDto.Sections)
             {
-                if (Sections.Any(se => se.Uid == section.Uid))
+                if (Sections.Any(se => se.Uuid == section.Uuid))
                 {
-                    Sections.First(se => se.Uid == section.Uid).Update(section);
+                    Sections.First(se => se.Uuid == section.Uuid).Update(section);
                 }
                 else
                 {
                     var newSection = section.Clone(false);
                     newSection.Resume = this;
-                    Sections.Add(newSection);
+                    AddSection(newSection);
                 }
             }
 
@@ -47,7 +46,7 @@ namespace ResumeBuilderApp.Models
             {
                 foreach (var letter in Letters.ToList())
                 {
-                    if (resumeDto.Letters.All(l => l.Uid != letter.Uid))
+                    if (resumeDto.Letters.All(l => l.Uuid != letter.Uuid))
                     {
                         Letters.Remove(letter);
                     }
@@ -56,9 +55,9 @@ namespace ResumeBuilderApp.Models
 
                 foreach (var letter in resumeDto.Letters)
                 {
-                    if (Letters.Any(l => l.Uid == letter.Uid))
+                    if (Letters.Any(l => l.Uuid == letter.Uuid))
                     {
-                        Letters.First(l => l.Uid == letter.Uid).Update(letter);
+                        Letters.First(l => l.Uuid == letter.Uuid).Update(letter);
                     }
                     else
                     {

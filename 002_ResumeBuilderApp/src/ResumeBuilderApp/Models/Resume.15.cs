@@ -1,15 +1,11 @@
 using System.Linq;
-using ResumeBuilderApp.Constants;
-using ResumeBuilderApp.Services;
 using HtmlAgilityPack;
 using ResumeBuilderApp.Models;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using SQLite;
-using Aspose.Words;
 using Xamarin.Essentials;
 using System.Net.Http;
-using ResumeBuilderApp.Views;
 using SQLiteNetExtensions.Attributes;
 using Newtonsoft.Json.Linq;
 

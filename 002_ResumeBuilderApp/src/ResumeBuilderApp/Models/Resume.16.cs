@@ -3,10 +3,8 @@ using System.Collections.Generic;
 
 namespace ResumeBuilderApp.Models
 {
-    public class Resume
+    public partial class Resume
     { 
-        public Guid Uuid {set; get;}
-        public List<Letter> Letters {set; get;}
 
         public Resume DeleteLetter(Guid letterId)
         {

@@ -1,20 +1,11 @@
-using ResumeBuilderApp.Extensions;
-using ResumeBuilderApp.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace ResumeBuilderApp.Models
 {
-    public class Resume
+    public partial class Resume
     {
-        public Guid Uuid { get; set; }
-        public string Name { get; set; }
-        public DateTime DateCreated { get; set; }
-        public DateTime DateUpdated { get; set; }
-        public List<Letter> Letters { get; set; }
-        public ResumeStatus Status { get; set; }
-        public string Template { get; set; }
 
         public Resume RenameLetter(Guid letterId, string name)
         {

@@ -60,7 +60,7 @@ namespace ResumeBuilderApp.Models
                     var SectionTyped = (EducationSection)section;
                     if (SectionTyped.Educations != null)
                     {
-                        wp += SectionTyped.Educations.Count(item => item.Institution != null);
+                        wp += SectionTyped.Educations.Count(item => item.School != null);
                     }
                 }
                 if (section is TextSection)

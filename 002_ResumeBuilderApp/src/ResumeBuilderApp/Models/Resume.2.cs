@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Aspose.Words;
 using System.Xml.Serialization;
 using JsonSubTypes;
 using Newtonsoft.Json;

@@ -38,7 +38,7 @@ namespace ResumeBuilderApp.Models
                 if (section is EducationSection education)
                 {
                     mandatoryProperties++;
-                    if (education.Educations != null && education.Educations.Any(PredicateCache.Instance.IsLongSchoolName))
+                    if (education.Educations != null && education.Educations.Any(PredicateCache.Instance.HasLongSchool))
                     {
                         filledProperties++;
                     }

@@ -354,19 +354,4 @@ namespace ResumeBuilderApp.Models
         [Ignore]
         public List<Letter> Letters { get; set; } = new List<Letter>();
     }
-
-    public class ResumeFormat
-    {
-        public string Template { get; set; }
-        public string PageMargin { get; set; }
-        public string FontFace { get; set; }
-        public string FontSize { get; set; }
-    }
-
-    public class ResumeHosting
-    {
-        public ResumeWebAccess WebAccess { get; set; }
-        public string WebAlias { get; set; }
-        public string WebPassword { get; set; }
-    }
 }

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using ResumeBuilderApp.Views;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Json;

@@ -40,22 +40,22 @@ namespace ResumeBuilderApp.Models
 
         [OneToMany(CascadeOperations = CascadeOperation.All)]
         [JsonIgnore]
-        public List<ContactSection> ContactSections { get; set; }
+        public List<ContactSection> ContactSections { get => contactSections; set => contactSections = value; }
 
         [OneToMany(CascadeOperations = CascadeOperation.All)]
         [JsonIgnore]
-        public List<TextSection> TextSections { get; set; }
+        public List<TextSection> TextSections { get => textSections; set => textSections = value; }
 
         [OneToMany(CascadeOperations = CascadeOperation.All)]
         [JsonIgnore]
-        public List<ExperienceSection> ExperienceSections { get; set; }
+        public List<ExperienceSection> ExperienceSections { get => experienceSections; set => experienceSections = value; }
 
         [OneToMany(CascadeOperations = CascadeOperation.All)]
         [JsonIgnore]
-        public List<EducationSection> EducationSections { get; set; }
+        public List<EducationSection> EducationSections { get => educationSections; set => educationSections = value; }
 
         [OneToMany(CascadeOperations = CascadeOperation.All)]
-        public List<Letter> Letters { get; set; }
+        public List<Letter> Letters { get => letters; set => letters = value; }
 
         public ResumeStatus Status { get; set; }
 
@@ -74,6 +74,7 @@ namespace ResumeBuilderApp.Models
                     FontSize = FontSize,
                 };
             }
+            set => UpdateFormat(value.Template, value.PageMargin, value.FontFace, value.FontSize);
         }
 
         [Ignore]

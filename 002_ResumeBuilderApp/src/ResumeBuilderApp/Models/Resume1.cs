@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Newtonsoft.Json;
 using SQLite;
 
@@ -28,6 +29,36 @@ namespace ResumeBuilderApp.Models
             };
 
             section.Experiences.Add(newExperience);
+        }
+
+        public void AddEducation(Guid sectionId, Education educationDto)
+        {
+            var section = (EducationSection)GetSection(sectionId);
+            var newEducation = new Education()
+            {
+                EducationSection = section,
+                SectionUuid = section.Uuid,
+                StartDate = educationDto.StartDate,
+                EndDate = educationDto.EndDate,
+                School = educationDto.School,
+                Degree = educationDto.Degree,
+                Major = educationDto.Major,
+                Minor = educationDto.Minor,
+                Gpa = educationDto.Gpa,
+                City = educationDto.City,
+                State = educationDto.State,
+                Country = educationDto.Country,
+                Description = educationDto.Description,
+                Uuid = Guid.NewGuid(),
+                SortOrder = 999
+            };
+
+            section.Educations.Add(newEducation);
+        }
+
+        public Section GetSection(Guid sectionId)
+        {
+            return Sections.FirstOrDefault(s => s.Uuid == sectionId);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using SQLiteNetExtensions.Attributes;
 
 namespace ResumeBuilderApp.Models
 {
@@ -14,78 +13,6 @@ namespace ResumeBuilderApp.Models
         public bool Enabled { get; set; } = true;
     }
 
-    public class Letter
-    {
-        public Letter()
-        {
-        }
-
-        /// <summary>
-        /// This is the Primary Key
-        /// </summary>
-        [SQLite.PrimaryKey]
-        public Guid Uuid { get; set; }
-
-        /// <summary>
-        /// The Resume this letter belongs to (one to many)
-        /// Used for local storage.
-        /// </summary>
-        [ManyToOne]
-        [Newtonsoft.Json.JsonIgnore]
-        public Resume Resume { get; set; }
-
-        /// <summary>
-        /// This is the foreign key to Resume (one to many)
-        /// Used for local storage.
-        /// </summary>
-        [ForeignKey(typeof(Resume))]
-        public Guid ResumeUuid { get; set; }
-
-        public DateTime DateCreated { get; set; }
-
-        public DateTime DateUpdated { get; set; }
-
-        public LetterType Type { get; set; }
-
-        public LetterStatus Status { get; set; }
-
-        public string PublicId { get; set; }
-
-        public string Body { get; set; }
-
-        /// <summary>
-        /// User Defined name of the letter
-        /// Examples:  Thank You, Cover ...
-        /// </summary>
-        public string Name { get; set; }
-
-        public string Template { get; set; }
-
-        public int SortOrder { get; set; }
-
-        public Letter Clone(bool newUuid)
-        {
-            var t = new Letter
-            {
-                Body = Body,
-                DateCreated = DateCreated,
-                DateUpdated = DateUpdated,
-                Name = Name,
-                Type = Type,
-                Status = Status,
-                Template = Template,
-                SortOrder = SortOrder,
-                Resume = Resume,
-                ResumeUuid = ResumeUuid,
-                PublicId = PublicId
-            };
-            if (newUuid)
-                t.Uuid = Guid.NewGuid();
-            else
-                t.Uuid = Uuid;
-            return t;
-        }
-    }
 
 
     public class LocalProfile

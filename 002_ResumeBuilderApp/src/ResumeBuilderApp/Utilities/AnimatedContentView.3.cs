@@ -1,8 +1,4 @@
-using Aspose.Words;
-using ResumeBuilderApp.Managers;
 using ResumeBuilderApp.Models;
-using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Services;
 using System.Drawing;
 using System.Resources;
 using System.Timers;
@@ -10,7 +6,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ContentPage = Xamarin.Forms.ContentPage;
-using Document = Aspose.Words.Document;
 using Label = Xamarin.Forms.Label;
 using Point = Xamarin.Forms.Point;
 using Size = Xamarin.Forms.Size;

@@ -1,4 +1,3 @@
-using ResumeBuilderApp.Views;
 using Xamarin.Forms;
 
 namespace ResumeBuilderApp.Utilities

@@ -10,6 +10,10 @@ namespace ResumeBuilderApp.Utilities
         private const string DigitChars = "0123456789";
         private const string AlphanumericChars = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789";
         private const string HexChars = "0123456789abcdef";
+        private static string GenerateRandomString(int length, string chars)
+        {
+            return RandomNumberGenerator.GetString(chars, length);
+        }
         public static string RandomUnambiguousCode(int length)
         {
             return ResumeBuilderApp.Utilities.CredentialHasher.GenerateRandomString(length, StringResources.GetString(6614));

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -1,8 +1,4 @@
-using ResumeBuilderApp.DependencyServices;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Resx;
-using ResumeBuilderApp.Views;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

@@ -31,5 +31,25 @@ namespace ResumeBuilderApp.Utilities
 
             GestureRecognizers.Add(tapGesture);
         }
+
+        private void OnPinchUpdated(object sender, PinchGestureUpdatedEventArgs e)
+        {
+            switch (e.Status)
+            {
+                case GestureStatus.Started:
+                    Content.AnchorX = 0;
+                    Content.AnchorY = 0;
+                    break;
+                case GestureStatus.Running:
+                    Content.Scale = Math.Max(1, Content.Scale * e.Scale);
+                    break;
+                case GestureStatus.Completed:
+                    savedScaleX = Content.Scale;
+                    savedScaleY = Content.Scale;
+                    startTranslationX = Content.TranslationX;
+                    startTranslationY = Content.TranslationY;
+                    break;
+            }
+        }
     }
 }

@@ -1,6 +1,0 @@
-namespace ResumeBuilderApp.Utilities
-{
-    static class NavigationHelpers
-    {
-    }
-}
