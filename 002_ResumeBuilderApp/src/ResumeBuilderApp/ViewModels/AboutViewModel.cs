@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using ResumeBuilderApp.Services;
-using ResumeBuilderApp.Views;
 using Xamarin.Forms;
 using System.Net.Mail;
 

@@ -1,7 +1,6 @@
 using ResumeBuilderApp.Models;
 using System;
 using System.Collections.Generic;
-using ResumeBuilderApp.Views;
 using Xamarin.Forms;
 
 namespace ResumeBuilderApp.ViewModels
@@ -44,6 +43,17 @@ namespace ResumeBuilderApp.ViewModels
         }
 
         /// <summary>
+        /// Insert or remove option from selected letter options
+        /// </summary>
+        internal void SetOptionSelected(string key, bool add)
+        {
+            if (add)
+                SelectedOptions.Add(key, LetterOptions[key]);
+            else
+                SelectedOptions.Remove(key);
+        }
+
+        /// <summary>
         /// Generate Based on Selected Options.
         /// </summary>
         public async void Generate()
@@ -51,17 +61,17 @@ namespace ResumeBuilderApp.ViewModels
             Resume resume = App.CurrentResume;
             foreach (KeyValuePair<string,string> selectedOption in SelectedOptions)
             {
-                if (selectedOption.Value == OnboardingPageContent.content2)
+                if (selectedOption.Key == "Cover Letter")
                 {
                     resume.CreateLetter(LetterType.CoverLetter, selectedOption.Key);
                 }
-                else if (selectedOption.Value == OnboardingPageContent.content3)
+                else if (selectedOption.Key == "Follow Up Letter")
                 {
                     resume.CreateLetter(LetterType.FollowUpLetter, selectedOption.Key);
                 }
             }
 
-            await SecondaryService.c(resume);
+            await SecondaryService.UpdateResumeAsync(resume);
         }
     }
 }

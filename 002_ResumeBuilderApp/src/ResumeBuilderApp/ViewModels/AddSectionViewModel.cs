@@ -39,8 +39,8 @@ namespace ResumeBuilderApp.ViewModels
                 { TemplateText.WorkExperienceHeading2, TemplateText.HeadingTypeExperience },
                 { TemplateText.WorkExperienceHeading3, TemplateText.HeadingTypeExperience },
                 { TemplateText.WorkExperienceHeading4, TemplateText.HeadingTypeText },
-                { TemplateText.EducationHeading1, TemplateText.HeadingTypeExperience },
-                { TemplateText.EducationHeading2, TemplateText.HeadingTypeExperience },
+                { TemplateText.EducationHeading1, TemplateText.HeadingTypeEducation },
+                { TemplateText.EducationHeading2, TemplateText.HeadingTypeEducation },
                 { TemplateText.TextHeading1, TemplateText.TextHeading1 },
                 { TemplateText.TextHeading2, TemplateText.HeadingTypeExperience },
                 { TemplateText.JobPosting, TemplateText.HeadingTypeExperience },
@@ -136,7 +136,7 @@ namespace ResumeBuilderApp.ViewModels
             resume.SortSections(resume.Sections.Select(s => s.Uuid).ToList());
 
             // Save changes
-            await SecondaryService.SaveResumeWithChildren(resume);
+            await SecondaryService.UpdateResumeAsync(resume);
         }
 	}
 }

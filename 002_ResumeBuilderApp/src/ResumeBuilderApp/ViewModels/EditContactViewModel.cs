@@ -1,6 +1,7 @@
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
 using System;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace ResumeBuilderApp.ViewModels
@@ -25,10 +26,10 @@ namespace ResumeBuilderApp.ViewModels
 
         private ContactSection _section;
         private string _text;
-        private async void TapName()
+
+        internal async Task Save()
         {
-            await SecondaryService.GetResume(Section.Resume);
-            await SecondaryService.ToggleHelp();
+            await SecondaryService.UpdateResumeAsync(Section.Resume);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.ViewModels
         public EditEducationViewModel(Education education)
         {
             Education = education;
-            Help = AppMessage.AddEducationPageHelpText;
+            Help = "Enter the school, the degree and the years of study.";
         }
 
         public Education Education
@@ -47,7 +47,7 @@ namespace ResumeBuilderApp.ViewModels
                     section.Educations.OrderBy(arg => arg.SortOrder).Select(arg => arg.Uuid).ToList());
             }
 
-            await SecondaryService.SaveEntityAsync(section.Resume);
+            await SecondaryService.UpdateResumeAsync(section.Resume);
             await SecondaryService.SyncAsync();
         }
 

@@ -1,6 +1,7 @@
 using ResumeBuilderApp.Models;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace ResumeBuilderApp.ViewModels
@@ -63,6 +64,11 @@ namespace ResumeBuilderApp.ViewModels
         internal string GetSelectedTemplateValue()
         {
             return templates.FirstOrDefault(kv => kv.Key == SelectedLetterTemplate).Value;
+        }
+
+        internal async Task SaveLetterAsync()
+        {
+            await SecondaryService.UpdateResumeAsync(Letter.Resume);
         }
 
         #endregion

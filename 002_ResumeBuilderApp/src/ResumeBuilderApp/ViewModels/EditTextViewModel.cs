@@ -1,5 +1,5 @@
-using ResumeBuilderApp.Language;
 using ResumeBuilderApp.Models;
+using System.Threading.Tasks;
 
 namespace ResumeBuilderApp.ViewModels
 {
@@ -22,7 +22,12 @@ namespace ResumeBuilderApp.ViewModels
         public EditTextViewModel(TextSection section)
         {
             Section = section;
-            Help = LanguageResources.EditTextHelpDetails;
+            Help = "Write the text of this section.";
+        }
+
+        internal async Task Save()
+        {
+            await SecondaryService.UpdateResumeAsync(Section.Resume);
         }
     }
 }

@@ -1,13 +1,6 @@
-using ResumeBuilderApp.Managers;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Services;
-using ResumeBuilderApp.ViewModels.AdminSubmitResumes;
-using ResumeBuilderApp.ViewModels.ResumeDetailsPages;
 using ResumeBuilderApp.Views;
-using ResumeBuilderApp.Views.ManageTemplatePage;
-using ResumeBuilderApp.Views.MyResumeInfoPages;
-using Rg.Plugins.Popup.Contracts;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 

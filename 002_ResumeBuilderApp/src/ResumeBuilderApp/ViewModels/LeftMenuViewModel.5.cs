@@ -10,22 +10,22 @@ namespace ResumeBuilderApp.ViewModels
         /// </summary>
         private void RefreshFromResumeList(ResumeListViewModel view)
         {
-            RebuildMenu();
+            BuildMenuItems();
         }
 
         private void RefreshFromResume(ResumeViewModel view)
         {
-            RebuildMenu();
+            BuildMenuItems();
         }
 
         private void RefreshFromResumePage(ResumeBuilderApp.Views.ResumePage view)
         {
-            RebuildMenu();
+            BuildMenuItems();
         }
 
         private void RefreshFromLoginAgainPage(ResumeBuilderApp.Views.LoginAgainPage view)
         {
-            RebuildMenu();
+            BuildMenuItems();
         }
     }
 }

@@ -1,4 +1,3 @@
-using ResumeBuilderApp.Interfaces;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.Views;
@@ -28,31 +27,31 @@ namespace ResumeBuilderApp.ViewModels
 
 		public LeftMenuViewModel()
 		{
-			Task.Run(new Func<Task>(InitializeAsync)).Wait();
+			Task.Run(new Func<Task>(RefreshDataAsync)).Wait();
 			BuildMenuItems();
-			SubscribeToMessages();
+			RegisterMessageHandlers();
 		}
 
 		private void BuildMenuItems()
 		{
 			MenuItems.Clear();
-			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Heading, Title = Strings.Resumes , CanPersist = false, Enabled = false });
+			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Heading, Title = "Resumes" , CanPersist = false, Enabled = false });
 			if (App.Resumes != null)
 			{
 				foreach (Resume resume in App.Resumes.OrderBy(r => r.Name))
 				{
-					MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Resume, Message = Strings.Resume, Title = resume.Name ?? "", CanPersist = true, Data = resume.Uuid.ToString() });
+					MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Resume, Message = MessageKeys.MenuLoadResume, Title = resume.Name ?? "", CanPersist = true, Data = resume.Uuid.ToString() });
 				}
 			}
-            MenuItems.Add(new LeftMenuItem { Type = MenuItemType.ManageResumes, Message = Strings.ManageResumes, Title = Strings.Manage, CanPersist = false });
+            MenuItems.Add(new LeftMenuItem { Type = MenuItemType.ManageResumes, Message = MessageKeys.MenuManageResumes, Title = "Manage", CanPersist = false });
 			if(App.CurrentAccount.IsLocalAccount)
-				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Login, Message = Strings.Login, Title = Strings.LogIn, CanPersist = false });
+				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Login, Message = MessageKeys.MenuLogin, Title = "Log In", CanPersist = false });
 			else
-				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Sync, Message = Strings.Sync, Title = Strings.Sync, CanPersist = false });
-			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.About, Message = Strings.AboutResumeBuilder, Title = Strings.About, CanPersist = false });
+				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Sync, Message = MessageKeys.MenuSync, Title = "Sync", CanPersist = false });
+			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.About, Message = MessageKeys.MenuAbout, Title = "About", CanPersist = false });
 			if (!App.CurrentAccount.IsLocalAccount)
-				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Logout, Message = Strings.Logout, Title = Strings.LogOut, CanPersist = false });
-			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.RateApp, Message = Strings.RateThisApp, Title = Strings.Rate, CanPersist = false });
+				MenuItems.Add(new LeftMenuItem { Type = MenuItemType.Logout, Message = MessageKeys.MenuLogout, Title = "Log Out", CanPersist = false });
+			MenuItems.Add(new LeftMenuItem { Type = MenuItemType.RateApp, Message = MessageKeys.MenuRateApp, Title = "Rate", CanPersist = false });
 			SelectedItem = MenuItems.FirstOrDefault(m => m.Data == App.CurrentResume.Uuid.ToString());
 		}
 

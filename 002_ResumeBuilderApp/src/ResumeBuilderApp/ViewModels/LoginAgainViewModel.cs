@@ -1,5 +1,5 @@
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Services.WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -50,7 +50,7 @@ namespace ResumeBuilderApp.ViewModels
                     {
                         App.CurrentAccount = result;
 
-                        MessagingCenter.Send(this, "SuccessLogin", result);
+                        MessagingCenter.Send(this, MessageKeys.LoginAgain, result);
                     }
                 }
                 catch (NoInternetException)

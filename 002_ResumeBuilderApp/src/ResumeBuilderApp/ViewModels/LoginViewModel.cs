@@ -1,5 +1,5 @@
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Services.WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -34,7 +34,7 @@ namespace ResumeBuilderApp.ViewModels
                     if (res != null)
                     {
                         App.CurrentAccount = res;
-                        MessagingCenter.Send(this, "Logged in", res);
+                        MessagingCenter.Send(this, MessageKeys.LoggedIn, res);
                     }
                 }
                 catch (NoInternetException) { LoginError = "Unable to connect. Please check your internet connection."; }
@@ -55,7 +55,7 @@ namespace ResumeBuilderApp.ViewModels
                     if (res != null)
                     {
                         App.CurrentAccount = res;
-                        MessagingCenter.Send(this, "Logged in", res);
+                        MessagingCenter.Send(this, MessageKeys.LoggedIn, res);
                     }
                 }
                 catch (NoInternetException) { RegisterError = "Unable to connect. Please check your internet connection."; }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
-using ResumeBuilderApp.Views;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
 
@@ -64,14 +64,19 @@ namespace ResumeBuilderApp.ViewModels
 
         }
 
+        internal async Task Save()
+        {
+            await SecondaryService.UpdateResumeAsync(Resume);
+        }
+
         //LoadResumeOptions
         void LoadResumeDesignOptions()
         {
-            TemplateOptions = new List<KeyValuePair<string, string>>(PageRenderer.TemplateOptions());
+            TemplateOptions = new List<KeyValuePair<string, string>>(new RenderLookups().BuildIdNameMap());
 
             PageMarginOptions = new List<KeyValuePair<string, string>>();
 
-            foreach (var item in PageRenderer.PageMarginValueOptions())
+            foreach (var item in new RenderLookups().GetEntries())
             {
                 PageMarginOptions.Add(new KeyValuePair<string, string>(item, item));
             }
@@ -79,7 +84,7 @@ namespace ResumeBuilderApp.ViewModels
 
             FontFaceOptions = new List<KeyValuePair<string, string>> ();
 
-            foreach (var item in PageRenderer.FontFaceOptions())
+            foreach (var item in new RenderLookups().GetHeadings())
             {
                 FontFaceOptions.Add(new KeyValuePair<string, string>(item, item));
             }
@@ -87,7 +92,7 @@ namespace ResumeBuilderApp.ViewModels
 
             FontSizeOptions = new List<KeyValuePair<string, string>>();
 
-            foreach (var item in PageRenderer.FontSizeOptions())
+            foreach (var item in new RenderLookups().GetLabels())
             {
                 FontSizeOptions.Add(new KeyValuePair<string, string>(item, item));
             }

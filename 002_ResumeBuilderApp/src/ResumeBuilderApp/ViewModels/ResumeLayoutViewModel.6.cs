@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using ResumeBuilderApp.HelpersStd;
-using ResumeBuilderApp.Views;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.Models;
 
@@ -10,9 +8,9 @@ namespace ResumeBuilderApp.ViewModels
 {
     public partial class ResumeLayoutViewModel:BaseViewModel
     {
-        async Task ProcessSectionAsync(Section section)
+        internal async Task RemoveItem(Section section)
         {
-            await SecondaryService.ab(section);
+            await SecondaryService.DeleteSectionAsync(section);
             // Runs only after the awaited call completes, and is skipped if it throws.
             SyncSections();
         }

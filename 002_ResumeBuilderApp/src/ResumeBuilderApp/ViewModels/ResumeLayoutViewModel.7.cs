@@ -2,15 +2,13 @@ using System;
 using Xamarin.Forms;
 using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Models.db;
-using ResumeBuilderApp.Views;
 using ResumeBuilderApp.Renders;
 
 namespace ResumeBuilderApp.ViewModels
 {
     public partial class ResumeLayoutViewModel : BaseViewModel
     {
-        async Task RunLayoutAsync(Section section, int phase)
+        internal async Task MoveItemUp(Section section, int phase)
         {
             await SecondaryService.UpdateSectionAsync(section, phase);
             // Runs only after the update finishes; if the update throws, the section list isn't

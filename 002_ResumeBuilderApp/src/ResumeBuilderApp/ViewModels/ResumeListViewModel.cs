@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace ResumeBuilderApp.ViewModels
 {
-    public class ResumeListViewModel : BaseViewModel
+    public partial class ResumeListViewModel : BaseViewModel
     {
         public ResumeListViewModel()
         {
@@ -45,7 +45,8 @@ namespace ResumeBuilderApp.ViewModels
         {
             var resume = await SecondaryService.CreateResumeAsync(name);
 
-            Resumes.Add(resume);
+            App.Resumes.Add(resume);
+            UpdateResumes();
         }
 
         void Resumes_Add(Resume r)

@@ -7,7 +7,6 @@ using Xamarin.Essentials;
 using Plugin.InAppBilling;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Views.Popups;
 using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -85,10 +84,10 @@ namespace ResumeBuilderApp.ViewModels
 
         internal String ExportResume(String extension = "Pdf")
         {
-            // The file name is fixed, so each export overwrites the last one in
+            // The file name is fixed per format, so each export overwrites the last one in
             // LocalApplicationData.
             String filename = Path.Combine(
-                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "resume.pdf");
+                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "resume." + extension.ToLowerInvariant());
 
             // This reads App.CurrentResume at call time, not the Resume captured by the
             // constructor.
@@ -96,7 +95,7 @@ namespace ResumeBuilderApp.ViewModels
 
             // Only a null template falls back to template_blank.
             String template = resumeModel.Format.Template ?? "template_blank";
-            RendererRegistry.FindInstanceById(template).RenderToFile(resumeModel, null, filename, "pdf", null);
+            RendererRegistry.FindInstanceById(template).RenderToFile(resumeModel, null, filename, extension, null);
 
             return filename;
         }

@@ -4,7 +4,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 using Xamarin.Forms;
-using ResumeBuilderApp.Services.WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 
 namespace ResumeBuilderApp.ViewModels
 {

@@ -34,9 +34,9 @@ namespace ResumeBuilderApp.ViewModels
             // This message name comes from the string table, so it must resolve to the same text
             // the subscription used.
             MessagingCenter.Unsubscribe<ResumePage, ResumeContentItem>(this, StringResources.GetString(7395));
-            MessagingCenter.Unsubscribe<LoginViewModel, Account>(this, "LoginSuccess");
-            MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, "LoginAgainSuccess");
-            MessagingCenter.Unsubscribe<LeftMenuPage, string>(this, "EditTwoColumn");
+            MessagingCenter.Unsubscribe<LoginViewModel, Account>(this, MessageKeys.LoggedIn);
+            MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain);
+            MessagingCenter.Unsubscribe<LeftMenuPage, string>(this, MessageKeys.MenuLoadResume);
         }
     }
 }

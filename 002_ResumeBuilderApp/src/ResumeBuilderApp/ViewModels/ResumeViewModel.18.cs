@@ -8,7 +8,7 @@ namespace ResumeBuilderApp.ViewModels
         private void NavigateLeftMenu(LeftMenuPage sender, string resumeId)
         {
             // Throws when no loaded résumé matches; duplicate ids take the first.
-            Resume = App.CurrentResume = App.Resumes.First(resume => resume.Id == resumeId);
+            Resume = App.CurrentResume = App.Resumes.First(resume => resume.Uuid.ToString() == resumeId);
             BuildContentItems();
         }
     }

@@ -2,8 +2,6 @@ using System;
 using System.Threading.Tasks;
 
 using Xamarin.Forms;
-using ResumeBuilderApp.Views;
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
 
 
@@ -16,6 +14,12 @@ namespace ResumeBuilderApp.ViewModels
             public object Item { get; set; }
             public bool IsFirst { get; set; }
             public bool IsLast { get; set; }
+        }
+
+        void RegisterMessageSubscriptions()
+        {
+            MessagingCenter.Subscribe<LoginViewModel, Account>(this, MessageKeys.LoggedIn, SynchronizeResumesAsync);
+            MessagingCenter.Subscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain, SynchronizeResumes);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace ResumeBuilderApp.ViewModels
                         mainExpSection = expSection;
                         if (mainExpSection.Experiences != null)
                         {
-                            var sortedExps = mainExpSection.Experiences.OrderBy(i => i.Index).ToList();
+                            var sortedExps = mainExpSection.Experiences.OrderBy(i => i.SortOrder).ToList();
                             for (int j = 0; j < sortedExps.Count; j++)
                             {
                                 var exp = sortedExps[j];
@@ -48,7 +48,7 @@ namespace ResumeBuilderApp.ViewModels
                     {
                         if (eduSection.Educations != null)
                         {
-                            var sortedEdus = eduSection.Educations.OrderBy(i => i.Index).ToList();
+                            var sortedEdus = eduSection.Educations.OrderBy(i => i.SortOrder).ToList();
                             for (int j = 0; j < sortedEdus.Count; j++)
                             {
                                 var edu = sortedEdus[j];
@@ -62,7 +62,7 @@ namespace ResumeBuilderApp.ViewModels
 
             if (Resume?.Letters != null)
             {
-                var sortedLetters = Resume.Letters.OrderBy(i => i.Index).ToList();
+                var sortedLetters = Resume.Letters.OrderBy(i => i.SortOrder).ToList();
                 for (int i = 0; i < sortedLetters.Count; i++)
                 {
                     newItems.Add(new ResumeContentItem() { Item = sortedLetters[i], IsFirst = i == 0, IsLast = i == sortedLetters.Count - 1 });

@@ -4,11 +4,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Models.Profile;
-using ResumeBuilderApp.Models.Template;
-using ResumeBuilderApp.Views;
 using HtmlAgilityPack;
 using ResumeBuilderApp.Renders;
 
@@ -16,7 +12,7 @@ namespace ResumeBuilderApp.ViewModels
 {
     public partial class ResumeViewModel : BaseViewModel
     {
-        async Task PostProcess(ResumeContentItem contentItem)
+        internal async Task PostProcess(ResumeContentItem contentItem)
         {
             object item = contentItem.Item;
 

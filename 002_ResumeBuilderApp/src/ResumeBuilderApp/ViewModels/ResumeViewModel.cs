@@ -2,11 +2,7 @@ using System.Runtime.CompilerServices;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Services;
 using ResumeBuilderApp.ViewModels;
-using ResumeBuilderApp.Views;
 using System.Windows.Input;
-using ResumeBuilderApp.CustomControls;
-using Rg.Plugins.Popup.Services;
-using Rg.Plugins.Popup.Extensions;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 
@@ -40,7 +36,7 @@ namespace ResumeBuilderApp.ViewModels
 
         public ResumeViewModel()
         {
-            SynchronizeResumesCommand = new Command(SynchronizeResumes);
+            SynchronizeResumesCommand = new Command(async () => await Update());
             RegisterMessageSubscriptions();
             PageTitle = "Sync files";
             ContentItems = new ObservableCollection<ResumeContentItem>();
