@@ -57,10 +57,10 @@ namespace ResumeBuilderApp.ViewModels
 
 		public async Task RefreshDataAsync()
         {
-            App.CurrentAccount = await PrimaryService.GetCurrentAccountAsync();
-            App.Resumes = await SecondaryService.GetResumeListAsync();
+            App.CurrentAccount = await PrimaryService.GetDefaultAccount();
+            App.Resumes = await SecondaryService.GetResumes();
             App.CurrentResume = App.Resumes.First();
-            App.CurrentProfile = await PrimaryService.GetLocalProfileAsync();
+            App.CurrentProfile = await PrimaryService.GetProfileAsync();
             await PrimaryService.GetRecentResumeVersionAsync();
         }
 

@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Services;
+using ResumeBuilderApp.ViewModels;
+using Xamarin.Forms;
+using Xunit;
+
+namespace ResumeBuilderApp.Tests
+{
+    [CollectionDefinition("ViewModels", DisableParallelization = true)]
+    public class ViewModelsCollection
+    {
+        /// <summary>
+        /// Every test that starts the App opens its database here, in a temporary folder.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void UseTemporaryDatabase()
+        {
+            App.StoragePath = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("resumebuilder-").FullName, "resumes.db3");
+        }
+    }
+
+    /// <summary>
+    /// The view-model jobs whose path reads no hidden string, driven through the view models' own
+    /// commands and methods against the app's database in a temporary folder.
+    /// </summary>
+    [Collection("ViewModels")]
+    public class ViewModelsTests
+    {
+        static ViewModelsTests()
+        {
+            Forms.Init();
+            new App();
+        }
+
+        static ResumeService2 Resumes => DependencyService.Get<ResumeService2>();
+
+        /// <summary>
+        /// A new résumé in the database, made the current one, as the résumé list leaves it.
+        /// </summary>
+        static Resume NewCurrentResume()
+        {
+            var resume = Resumes.CreateResumeAsync("Test " + Guid.NewGuid()).Result;
+            App.Resumes.Add(resume);
+            App.CurrentResume = resume;
+            return resume;
+        }
+
+        static Resume ReadBack(Resume resume) => DependencyService.Get<ResumeService>().LoadResumeByIdAsync(resume.Uuid).Result;
+
+        [Fact]
+        public void StartLoadsTheCurrentResumeFromTheDatabase()
+        {
+            Assert.NotEmpty(App.Resumes);
+            Assert.Contains(App.CurrentResume, App.Resumes);
+            Assert.NotNull(ReadBack(App.CurrentResume));
+        }
+
+        [Fact]
+        public void CreatingAResumeAddsItToTheAppAndTheList()
+        {
+            var viewModel = new ResumeListViewModel();
+            var name = "Created " + Guid.NewGuid();
+
+            AsyncVoid.Run(() => viewModel.CreateNewResume(name));
+
+            var created = App.Resumes.Single(r => r.Name == name);
+            Assert.Contains(created, viewModel.Resumes);
+            Assert.Equal(name, ReadBack(created).Name);
+        }
+
+        [Fact]
+        public void RenamingAResumeSavesTheNewName()
+        {
+            var resume = NewCurrentResume();
+            var viewModel = new ResumeListViewModel();
+
+            viewModel.RenameResumeAsync(resume, "Renamed").Wait();
+
+            Assert.Equal("Renamed", ReadBack(resume).Name);
+        }
+
+        [Fact]
+        public void DeletingTheCurrentResumeRemovesItAndMovesToAnother()
+        {
+            var resume = NewCurrentResume();
+            var viewModel = new ResumeListViewModel();
+
+            AsyncVoid.Run(() => viewModel.DeleteResume(resume));
+
+            Assert.DoesNotContain(resume, App.Resumes);
+            Assert.DoesNotContain(resume, viewModel.Resumes);
+            Assert.Null(ReadBack(resume));
+            Assert.NotSame(resume, App.CurrentResume);
+        }
+
+        [Fact]
+        public void DeletingTheLastResumeCreatesADefaultOne()
+        {
+            var saved = App.Resumes.ToList();
+            var resume = NewCurrentResume();
+            App.Resumes = new System.Collections.Generic.List<Resume> { resume };
+            try
+            {
+                AsyncVoid.Run(() => new ResumeListViewModel().DeleteResume(resume));
+
+                var created = Assert.Single(App.Resumes);
+                Assert.NotEqual(resume.Uuid, created.Uuid);
+                Assert.Same(created, App.CurrentResume);
+                Assert.NotNull(ReadBack(created));
+            }
+            finally
+            {
+                foreach (var r in saved)
+                    App.Resumes.Add(r);
+            }
+        }
+
+        [Fact]
+        public void AddingSectionsSavesOneOfTheChosenTypeEach()
+        {
+            var resume = NewCurrentResume();
+            var viewModel = new AddSectionViewModel();
+
+            viewModel.SetOptionSelected(TemplateText.EducationHeading2, true);
+            viewModel.SetOptionSelected(TemplateText.WorkExperienceHeading2, true);
+            viewModel.SetOptionSelected(TemplateText.TextHeading1, true);
+            viewModel.SetOptionSelected(TemplateText.TextHeading1, false);
+            viewModel.SetOptionSelected(TemplateText.CustomJobPosting, true);
+            AsyncVoid.Run(viewModel.SaveData);
+
+            var saved = ReadBack(resume);
+            Assert.Equal(2, saved.EducationSections.Count);
+            Assert.Equal(2, saved.ExperienceSections.Count);
+            Assert.Single(saved.TextSections, s => s.Heading == TemplateText.CustomJobPosting);
+            Assert.DoesNotContain(saved.TextSections, s => s.Heading == TemplateText.TextHeading1);
+        }
+
+        [Fact]
+        public void EditingTheContactSavesIt()
+        {
+            var resume = NewCurrentResume();
+            var viewModel = new EditContactViewModel(resume.ContactSections.First());
+
+            viewModel.Section.Firstname = "Ada";
+            viewModel.Section.Email = "ada@example.com";
+            viewModel.Save().Wait();
+
+            var contact = ReadBack(resume).ContactSections.Single();
+            Assert.Equal("Ada", contact.Firstname);
+            Assert.Equal("ada@example.com", contact.Email);
+        }
+
+        [Fact]
+        public void EditingATextSectionSavesIt()
+        {
+            var resume = NewCurrentResume();
+            var section = resume.TextSections.First();
+            var viewModel = new EditTextViewModel(section);
+
+            viewModel.Section.Text = "<p>Ten years of work.</p>";
+            viewModel.Save().Wait();
+
+            Assert.Equal("<p>Ten years of work.</p>", ReadBack(resume).TextSections.Single(s => s.Uuid == section.Uuid).Text);
+        }
+
+        [Fact]
+        public void AddingThenEditingAnEducationSavesOneEntry()
+        {
+            var resume = NewCurrentResume();
+            var section = resume.EducationSections.First();
+            var viewModel = new EditEducationViewModel(new Education { EducationSection = section, School = "First School" });
+            viewModel.SelectedStartDate = viewModel.YearOptions.First();
+
+            viewModel.SaveEducationAsync().Wait();
+
+            var added = Assert.Single(ReadBack(resume).EducationSections.Single().Educations);
+            Assert.Equal("First School", added.School);
+            Assert.Equal(viewModel.YearOptions.First().Key, added.StartDate);
+
+            var edit = new EditEducationViewModel(section.Educations.Single());
+            edit.Education.School = "Second School";
+            edit.SaveEducationAsync().Wait();
+
+            Assert.Equal("Second School", Assert.Single(ReadBack(resume).EducationSections.Single().Educations).School);
+        }
+
+        [Fact]
+        public void AddingThenEditingAnExperienceSavesOneEntry()
+        {
+            var resume = NewCurrentResume();
+            var section = resume.ExperienceSections.First();
+            var viewModel = new EditExperienceViewModel(new Experience { ExperienceSection = section, Company = "First Company" });
+
+            viewModel.SaveAsync().Wait();
+
+            Assert.Equal("First Company", Assert.Single(ReadBack(resume).ExperienceSections.Single().Experiences).Company);
+
+            var edit = new EditExperienceViewModel(section.Experiences.Single());
+            edit.Experience.Position = "Lead";
+            edit.SaveAsync().Wait();
+
+            var saved = Assert.Single(ReadBack(resume).ExperienceSections.Single().Experiences);
+            Assert.Equal("First Company", saved.Company);
+            Assert.Equal("Lead", saved.Position);
+        }
+
+        [Fact]
+        public void AddingLettersCreatesOneOfEachChosenType()
+        {
+            var resume = NewCurrentResume();
+            var viewModel = new AddLetterViewModel();
+
+            viewModel.SetOptionSelected("Cover Letter", true);
+            viewModel.SetOptionSelected("Follow Up Letter", true);
+            AsyncVoid.Run(viewModel.Generate);
+
+            var letters = ReadBack(resume).Letters;
+            Assert.Equal(LetterType.CoverLetter, letters.Single(l => l.Name == "Cover Letter").Type);
+            Assert.Equal(LetterType.FollowUpLetter, letters.Single(l => l.Name == "Follow Up Letter").Type);
+        }
+
+        [Fact]
+        public void MovingAndRemovingSectionsInTheLayoutSavesTheOrder()
+        {
+            var resume = NewCurrentResume();
+            var viewModel = new ResumeLayoutViewModel();
+            var first = viewModel.Sections[0];
+            var second = viewModel.Sections[1];
+
+            viewModel.MoveItemDown(first, 1).Wait();
+            Assert.Equal(new[] { second.Uuid, first.Uuid }, ReadBack(resume).Sections.Take(2).Select(s => s.Uuid));
+            Assert.Same(second, viewModel.Sections[0]);
+
+            viewModel.MoveItemUp(first, 1).Wait();
+            Assert.Equal(new[] { first.Uuid, second.Uuid }, ReadBack(resume).Sections.Take(2).Select(s => s.Uuid));
+
+            viewModel.RemoveItem(second).Wait();
+            Assert.DoesNotContain(ReadBack(resume).Sections, s => s.Uuid == second.Uuid);
+            Assert.DoesNotContain(second, viewModel.Sections);
+        }
+
+        [Fact]
+        public void CompletingTheIntroIsSavedInTheProfile()
+        {
+            var viewModel = new AppIntroViewModel();
+
+            AsyncVoid.Run(viewModel.CompleteIntro);
+
+            Assert.True(App.CurrentProfile.AppIntro);
+        }
+
+        /// <summary>
+        /// Runs an action on a context that waits until every async void method it started has
+        /// finished, and rethrows what they throw.
+        /// </summary>
+        static class AsyncVoid
+        {
+            public static void Run(Action action)
+            {
+                var previous = SynchronizationContext.Current;
+                var context = new PumpingContext();
+                SynchronizationContext.SetSynchronizationContext(context);
+                try
+                {
+                    context.OperationStarted();
+                    action();
+                    context.OperationCompleted();
+                    context.RunUntilDone();
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
+            }
+
+            class PumpingContext : SynchronizationContext
+            {
+                readonly BlockingCollection<(SendOrPostCallback, object)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
+                int operations;
+
+                public override void Post(SendOrPostCallback callback, object state) => queue.Add((callback, state));
+
+                public override void OperationStarted() => Interlocked.Increment(ref operations);
+
+                public override void OperationCompleted()
+                {
+                    if (Interlocked.Decrement(ref operations) == 0)
+                        queue.CompleteAdding();
+                }
+
+                public void RunUntilDone()
+                {
+                    foreach (var (callback, state) in queue.GetConsumingEnumerable())
+                        callback(state);
+                }
+            }
+        }
+    }
+}
