@@ -6,6 +6,8 @@ namespace ResumeBuilderApp
     {
         public App()
         {
+            // The text style the rating popup's XAML names.
+            Resources.Add("Application.Text.Style", new Style(typeof(VisualElement)));
         }
     }
 }

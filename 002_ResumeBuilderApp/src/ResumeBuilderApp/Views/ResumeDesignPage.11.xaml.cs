@@ -3,7 +3,6 @@ using static System.Net.WebRequestMethods;
 using Xamarin.Essentials;
 using ResumeBuilderApp.Models;
 using Xamarin.Forms;
-using static Xamarin.Essentials.Permissions;
 using ResumeBuilderApp.Services;
 using Xamarin.Forms.Internals;
 
