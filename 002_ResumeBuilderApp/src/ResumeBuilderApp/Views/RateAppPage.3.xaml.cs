@@ -12,14 +12,14 @@ namespace ResumeBuilderApp.Views
         private async void RateNowButton_Clicked(object sender, System.EventArgs e)
         {
             DependencyService.Get<IDeviceUtility>().RateApp();
-            await rateAppViewModel.RateApp(RateAppAction.RateNow);
+            await rateAppViewModel.RunRateAppAsync(RateAppAction.RateNow);
             await PopupNavigation.Instance.PopAsync();
             await EmailComposer.ShowPopUpMessage("Details", "Thank you for rating our app. It encourages us to continuously make the app more secure and serve beter for you as a user.", new System.Collections.Generic.List<string> { "Alright!" });
         }
 
         private async void TellUsYourFeedbackButton_Clicked(object sender, System.EventArgs e)
         {
-            await rateAppViewModel.RateApp(RateAppAction.Feedback);
+            await rateAppViewModel.RunRateAppAsync(RateAppAction.Feedback);
             await PopupNavigation.Instance.PopAsync();
             await EmailComposer.ShowPopUpMessage("Details",
                  "Thanks for your feedback, it is very much important to us. \n\nSend your thoughts via mail to feedback@app.example",
@@ -33,7 +33,7 @@ namespace ResumeBuilderApp.Views
 
         private async void RemindMeLater_Tapped(object sender, System.EventArgs e)
         {
-            await rateAppViewModel.RateApp(RateAppAction.Later);
+            await rateAppViewModel.RunRateAppAsync(RateAppAction.Later);
             await PopupNavigation.Instance.PopAsync(true);
             await EmailComposer.ShowPopUpMessage(StringResources.GetString(23853), "",
                 new System.Collections.Generic.List<string> { StringResources.GetString(23821) }, null);

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Views
         private async Task PromptForRatingAsync()
         {
             RunBaseOnAppearing();
-            await rateAppViewModel.RateApp(RateAppAction.Prompt);
+            await rateAppViewModel.RunRateAppAsync(RateAppAction.Prompt);
         }
     }
 }

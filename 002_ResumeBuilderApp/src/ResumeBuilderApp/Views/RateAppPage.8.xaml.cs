@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Views
     {
         private async Task OnChosenOptionButtonClickedAsync()
         {
-            await rateAppViewModel.RateApp(RateAppAction.Rated);
+            await rateAppViewModel.RunRateAppAsync(RateAppAction.Rated);
 
             await PopupNavigation.Instance.PopAsync(true);
         }

@@ -22,7 +22,7 @@ namespace ResumeBuilderApp.Views
 
             if (!string.IsNullOrEmpty(text))
             {
-                resumeViewModel.RenameResume(item, text);
+                await resumeViewModel.RenameResumeAsync(item, text);
             }
         }
     }

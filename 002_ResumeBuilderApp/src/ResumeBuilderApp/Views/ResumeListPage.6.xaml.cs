@@ -27,7 +27,7 @@ namespace ResumeBuilderApp.Views
 
             if (!string.IsNullOrEmpty(newName))
             {
-                resumeViewModel.RenameResume(resume, newName);
+                await resumeViewModel.RenameResumeAsync(resume, newName);
             }
         }
     }
