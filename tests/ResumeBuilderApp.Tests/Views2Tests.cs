@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Views;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace ResumeBuilderApp.Tests
+{
+    /// <summary>
+    /// The jobs of the résumé list, update, rating and login pages whose path reads no hidden string,
+    /// driven through the pages' own controls as a user would.
+    /// </summary>
+    [Collection("ViewModels")]
+    public class Views2Tests
+    {
+        static Views2Tests()
+        {
+            Forms.Init();
+            new App();
+        }
+
+        /// <summary>
+        /// Answers every alert the pages show by pressing the button with the given label, while
+        /// <paramref name="action"/> and the async handlers it starts run to their end.
+        /// </summary>
+        static void Answering(string label, Action action)
+        {
+            var subscriber = new object();
+            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (page, alert) => alert.SetResult(alert.Accept == label));
+            try
+            {
+                Ui.Run(action);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName);
+            }
+        }
+
+        static ResumeListPage OpenResumeList(NavigationPage navigation)
+        {
+            var page = new ResumeListPage();
+            Ui.Run(() => navigation.PushAsync(page));
+            return page;
+        }
+
+        [Fact]
+        public void EditOnTheListOpensTheResumeAndClosesTheList()
+        {
+            var other = new Resume { Name = "Other " + Guid.NewGuid() };
+            App.Resumes.Add(other);
+            var previous = App.CurrentResume;
+            try
+            {
+                var navigation = new NavigationPage(new ContentPage());
+                var page = OpenResumeList(navigation);
+
+                Answering("Edit", () => page.FindByName<ListView>("resumeListView").SelectedItem = other);
+
+                Assert.Same(other, App.CurrentResume);
+                Assert.DoesNotContain(page, navigation.Navigation.NavigationStack);
+            }
+            finally
+            {
+                App.Resumes.Remove(other);
+                App.CurrentResume = previous;
+            }
+        }
+
+        [Fact]
+        public void CancelOnTheListKeepsTheCurrentResumeAndTheList()
+        {
+            var other = new Resume { Name = "Other " + Guid.NewGuid() };
+            App.Resumes.Add(other);
+            var previous = App.CurrentResume;
+            try
+            {
+                var navigation = new NavigationPage(new ContentPage());
+                var page = OpenResumeList(navigation);
+                var list = page.FindByName<ListView>("resumeListView");
+
+                Answering("Cancel", () => list.SelectedItem = other);
+
+                Assert.Same(previous, App.CurrentResume);
+                Assert.Null(list.SelectedItem);
+                Assert.Contains(page, navigation.Navigation.NavigationStack);
+            }
+            finally
+            {
+                App.Resumes.Remove(other);
+            }
+        }
+
+        [Fact]
+        public void LaterClosesTheUpdatePopup()
+        {
+            var page = new AppUpdatePage();
+            Ui.Run(() => PopupNavigation.Instance.PushAsync(page, false));
+            var buttons = ((StackLayout)((Frame)page.Content).Content).Children.OfType<Button>().ToList();
+
+            Ui.Run(() => ((IButtonController)buttons[1]).SendClicked());
+
+            Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
+        }
+
+        [Fact]
+        public void LoginPageButtonsSwitchBetweenItsTabs()
+        {
+            var page = new LoginPage();
+            var registerTab = page.FindByName<ContentPage>("RegisterTab");
+            var loginTab = page.FindByName<ContentPage>("LoginTab");
+
+            Ui.Run(() => ((IButtonController)((StackLayout)loginTab.Content).Children.OfType<Button>().Last()).SendClicked());
+            Assert.Same(registerTab, page.CurrentPage);
+
+            Ui.Run(() => ((IButtonController)((StackLayout)registerTab.Content).Children.OfType<Button>().Last()).SendClicked());
+            Assert.Same(loginTab, page.CurrentPage);
+        }
+
+        /// <summary>
+        /// Runs an action on a context that waits until every async void handler it started has
+        /// finished, and rethrows what they throw.
+        /// </summary>
+        static class Ui
+        {
+            public static void Run(Action action)
+            {
+                var previous = SynchronizationContext.Current;
+                var context = new PumpingContext();
+                SynchronizationContext.SetSynchronizationContext(context);
+                try
+                {
+                    context.OperationStarted();
+                    action();
+                    context.OperationCompleted();
+                    context.RunUntilDone();
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
+            }
+
+            class PumpingContext : SynchronizationContext
+            {
+                readonly BlockingCollection<(SendOrPostCallback, object)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
+                int operations;
+
+                public override void Post(SendOrPostCallback callback, object state) => queue.Add((callback, state));
+
+                public override void OperationStarted() => Interlocked.Increment(ref operations);
+
+                public override void OperationCompleted()
+                {
+                    if (Interlocked.Decrement(ref operations) == 0)
+                        queue.CompleteAdding();
+                }
+
+                public void RunUntilDone()
+                {
+                    foreach (var (callback, state) in queue.GetConsumingEnumerable())
+                        callback(state);
+                }
+            }
+        }
+    }
+}
