@@ -25,7 +25,12 @@ namespace ResumeBuilderApp.Models
 	{
         Prompt = 0,
 		Rated,
-		Later
+		Later,
+		RateNow,
+		Feedback,
+		Never,
+		Here,
+		Prompted
 	}
 
 	public struct SampleSearchMethod

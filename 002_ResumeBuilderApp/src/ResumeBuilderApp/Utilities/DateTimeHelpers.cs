@@ -110,6 +110,14 @@ namespace ResumeBuilderApp.Utilities
             }
         }
 
+        public static IList<KeyValuePair<string, string>> GetYears()
+        {
+            var years = new List<KeyValuePair<string, string>>() { new KeyValuePair<string, string>("", "") };
+            for (int year = DateTime.Now.Year + 10; year >= DateTime.Now.Year - 70; year--)
+                years.Add(new KeyValuePair<string, string>(year.ToString(CultureInfo.InvariantCulture), year.ToString(CultureInfo.InvariantCulture)));
+            return years;
+        }
+
         public static IList<KeyValuePair<string, string>> GetTimeZoneOptions()
         {
             return new List<KeyValuePair<string, string>>() {

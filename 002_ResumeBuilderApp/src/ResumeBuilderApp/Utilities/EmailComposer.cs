@@ -43,5 +43,20 @@ namespace ResumeBuilderApp.Utilities
             }
 
         }
+
+        /// <summary>
+        /// Shows a message with its buttons on the current page and returns the button chosen.
+        /// </summary>
+        public static async Task<string> ShowPopUpMessage(string title, string message, List<string> buttons, Action<string> buttonClicked = null)
+        {
+            var page = Application.Current.MainPage;
+            string chosen = buttons[0];
+            if (buttons.Count == 1)
+                await page.DisplayAlert(title, message, chosen);
+            else
+                chosen = await page.DisplayActionSheet(title, null, null, buttons.ToArray());
+            buttonClicked?.Invoke(chosen);
+            return chosen;
+        }
     }
 }

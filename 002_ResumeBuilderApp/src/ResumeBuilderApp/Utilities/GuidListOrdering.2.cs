@@ -27,6 +27,22 @@ namespace ResumeBuilderApp.Utilities
             }
         }
 
+        /// <summary>A negative step moves the item up, a positive one down.</summary>
+        public static void Move(Guid guid, IList<Guid> list, int step)
+        {
+            if (step < 0)
+                MoveUp(guid, list, -step);
+            else
+                MoveDown(guid, list, step);
+        }
+
+        public static void MoveToIndex(Guid guid, IList<Guid> list, int index)
+        {
+            if (!list.Remove(guid))
+                return;
+            list.Insert(Math.Max(0, Math.Min(index, list.Count)), guid);
+        }
+
         public static void MoveToFront(Guid guid, IList<Guid> templateUtils)
         {
             int num = templateUtils.IndexOf(guid);

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using Xamarin.Forms;
 
@@ -53,5 +54,10 @@ namespace ResumeBuilderApp.Utilities
         /// View the page on the device to see for updates for the app.
         /// </summary>
         void UpdateApp();
+
+        /// <summary>
+        /// Records an error on the device's log.
+        /// </summary>
+        void ErrorLog(Exception exception);
     }
 }
