@@ -1,6 +1,4 @@
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Resources;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 

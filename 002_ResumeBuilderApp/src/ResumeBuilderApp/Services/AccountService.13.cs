@@ -6,12 +6,12 @@ namespace ResumeBuilderApp.Services
 	internal partial class AccountService
 	{
 		//----------------------------
-		// save the local profile in the profile store
+		// save the local profile in the database
 		//----------------------------
 		public async Task SaveProfileAsync(LocalProfile profile)
 		{
 			// awaited so the returned task finishes or fails with the store call
-			await profileStore.v(profile);
+			await PrimaryService.UpdateAsync(profile);
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task<Account> GetDefaultAccount()
         {
-            List<Account> accounts = await PrimaryService.GetAccounts();
+            List<Account> accounts = await PrimaryService.GetAccountAsync();
 
             Account account = accounts.FirstOrDefault();
             if (account == null)
@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Services
                     DateCreated = DateTime.UtcNow,
                     DateUpdated = DateTime.UtcNow
                 };
-                await PrimaryService.SaveAccount(account);
+                await PrimaryService.ProcessAccountAsync(account);
             }
 
             return account;

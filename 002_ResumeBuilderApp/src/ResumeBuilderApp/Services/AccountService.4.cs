@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
         public async Task RateApp(RateAppAction action)
         {
             var profile = App.CurrentProfile;
-            if (action == RateAppAction.Prompted)
+            if (action == RateAppAction.Prompt)
             {
                 profile.RateAppLastPrompt = DateTime.UtcNow;
                 profile.RateAppPromptCount++;
@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Services
                 profile.RateAppDate = DateTime.UtcNow;
                 profile.RateAppRated = true;
             }
-            await SaveProfile(profile);
+            await SaveProfileAsync(profile);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task<Account> ActivateAccount(Account account)
         {
-            await PrimaryService.ClearAccounts();
+            await PrimaryService.RegisterUser();
 
             var activeAccount = new Account
             {
@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Services
                 DateUpdated = account.DateUpdated
             };
 
-            return await PrimaryService.SaveAccount(activeAccount);
+            return await PrimaryService.ProcessAccountAsync(activeAccount);
         }
     }
 }

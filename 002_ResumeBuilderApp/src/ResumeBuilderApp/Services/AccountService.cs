@@ -8,7 +8,7 @@ namespace ResumeBuilderApp.Services
 		{
 			var profile = App.CurrentProfile;
 			profile.AppIntro = true;
-			await UpdateProfileAsync(profile);
+			await SaveProfileAsync(profile);
 		}
 	}
 }

@@ -4,13 +4,10 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views;
 using Xamarin.Forms.Shapes;
 using Xamarin.Forms;
-using Plugin.InAppBilling;
 using System.Runtime.ExceptionServices;
 using Path = System.IO.Path;
-using Rg.Plugins.Popup.Services;
 using Newtonsoft.Json.Serialization;
 
 namespace ResumeBuilderApp.Services {

@@ -3,7 +3,7 @@ using ResumeBuilderApp.Models;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 
 namespace ResumeBuilderApp.Services
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Net.Http;
-using WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ResumeBuilderApp.Models;

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using ResumeBuilderApp.Models;
 using System.Net.Http;
 using System.Threading.Tasks;
-using WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 
 namespace ResumeBuilderApp.Services
 {

@@ -5,12 +5,9 @@ namespace ResumeBuilderApp.Services
     using System.Net.Http;
     using System.Text;
     using System.Threading.Tasks;
-    using AppUtils;
     using HtmlAgilityPack;
     using Models;
     using Newtonsoft.Json;
-    using Renders;
-    using Views;
     using Xamarin.Essentials;
     using Xamarin.Forms;
     using static WebApiExceptions;

@@ -3,8 +3,6 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Newtonsoft.Json;

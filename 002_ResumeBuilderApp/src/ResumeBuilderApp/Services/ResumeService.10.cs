@@ -11,10 +11,10 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService
     {
-        public async Task DeleteAllResumeData(int resumeId)
+        public async Task DeleteAllResumeData(Guid resumeId)
         {
             Reset();
-            var resume = await GetResumeByIdAsync(resumeId);
+            var resume = await LoadResumeByIdAsync(resumeId);
             await asyncConnection.DeleteAsync(resume, true);
         }
 

@@ -13,10 +13,7 @@ using System.Net.Http;
 using SQLiteNetExtensionsAsync.Extensions;
 
 using ResumeBuilderApp.Services;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Views;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.ViewModels;
 
 namespace ResumeBuilderApp.Services
 {

@@ -1,12 +1,9 @@
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views;
 using SQLite;
 using System;
 using System.Collections.Generic;
 using Xamarin.Essentials;
-using ResumeBuilderApp.Constants;
 using System.Linq;
-using ResumeBuilderApp.Helper;
 using System.Threading.Tasks;
 
 #nullable enable

@@ -1,8 +1,6 @@
 namespace ResumeBuilderApp.Services;
 
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Views;
 using Xamarin.Forms;
 
 partial class ResumeService

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 
 namespace ResumeBuilderApp.Services
 {
-    class ResumeService
+    partial class ResumeService
     {
         /// <summary>
         /// Completes synchronously and returns the same instance, null included.

@@ -4,8 +4,6 @@ using SQLite;
 using ResumeBuilderApp.Models;
 using Xamarin.Essentials;
 using SQLiteNetExtensionsAsync.Extensions;
-using Rg.Plugins.Popup.Extensions;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.Services
 {

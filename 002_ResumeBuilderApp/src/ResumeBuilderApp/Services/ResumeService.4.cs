@@ -2,12 +2,8 @@ using System;
 using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 using System.Xml.Serialization;
-using Aspose.Words;
-using Aspose.Words.Tables;
-using ResumeBuilderApp.Renders;
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.Services
 {

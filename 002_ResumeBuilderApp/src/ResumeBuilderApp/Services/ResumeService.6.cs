@@ -5,7 +5,7 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService
     {
-        private async Task<int> RegisterUser()
+        internal async Task<int> RegisterUser()
         {
             Reset();
             return await asyncConnection

@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Services
         public async Task RestoreDefaults()
         {
             Reset();
-            var recycledResumes = await GetRecycleResumeAsync();
+            var recycledResumes = await GetResumesFromRecycleBin();
             await SQLiteNetExtensionsAsync.Extensions.WriteOperations.DeleteAllAsync(asyncConnection, recycledResumes);
         }
     }

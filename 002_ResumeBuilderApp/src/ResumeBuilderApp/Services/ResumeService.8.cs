@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Services
         {
             Reset();
 
-            List<Resume> resumes = await GetResumesAsync();
+            List<Resume> resumes = await GetResumeAsync();
             await asyncConnection.DeleteAllAsync(resumes, true);
         }
     }

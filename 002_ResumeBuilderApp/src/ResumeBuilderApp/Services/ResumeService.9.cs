@@ -10,17 +10,10 @@ namespace ResumeBuilderApp.Services
     using global::System.Runtime.InteropServices;
     using global::System.Text;
     using global::System.Threading.Tasks;
-    using global::Aspose.Words;
-    using global::Aspose.Words.Drawing;
-    using global::Aspose.Words.Rendering;
-    using global::Aspose.Words.Tables;
     using global::HtmlAgilityPack;
     using global::Newtonsoft.Json;
     using global::Newtonsoft.Json.Linq;
-    using global::Rg.Plugins.Popup.Extensions;
     using global::ResumeBuilderApp.Models;
-    using global::ResumeBuilderApp.Renders;
-    using global::ResumeBuilderApp.Views;
     using global::SQLite;
     using global::SQLiteNetExtensionsAsync.Extensions;
     using global::Xamarin.Essentials;

@@ -7,14 +7,14 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService2
     {
-        public async Task MoveSectionAsync(Section section, int index)
+        public async Task MoveSectionAsync(Section section, int step)
         {
             var resume = section.Resume;
             var sectionUuid = section.Uuid;
             var sectionOrder = resume.Sections.Select((s) => s.Uuid).ToList();
-            GuidListOrdering.MoveToIndex(sectionUuid, sectionOrder, index);
+            GuidListOrdering.Move(sectionUuid, sectionOrder, step);
             resume.SortSections(sectionOrder);
-            await SaveResumeAsync(resume);
+            await UpdateResumeAsync(resume);
         }
     }
 }

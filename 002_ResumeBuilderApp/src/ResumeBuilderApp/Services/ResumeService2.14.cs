@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Services
     internal partial class ResumeService2
     {
         /// <summary>
-        /// Moves the given letter up by the given number of places and saves the resume.
+        /// Moves the given letter by the given number of places (positive: down, negative: up) and saves the resume.
         /// </summary>
         public async Task MoveLetterAsync(Letter letter, int step)
         {
@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Services
             Guid letterUuid = letter.Uuid;
 
             List<Guid> letterUuids = resume.Letters.Select(x => x.Uuid).ToList();
-            GuidListOrdering.MoveUp(letterUuid, letterUuids, step);
+            GuidListOrdering.Move(letterUuid, letterUuids, step);
             resume.SortLetters(letterUuids);
 
             await UpdateResumeAsync(resume);

@@ -6,10 +6,10 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService2
     {
-        private async Task<Resume> RenameResumeAsync(Resume resume, string resumeName)
+        public async Task<Resume> RenameResumeAsync(Resume resume, string resumeName)
         {
             resume.Name = resumeName;
-            await PrimaryDependency.l(resume);
+            await PrimaryDependency.BuildResumeAsync2(resume);
             return resume;
         }
     }

@@ -1,5 +1,5 @@
 namespace ResumeBuilderApp.Services
 { 
-    class ResumeService2
+    partial class ResumeService2
     { }
 }

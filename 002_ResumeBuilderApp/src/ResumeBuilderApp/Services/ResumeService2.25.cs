@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 
 namespace ResumeBuilderApp.Services
 {
-    class ResumeService2
+    partial class ResumeService2
     {
         /// <summary>
         /// Completes with a null résumé, so callers must handle null.

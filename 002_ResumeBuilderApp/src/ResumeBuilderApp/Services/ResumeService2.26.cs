@@ -22,7 +22,7 @@ namespace ResumeBuilderApp.Services
             }
 
             // Saves the owning resume so the new placement persists.
-            await ProcessResumeAsync(section.Resume);
+            await UpdateResumeAsync(section.Resume);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Services
         {
             // Remove first, so the resume processed next no longer holds the letter.
             letter.Resume.Letters.Remove(letter);
-            await ProcessResumeAsync(letter.Resume);
+            await UpdateResumeAsync(letter.Resume);
         }
     }
 }

@@ -1,5 +1,4 @@
 using SQLite;
-using ResumeBuilderApp.Views;
 using System;
 using System.Collections.Generic;
 using System.Timers;
@@ -17,11 +16,11 @@ namespace ResumeBuilderApp.Services
         /// Removes the entry from its section, then processes the owning résumé; EducationSection
         /// must be set.
         /// </summary>
-        public async Task SaveEducationAsync(Education education)
+        public async Task DeleteEducationAsync(Education education)
         {
             // Must run before processing so the stored résumé no longer includes this entry.
             education.EducationSection.Educations.Remove(education);
-            await ProcessResumeAsync(education.EducationSection.Resume);
+            await UpdateResumeAsync(education.EducationSection.Resume);
         }
     }
 }

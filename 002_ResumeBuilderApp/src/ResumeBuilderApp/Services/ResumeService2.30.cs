@@ -5,11 +5,11 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService2
     {
-        public async Task SaveAsync(Experience experience)
+        public async Task DeleteExperienceAsync(Experience experience)
         {
             // Remove first so the reprocessed resume no longer includes this entry.
             experience.ExperienceSection.Experiences.Remove(experience);
-            await ProcessResumeAsync(experience.ExperienceSection.Resume);
+            await UpdateResumeAsync(experience.ExperienceSection.Resume);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace ResumeBuilderApp.Services
         /// <summary>
         /// Returns the awaited result as is; failures from that call reach the caller unhandled.
         /// </summary>
-        async Task<IList<Resume>> GetResumesAsync()
+        public async Task<IList<Resume>> GetResumesAsync()
         {
-            var av = await PrimaryDependency.i();
+            var av = await PrimaryDependency.GetResumeAsync();
             return av;
         }
     }

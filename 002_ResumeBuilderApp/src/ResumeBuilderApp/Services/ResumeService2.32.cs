@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
         {
             letter.Name = text;
             // The rename is applied first and is not undone if processing fails.
-            await ProcessResumeAsync(letter.Resume);
+            await UpdateResumeAsync(letter.Resume);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
 		{
 			// Set first so the processed and saved résumé carries the new heading.
 			section.Heading = heading;
-			await ProcessResumeAsync(section.Resume);
+			await UpdateResumeAsync(section.Resume);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views;
 using System;
 using System.Threading.Tasks;
 
@@ -13,7 +12,7 @@ namespace ResumeBuilderApp.Services
             copy.PublicId = null;
             copy.Name = newName;
 
-            await PrimaryDependency.k(copy);
+            await PrimaryDependency.BuildResumeAsync2(copy);
 
             return copy;
 

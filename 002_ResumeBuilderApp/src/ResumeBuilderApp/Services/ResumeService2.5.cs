@@ -8,9 +8,8 @@ namespace ResumeBuilderApp.Services
     {
         public async Task DeleteSectionAsync(Section section)
         {
-            Task<Resume> saveTask = SaveResumeAsync(section.Resume);
             App.CurrentResume.DeleteSection(section.Uuid);
-            await saveTask;
+            await UpdateResumeAsync(section.Resume);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Services
                 {
                     continue;
                 }
-                await PrimaryDependency.p(resume.Uuid);
+                await PrimaryDependency.DeleteAllResumeData(resume.Uuid);
             }
         }
     }

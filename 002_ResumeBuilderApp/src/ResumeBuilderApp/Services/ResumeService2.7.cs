@@ -8,8 +8,8 @@ namespace ResumeBuilderApp.Services
         public async Task MoveResumeToRecycleBinAsync(Resume resume)
         {
             var recycleResume = new RecycleResume(resume);
-            await PrimaryDependency.s(recycleResume);
-            await PrimaryDependency.sw(resume);
+            await ResumeService.SaveRecycleResumeAsync(recycleResume);
+            await PrimaryDependency.DeleteAsync(resume);
         }
     }
 }

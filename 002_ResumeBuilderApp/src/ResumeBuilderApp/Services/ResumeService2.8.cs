@@ -17,15 +17,15 @@ namespace ResumeBuilderApp.Services
 
         public async Task<IList<Resume>> GetResumes()
         {
-            List<Resume> resumes = await PrimaryDependency.GetResumesAsync();
+            List<Resume> resumes = await PrimaryDependency.GetResumeAsync();
 
             if (!resumes.Any())
             {
                 Resume resume = ResumeFactory.BuildDefaultResume();
 
-                await PrimaryDependency.SaveResumeAsync(resume);
+                await PrimaryDependency.BuildResumeAsync2(resume);
 
-                resumes = await PrimaryDependency.GetResumesAsync();
+                resumes = await PrimaryDependency.GetResumeAsync();
             }
             return resumes;
         }

@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Services
       GuidListOrdering.Move(uuid, experiences, step);
 
       resume.SortSectionItems(experienceSection.Uuid, experiences);
-      await SaveResumeAsync(resume);
+      await UpdateResumeAsync(resume);
     }
   }
 }

@@ -2,7 +2,6 @@ using Xamarin.Essentials;
 using SQLite;
 using Xamarin.Forms;
 using System.Resources;
-using ResumeBuilderApp.Resx;
 using System.Net.Http;
 
 using ResumeBuilderApp.Models;

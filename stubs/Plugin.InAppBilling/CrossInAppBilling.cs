@@ -1,0 +1,12 @@
+// Stand-in for Plugin.InAppBilling (billing): the entry point, handing out the unpaid store.
+namespace Plugin.InAppBilling
+{
+    public static class CrossInAppBilling
+    {
+        static readonly IInAppBilling current = new UnpaidBilling();
+
+        public static bool IsSupported => true;
+
+        public static IInAppBilling Current => current;
+    }
+}
