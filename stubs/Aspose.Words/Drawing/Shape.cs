@@ -1,0 +1,27 @@
+// Stand-in for Aspose.Words (paid document renderer, not served): a shape placed on the page.
+using System.Drawing;
+
+namespace Aspose.Words.Drawing
+{
+    public class Shape : Node
+    {
+        internal Shape(ShapeType shapeType, double left, double top, double width, double height)
+        {
+            ShapeType = shapeType;
+            Left = left;
+            Top = top;
+            Width = width;
+            Height = height;
+        }
+
+        public override NodeType NodeType => NodeType.Shape;
+
+        public ShapeType ShapeType { get; }
+        public double Left { get; }
+        public double Top { get; }
+        public double Width { get; }
+        public double Height { get; }
+        public Color FillColor { get; set; }
+        public Color StrokeColor { get; set; }
+    }
+}

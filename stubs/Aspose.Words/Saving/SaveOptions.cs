@@ -1,0 +1,8 @@
+// Stand-in for Aspose.Words (paid document renderer, not served): what to save: the format.
+namespace Aspose.Words.Saving
+{
+    public abstract class SaveOptions
+    {
+        public abstract SaveFormat SaveFormat { get; }
+    }
+}
