@@ -9,7 +9,8 @@ namespace ResumeBuilderApp.Renders
     {
 		Text = 1,
 		Html = 2,
-		Pdf = 3
+		Pdf = 3,
+		Word = 4
     }
 
 	internal interface ITemplateRenderer

@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Renders
         public System.Collections.Generic.IDictionary<string, string> BuildIdNameMap()
         {
             System.Collections.Generic.IDictionary<string, string> output = new System.Collections.Generic.Dictionary<string, string>();
-            foreach (ITemplateRenderer current in RendererRegistry.GetRenderers())
+            foreach (ITemplateRenderer current in RendererRegistry.CreateSortedInstances())
             {
                 output.Add(new System.Collections.Generic.KeyValuePair<string, string>(current.Id, current.Name));
             }

@@ -9,17 +9,17 @@ namespace ResumeBuilderApp.Renders {
             get
             {
                 // Later reads skip the lock once entries exist.
-                if (renderers.Count == 0)
+                if (Renderers.Count == 0)
                 {
-                    lock (syncLock)
+                    lock (SyncRoot)
                     {
                         // Rechecked under the lock so a thread that waited doesn't register
                         // everything twice.
-                        if (renderers.Count == 0)
-                            RegisterRenderers();
+                        if (Renderers.Count == 0)
+                            LoadRenderers();
                     }
                 }
-                return renderers;
+                return Renderers;
             }
         }
     }

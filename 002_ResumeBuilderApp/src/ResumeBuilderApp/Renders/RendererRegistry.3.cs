@@ -18,7 +18,7 @@ namespace ResumeBuilderApp.Renders
                 ITemplateRenderer renderer = Activator.CreateInstance(type) as ITemplateRenderer;
                 list2.Add(renderer);
             }
-            return list.OrderBy((ITemplateRenderer t) => t.Name).ThenBy((ITemplateRenderer t) => t.Kind).ToList<ITemplateRenderer>();
+            return list.OrderBy((ITemplateRenderer t) => t.Name).ThenBy((ITemplateRenderer t) => t.Type).ToList<ITemplateRenderer>();
         }
     }
 }

@@ -6,8 +6,6 @@ namespace ResumeBuilderApp.Renders
 {
     partial class RendererRegistry
     {
-        public static IDictionary<Type, RenderKind> RenderersByType { get; } = new Dictionary<Type, RenderKind>();
-
         /// <summary>
         /// Returns an empty list when no registered type maps to the kind.
         /// </summary>
@@ -25,7 +23,7 @@ namespace ResumeBuilderApp.Renders
                 }
             }
 
-            return renderers.OrderBy(RendererSelectors.Instance.GetDisplayName).ToList();
+            return renderers.OrderBy(r => r.Name).ToList();
         }
     }
 }

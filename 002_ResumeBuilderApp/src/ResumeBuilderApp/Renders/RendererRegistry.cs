@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace ResumeBuilderApp.Renders
 {
-    internal class RendererRegistry
+    internal partial class RendererRegistry
     {
         private static volatile IDictionary<Type, RenderKind> Renderers = new Dictionary<Type, RenderKind>();
 

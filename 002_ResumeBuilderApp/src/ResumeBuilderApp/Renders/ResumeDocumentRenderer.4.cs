@@ -1,12 +1,10 @@
 using System.Text;
 using Aspose.Words;
 using Aspose.Words.Drawing;
-using Aspose.Words.Layout;
 using Aspose.Words.Tables;
 using Aspose.Words.Lists;
 using System.Drawing;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Resx;
 using Xamarin.Essentials;
 
 namespace ResumeBuilderApp.Renders
@@ -31,9 +29,9 @@ namespace ResumeBuilderApp.Renders
                 if (section is ExperienceSection)
                     WriteExperienceSection(builder, section as ExperienceSection, true);
                 if (section is TextSection)
-                    DrawTextSection(builder, section as TextSection, true);
+                    RenderSection(builder, section as TextSection, true);
                 if (section is ContactSection)
-                    DrawContactSection(builder, section as ContactSection, true);
+                    WriteContactSection(builder, section as ContactSection, true);
             }
         }
     }

@@ -1,6 +1,5 @@
 using ResumeBuilderApp.Models;
 using Aspose.Words;
-using Plugin.InAppBilling;
 using Color = System.Drawing.Color;
 
 namespace ResumeBuilderApp.Renders
@@ -10,7 +9,7 @@ namespace ResumeBuilderApp.Renders
         void RenderResume2(DocumentBuilder builder, Resume resume)
         {
 		builder.Font.Color = Color.Black;
-		e(builder, resume);
+		RenderContact(builder, resume);
 
             builder.CellFormat.ClearFormatting();
             builder.CellFormat.SetPaddings(cellCount * 2, 0, 0, 0);
@@ -20,7 +19,7 @@ namespace ResumeBuilderApp.Renders
             pf.Alignment = ParagraphAlignment.Left;
 
             
-            foreach (Section s in GetPrimarySections(resume))
+            foreach (Models.Section s in GetPrimarySections(resume))
             {
                 if (s is EducationSection)
                 {
@@ -32,11 +31,11 @@ namespace ResumeBuilderApp.Renders
                 }
                 else if (s is TextSection)
                 {
-                    i(builder, (TextSection)s, false);
+                    RenderSection(builder, (TextSection)s, false);
                 }
                 else if (s is ContactSection)
                 {
-                    h(builder, (ContactSection)s, false);
+                    WriteContactSection(builder, (ContactSection)s, false);
                 }
             }
         }

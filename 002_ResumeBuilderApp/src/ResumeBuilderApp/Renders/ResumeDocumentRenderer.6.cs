@@ -9,16 +9,16 @@ namespace ResumeBuilderApp.Renders
         private void WriteEducationSection(DocumentBuilder builder, EducationSection section, bool alternateStyle = false)
         {
             string headingStyle = alternateStyle ? StringResources.GetString(680) : StringResources.GetString(697);
-            l(builder, headingStyle);
+            ApplyParagraphStyle(builder, headingStyle);
             builder.Write(section.Heading);
 
-            foreach (Education education in section.Educations.OrderBy(c => c.ViewOrder))
+            foreach (Education education in section.Educations.OrderBy(c => c.SortOrder))
             {
                 if (education == null)
                     continue;
 
                 builder.InsertParagraph();
-                l(builder, StringResources.GetString(655));
+                ApplyParagraphStyle(builder, StringResources.GetString(655));
 
                 builder.Font.Bold = true;
                 string degreeLine = JoinNonEmpty(JoinNonEmpty(education.Degree, education.Major, StringResources.GetString(667)), FormatEducationGpa(education), StringResources.GetString(644));
@@ -30,7 +30,7 @@ namespace ResumeBuilderApp.Renders
 
                 string description = education.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
-                    builder.InsertHtml(g(education.Description), true);
+                    builder.InsertHtml(FormatText(education.Description), true);
             }
         }
     }

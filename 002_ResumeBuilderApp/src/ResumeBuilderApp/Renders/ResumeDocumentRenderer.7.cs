@@ -5,7 +5,6 @@ using System.Text;
 using Aspose.Words;
 using Aspose.Words.Drawing;
 
-using ResumeBuilderApp.Views;
 using ResumeBuilderApp.Models;
 
 using Xamarin.Essentials;
@@ -18,10 +17,10 @@ namespace ResumeBuilderApp.Renders
         {
             Experience experience;
 
-            ApplyStyle(builder, alternateHeading ? StringResources.GetString(743) : StringResources.GetString(756));
+            ApplyParagraphStyle(builder, alternateHeading ? StringResources.GetString(743) : StringResources.GetString(756));
             builder.Write(section.Heading);
 
-            foreach (var item in section.Experiences.OrderBy(x => x.Order))
+            foreach (var item in section.Experiences.OrderBy(x => x.SortOrder))
             {
                 experience = item;
 
@@ -30,7 +29,7 @@ namespace ResumeBuilderApp.Renders
 
                 builder.InsertParagraph();
 
-                ApplyStyle(builder, StringResources.GetString(726));
+                ApplyParagraphStyle(builder, StringResources.GetString(726));
 
                 // Position
                 builder.Font.Bold = true;
@@ -49,7 +48,7 @@ namespace ResumeBuilderApp.Renders
                     description = "";
 
                 if (!string.IsNullOrEmpty(description.Trim()))
-                    builder.InsertHtml(FormatDescriptionHtml(experience.Description), true);
+                    builder.InsertHtml(FormatText(experience.Description), true);
             }
         }
     }

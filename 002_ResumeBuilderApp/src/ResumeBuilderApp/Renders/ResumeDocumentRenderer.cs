@@ -54,7 +54,7 @@ namespace ResumeBuilderApp.Renders
             else
             {
                 // 자기소개서
-                this.RenderCoverLetter(dbuilder, letter);
+                this.RenderLetter(dbuilder, letter);
             }
 
             TidyParagraphs(doc);

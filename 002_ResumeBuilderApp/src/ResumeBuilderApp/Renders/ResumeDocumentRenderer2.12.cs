@@ -1,7 +1,6 @@
 using System.Text;
 using Aspose.Words;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.Renders
 {

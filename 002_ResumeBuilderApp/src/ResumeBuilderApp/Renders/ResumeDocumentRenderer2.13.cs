@@ -1,8 +1,6 @@
 using System;
-using Resume.Models;
 using System.Collections.Generic;
 using System.Linq;
-using Rg.Plugins.Popup.Services;
 using ResumeBuilderApp.Renders;
 using Aspose.Words;
 using Aspose.Words.Lists;

@@ -11,13 +11,13 @@ namespace ResumeBuilderApp.Renders
         private void RenderResume(DocumentBuilder builder, Resume resume)
         {
             builder.Font.Color = Color.Black;
-            RenderHeader(builder, resume);
+            RenderContactSection(builder, resume);
             builder.CellFormat.ClearFormatting();
             builder.CellFormat.SetPaddings(0d, 0d, sectionCount * 2, 0d);
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
 
-            foreach (Section section in GetPrimarySections(resume))
+            foreach (Models.Section section in GetPrimarySections(resume))
             {
                 if (section is EducationSection)
                 {
@@ -29,11 +29,11 @@ namespace ResumeBuilderApp.Renders
                 }
                 if (section is TextSection)
                 {
-                    RenderText(builder, (TextSection)section, false);
+                    RenderTextSection(builder, (TextSection)section, false);
                 }
                 if (section is ContactSection)
                 {
-                    RenderContact(builder, (ContactSection)section, false);
+                    RenderContactSection(builder, (ContactSection)section, false);
                 }
             }
         }

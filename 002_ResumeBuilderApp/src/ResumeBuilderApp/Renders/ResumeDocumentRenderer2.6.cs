@@ -11,11 +11,11 @@ namespace ResumeBuilderApp.Renders
 		{
 			DocumentBuilder documentBuilder = builder;
 			string headingStyle = useAlternateStyle ? StringResources.GetString(3563) : StringResources.GetString(3576);
-			l(documentBuilder, headingStyle);
+			ApplyParagraphStyle(documentBuilder, headingStyle);
 			builder.Write(StringResources.GetString(3546) + section.Heading);
 
 			List<Education> educations = section.Educations;
-			foreach (Education education in educations.OrderBy(OrderingCache.Instance.EducationSortOrder))
+			foreach (Education education in educations.OrderBy(e => e.SortOrder))
 			{
 				if (education == null)
 				{
@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Renders
 				}
 
 				builder.InsertParagraph();
-				l(builder, StringResources.GetString(3544));
+				ApplyParagraphStyle(builder, StringResources.GetString(3544));
 
 				builder.Font.Bold = true;
 				builder.Writeln(SectionRenderer.JoinNonEmpty(education.School, SectionRenderer.FormatEducationLocation(education), StringResources.GetString(3521)));
@@ -37,7 +37,7 @@ namespace ResumeBuilderApp.Renders
 				string description = education.Description ?? "";
 				if (!string.IsNullOrEmpty(description.Trim()))
 				{
-					builder.InsertHtml(SectionRenderer.g(education.Description), true);
+					builder.InsertHtml(SectionRenderer.FormatText(education.Description), true);
 				}
 			}
 		}

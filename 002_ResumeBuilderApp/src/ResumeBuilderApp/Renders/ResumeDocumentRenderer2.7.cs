@@ -9,16 +9,16 @@ namespace ResumeBuilderApp.Renders
 		void RenderSection(Aspose.Words.DocumentBuilder builder, ExperienceSection section, bool alternate = false)
 		{
 			string styleName = (alternate ? StringResources.GetString(3108) : StringResources.GetString(3125));
-			l(builder, styleName);
+			ApplyParagraphStyle(builder, styleName);
 			builder.Write($"{StringResources.GetString(3095)}{section.Heading}");
-			foreach (Experience experience in section.Experiences.OrderBy(OrderingCache.Instance.ExperienceSortOrder))
+			foreach (Experience experience in section.Experiences.OrderBy(e => e.SortOrder))
 			{
 				if (experience == null)
 				{
 					continue;
 				}
 				builder.InsertParagraph();
-				l(builder, StringResources.GetString(3093));
+				ApplyParagraphStyle(builder, StringResources.GetString(3093));
 				builder.Font.Bold = true;
 				builder.Writeln(experience.Position ?? "");
 				builder.Writeln(JoinNonEmpty(experience.Company, FormatExperienceLocation(experience), StringResources.GetString(3098)));
@@ -27,7 +27,7 @@ namespace ResumeBuilderApp.Renders
 				string description = experience.Description ?? "";
 				if (!string.IsNullOrEmpty(description.Trim()))
 				{
-					builder.InsertHtml(g(experience.Description), true);
+					builder.InsertHtml(FormatText(experience.Description), true);
 				}
 			}
 		}

@@ -4,7 +4,6 @@ using Aspose.Words.Lists;
 using Aspose.Words.Saving;
 using Aspose.Words.Tables;
 
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
 
 namespace ResumeBuilderApp.Renders

@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Renders
             if (letter == null)
                 RenderResumeTable(Docbuilder, resume);
             else
-                AddLetterContent(Docbuilder, letter);
+                BuildLetter(Docbuilder, letter);
 
             TidyParagraphs(Doc);
 

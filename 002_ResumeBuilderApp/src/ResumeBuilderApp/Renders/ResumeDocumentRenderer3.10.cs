@@ -6,7 +6,6 @@ using ResumeBuilderApp.Models;
 using Aspose.Words;
 using Aspose.Words.Tables;
 using Aspose.Words.Lists;
-using static ResumeBuilderApp.Models.Colors;
 
 
 namespace ResumeBuilderApp.Renders

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Aspose.Words;
-using ResumeBuilderApp.Sections;
 
 namespace ResumeBuilderApp.Renders
 {

@@ -50,13 +50,13 @@ namespace ResumeBuilderApp.Renders
                 {
                     TextSection sect = (section as TextSection);
 
-                    this.WriteTextSection(builder, sect, true);
+                    this.RenderTextSection(builder, sect, true);
                 }
                 if (section is ContactSection)
                 {
                     ContactSection sect = (section as ContactSection);
 
-                    this.WriteContactSection(builder, sect, true);
+                    this.RenderContactSection(builder, sect, true);
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Renders {
         private void RenderAsWord1(DocumentBuilder builder, Resume resume) {
             builder.Font.Color = Color.Black;
 
-            this.BeginDocument(builder, resume);
+            this.RenderContactSection(builder, resume);
 
             ParagraphFormat pf = builder.ParagraphFormat; pf.ClearFormatting();
             pf.Alignment = ParagraphAlignment.Left;
@@ -20,10 +20,10 @@ namespace ResumeBuilderApp.Renders {
             cf.SetPaddings(0, 0, currentStep*2, 0);
             cf.ClearFormatting();
 
-            foreach(Section item in this.GetPrimarySections(resume)) {
+            foreach(Models.Section item in this.GetPrimarySections(resume)) {
                 if (item is ContactSection) // 联系方式
                 {
-                    this.WriteContactSection(builder, (ContactSection)item, false);
+                    this.RenderContactSection(builder, (ContactSection)item, false);
                 }
 
                 if (item is ExperienceSection) // 工作经历
@@ -38,7 +38,7 @@ namespace ResumeBuilderApp.Renders {
 
                 if (item is TextSection) // 文本
                 {
-                    this.WriteTextSection(builder, (TextSection)item, false);
+                    this.RenderTextSection(builder, (TextSection)item, false);
                 }
             }
         }

@@ -10,10 +10,10 @@ namespace ResumeBuilderApp.Renders
     {
         private void WriteEducationSection(DocumentBuilder builder, EducationSection section, bool alternateHeading = false)
         {
-            l(builder, alternateHeading ? StringResources.GetString(3881) : StringResources.GetString(3878));
+            ApplyStyle(builder, alternateHeading ? StringResources.GetString(3881) : StringResources.GetString(3878));
             builder.Write(StringResources.GetString(3864) + section.Heading);
 
-            foreach (var education in section.Educations.OrderBy(SortCache.Instance.GetEducationSortOrder))
+            foreach (var education in section.Educations.OrderBy(e => e.SortOrder))
             {
                 if (education == null)
                 {
@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Renders
                 }
 
                 builder.InsertParagraph();
-                l(builder, StringResources.GetString(3842));
+                ApplyStyle(builder, StringResources.GetString(3842));
 
                 builder.Font.Bold = true;
                 string degree = JoinNonEmpty(
@@ -37,7 +37,7 @@ namespace ResumeBuilderApp.Renders
                 string description = education.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
                 {
-                    builder.InsertHtml(g(education.Description), true);
+                    builder.InsertHtml(FormatText(education.Description), true);
                 }
             }
         }

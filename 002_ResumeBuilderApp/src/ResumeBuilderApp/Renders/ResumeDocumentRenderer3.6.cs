@@ -8,10 +8,10 @@ namespace ResumeBuilderApp.Renders
     {
         private void RenderExperience(DocumentBuilder builder, ExperienceSection section, bool alternate = false)
         {
-            l(builder, alternate ? StringResources.GetString(3938) : StringResources.GetString(3955));
+            ApplyStyle(builder, alternate ? StringResources.GetString(3938) : StringResources.GetString(3955));
             builder.Write(StringResources.GetString(3925) + section.Heading);
 
-            foreach (Experience experience in section.Experiences.OrderBy(SortCache.ExperienceSortKey ?? (SortCache.ExperienceSortKey = SortCache.Instance.GetExperienceSortOrder)))
+            foreach (Experience experience in section.Experiences.OrderBy(e => e.SortOrder))
             {
                 if (experience == null)
                 {
@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Renders
                 }
 
                 builder.InsertParagraph();
-                l(builder, StringResources.GetString(3923));
+                ApplyStyle(builder, StringResources.GetString(3923));
 
                 builder.Font.Bold = true;
                 builder.Writeln(experience.Position ?? "");
@@ -31,7 +31,7 @@ namespace ResumeBuilderApp.Renders
                 string description = experience.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
                 {
-                    builder.InsertHtml(SectionRenderer.g(experience.Description), true);
+                    builder.InsertHtml(SectionRenderer.FormatText(experience.Description), true);
                 }
             }
         }

@@ -34,7 +34,7 @@ namespace ResumeBuilderApp.Renders
             }
             else
             {
-                RenderCoverLetter(by, coverLetter);
+                RenderLetter(by, coverLetter);
             }
             SectionRenderer.TidyParagraphs(ak);
             return ak;

@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Renders
     {
         void RenderLayout(DocumentBuilder sw, Resume r)
         {
-            d(sw);
+            RenderHeaderBand(sw);
             Table tab = sw.StartTable();
             sw.InsertCell().CellFormat.SetPaddings(0,0,0,0);
             Table tab2 = sw.StartTable();

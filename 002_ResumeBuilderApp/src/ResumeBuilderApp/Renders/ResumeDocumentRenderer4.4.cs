@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Renders
             docBuilder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
             docBuilder.Writeln(StringResources.GetString(4032));
 
-            foreach(Section section in GetSecondarySections(resume))
+            foreach(Models.Section section in GetSecondarySections(resume))
             {
                 if(section is EducationSection)
                 {
@@ -35,7 +35,7 @@ namespace ResumeBuilderApp.Renders
                 }
                 if(section is TextSection)
                 {
-                    RenderTextSection(docBuilder, (TextSection)section, true);
+                    WriteTextSection(docBuilder, (TextSection)section, true);
                 }
                 if (section is ContactSection)
                 {

@@ -14,7 +14,7 @@ namespace ResumeBuilderApp.Renders
             builder.Font.Color = Color.Black;
 
             //Resume heading
-            RenderHeader(builder, resume);
+            RenderContactSection(builder, resume);
 
             builder.CellFormat.ClearFormatting();
             builder.ParagraphFormat.ClearFormatting();
@@ -37,7 +37,7 @@ namespace ResumeBuilderApp.Renders
 
                 var TextItem = item as TextSection;
                 if (TextItem != null)
-                    RenderTextSection(builder, TextItem, false);
+                    WriteTextSection(builder, TextItem, false);
 
                 var ContactItem = item as ContactSection;
                 if (ContactItem != null)

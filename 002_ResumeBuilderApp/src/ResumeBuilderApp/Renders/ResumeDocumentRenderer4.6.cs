@@ -12,10 +12,10 @@ namespace ResumeBuilderApp.Renders
                 ? StringResources.GetString(3671)
                 : StringResources.GetString(3684);
 
-            l(builder, headingStyle);
+            ApplyStyle(builder, headingStyle);
             builder.Write(section.Heading);
 
-            foreach (var education in section.Educations.OrderBy(SortKeySelectors.Instance.GetEducationSortOrder))
+            foreach (var education in section.Educations.OrderBy(e => e.SortOrder))
             {
                 if (education == null)
                 {
@@ -30,7 +30,7 @@ namespace ResumeBuilderApp.Renders
                     FormatEducationGpa(education),
                     StringResources.GetString(3663));
 
-                l(builder, StringResources.GetString(3658));
+                ApplyStyle(builder, StringResources.GetString(3658));
                 builder.Writeln(degreeLine);
                 builder.Font.Bold = false;
 
@@ -40,7 +40,7 @@ namespace ResumeBuilderApp.Renders
                 string description = education.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
                 {
-                    builder.InsertHtml(g(education.Description), true);
+                    builder.InsertHtml(FormatText(education.Description), true);
                 }
             }
         }

@@ -13,16 +13,16 @@ namespace ResumeBuilderApp.Renders
     {
         private void RenderExperienceSection(DocumentBuilder builder, ExperienceSection exp, bool isFormatted = false)
         {
-            l(builder, isFormatted ? StringResources.GetString(3746) : StringResources.GetString(3763));
+            ApplyStyle(builder, isFormatted ? StringResources.GetString(3746) : StringResources.GetString(3763));
             builder.Write(exp.Heading);
 
-            foreach (Experience experience in exp.Experiences.OrderBy(SortKeySelectors.Instance.GetExperienceSortOrder))
+            foreach (Experience experience in exp.Experiences.OrderBy(e => e.SortOrder))
             {
                 if (experience == null)
                     continue;
 
                 builder.InsertParagraph();
-                l(builder, StringResources.GetString(3733));
+                ApplyStyle(builder, StringResources.GetString(3733));
 
                 builder.Font.Bold = true;
                 builder.Writeln(experience.Position ?? "");
@@ -32,7 +32,7 @@ namespace ResumeBuilderApp.Renders
                 builder.Writeln(JoinNonEmpty(experience.Company, FormatExperienceLocation(experience), StringResources.GetString(3738)));
 
                 if (!string.IsNullOrEmpty((experience.Description ?? "").Trim()))
-                    builder.InsertHtml(g(experience.Description), true);
+                    builder.InsertHtml(FormatText(experience.Description), true);
             }
         }
     }

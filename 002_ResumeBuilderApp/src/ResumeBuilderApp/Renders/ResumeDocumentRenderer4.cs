@@ -32,7 +32,7 @@ namespace ResumeBuilderApp.Renders
 
             // Cover letter (if given), otherwise the template layout
             if (letter != null)
-                RenderLetter(builder, letter);
+                RenderLetterBody(builder, letter);
             else
                 RenderLayout(builder, resume);
 

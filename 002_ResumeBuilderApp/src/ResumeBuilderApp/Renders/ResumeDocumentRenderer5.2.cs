@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Renders{
     {
         private void RenderSections(DocumentBuilder builder, Resume resume)
         {
-            foreach (Section section in resume.Sections)
+            foreach (Models.Section section in resume.Sections)
             {
                 if (section is EducationSection educationSect)
                     WriteEducationSection(builder, educationSect);

@@ -1,11 +1,9 @@
 using System.Text;
 using Xamarin.Essentials;
 using HtmlAgilityPack;
-using ResumeBuilderApp.DataBase;
 using ResumeBuilderApp.Models;
 using System.Data;
 using Aspose.Words;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.Renders
 {
@@ -15,7 +13,7 @@ namespace ResumeBuilderApp.Renders
         {
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.StyleName = global::StringResources.GetString(1912);
-            builder.InsertHtml(SectionRenderer.g(model.Body), true);
+            builder.InsertHtml(SectionRenderer.FormatText(model.Body), true);
         }
     }
 }

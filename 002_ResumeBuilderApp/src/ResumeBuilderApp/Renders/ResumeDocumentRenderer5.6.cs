@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Renders
             b.ParagraphFormat.ClearFormatting();
             b.ParagraphFormat.StyleName = "Normal";
 
-            b.InsertHtml(RenderDoubleLines(section.Text), true);
+            b.InsertHtml(FormatText(section.Text), true);
             b.ParagraphFormat.SpaceAfter = 0;
 
             b.EndRow();

@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Renders
             // Starts the table
             Table table = docBuilder.StartTable();
 
-            foreach (Education ed in education.Educations.OrderBy(x => x.EndDateYear))
+            foreach (Education ed in education.Educations.OrderBy(x => x.SortOrder))
             {
                 if (ed == null)
                     continue;
@@ -44,9 +44,9 @@ namespace ResumeBuilderApp.Renders
                 docBuilder.Font.Italic = false;
 
                 if (!string.IsNullOrEmpty((ed.Description ?? "").Trim()))
-                    docBuilder.InsertHtml(GetHtml(ed.Description), true);
+                    docBuilder.InsertHtml(FormatText(ed.Description), true);
                 else
-                    docBuilder.InsertHtml(GetHtml(StringResources.GetString(1991)), true);
+                    docBuilder.InsertHtml(FormatText(StringResources.GetString(1991)), true);
 
                 docBuilder.EndRow();
             }

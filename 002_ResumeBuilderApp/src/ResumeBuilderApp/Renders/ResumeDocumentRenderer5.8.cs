@@ -1,8 +1,8 @@
 using Aspose.Words;
 using Aspose.Words.Tables;
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
 using System.Linq;
+using ResumeBuilderApp.Languages;
 
 namespace ResumeBuilderApp.Renders
 {
@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.Renders
 
             Table table = builder.StartTable();
 
-            foreach (var exp in section.Experiences.OrderBy(e => e.Order))
+            foreach (var exp in section.Experiences.OrderBy(e => e.SortOrder))
             {
                 if (exp == null)
                     continue;
@@ -40,11 +40,11 @@ namespace ResumeBuilderApp.Renders
                 builder.Font.Italic = false;
                 if (!string.IsNullOrWhiteSpace(exp.Description))
                 {
-                    builder.InsertHtml(RendExptable(exp.Description), true);
+                    builder.InsertHtml(FormatText(exp.Description), true);
                 }
                 else
                 {
-                    builder.InsertHtml(RendExptable(AppResources.TextPending), true);
+                    builder.InsertHtml(FormatText(AppResources.TextPending), true);
                 }
 
                 builder.EndRow();

@@ -36,12 +36,12 @@ namespace ResumeBuilderApp.Renders
 
                 if (section is TextSection textSection)
                 {
-                    WriteTextSection(builder, textSection);
+                    RenderTextSection(builder, textSection);
                 }
 
                 if (section is ContactSection contactSection)
                 {
-                    WriteContactSection(builder, contactSection);
+                    RenderContactSection(builder, contactSection);
                 }
             }
         }

@@ -27,11 +27,11 @@ namespace ResumeBuilderApp.Renders
 
 				else if (section is ResumeBuilderApp.Models.TextSection)
 				{
-					this.WriteTextSection(builder, (ResumeBuilderApp.Models.TextSection)section);
+					this.RenderTextSection(builder, (ResumeBuilderApp.Models.TextSection)section);
 				}
 				else if (section is ResumeBuilderApp.Models.ContactSection)
 				{
-					this.WriteContactSection(builder, (ResumeBuilderApp.Models.ContactSection)section);
+					this.RenderContactSection(builder, (ResumeBuilderApp.Models.ContactSection)section);
 				}
 
 			}

@@ -9,16 +9,16 @@ namespace ResumeBuilderApp.Renders
     {
         private void WriteEducationSection( DocumentBuilder builder, EducationSection section)
         {
-            ApplyStyle(builder, StringResources.GetString(10));
+            FormatParagraph(builder, StringResources.GetString(10));
             builder.Write(section.Heading);
-            foreach (Education v in section.Educations.OrderBy(u => u.Order))
+            foreach (Education v in section.Educations.OrderBy(u => u.SortOrder))
             {
                 if (v == null)
                 {
                     continue;
                 }
                 builder.InsertParagraph();
-                ApplyStyle(builder, StringResources.GetString(113));
+                FormatParagraph(builder, StringResources.GetString(113));
                 builder.Font.Bold = true;
                 string bodyValue = JoinNonEmpty(JoinNonEmpty(v.Degree, v.Major, StringResources.GetString(98)), FormatEducationGpa(v), StringResources.GetString(111));
                 builder.Writeln(bodyValue);
@@ -28,7 +28,7 @@ namespace ResumeBuilderApp.Renders
                 string description = v.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
                 {
-                    builder.InsertHtml(FormatHtml(v.Description), true);
+                    builder.InsertHtml(FormatText(v.Description), true);
                 }
             }
         }

@@ -8,16 +8,16 @@ namespace ResumeBuilderApp.Renders
     {
         void WriteExperienceSection(DocumentBuilder docBuilder, ExperienceSection experiences)
         {
-            ApplyStyle(docBuilder, StringResources.GetString(106));
+            FormatParagraph(docBuilder, StringResources.GetString(106));
             docBuilder.Write(experiences.Heading);
 
-            foreach (Experience experience in experiences.Experiences.OrderBy(SortKeys.Instance.ExperienceSortOrder))
+            foreach (Experience experience in experiences.Experiences.OrderBy(e => e.SortOrder))
             {
                 if (experience == null)
                     continue;
 
                 docBuilder.InsertParagraph();
-                ApplyStyle(docBuilder, StringResources.GetString(81));
+                FormatParagraph(docBuilder, StringResources.GetString(81));
                 docBuilder.Font.Bold = true;
                 docBuilder.Writeln(experience.Position ?? "");
                 docBuilder.Font.Bold = false;
@@ -26,7 +26,7 @@ namespace ResumeBuilderApp.Renders
 
                 string description = experience.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
-                    docBuilder.InsertHtml(FormatDescriptionHtml(experience.Description), true);
+                    docBuilder.InsertHtml(FormatText(experience.Description), true);
             }
         }
     }

@@ -25,7 +25,7 @@ namespace ResumeBuilderApp.Renders
             BuildDocument(documentBuilder, resume);
 
             if (letter != null)
-                BuildLetter(documentBuilder, letter);
+                WriteLetter(documentBuilder, letter);
             else
                 BuildLayout(documentBuilder, resume);
 

@@ -32,11 +32,11 @@ namespace ResumeBuilderApp.Renders
                 }
                 if (section is TextSection text)
                 {
-                    RenderTextSection(builder, text, true);
+                    WriteTextSection(builder, text, true);
                 }
                 if (section is ContactSection contact)
                 {
-                    RenderContactSection(builder, contact, true);
+                    WriteContactSection(builder, contact, true);
                 }
             }
         }

@@ -2,7 +2,6 @@ using Aspose.Words;
 using Aspose.Words.Drawing;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Utilities;
-using ResumeBuilderApp.Utilities.Enums;
 
 namespace ResumeBuilderApp.Renders
 {
@@ -11,7 +10,7 @@ namespace ResumeBuilderApp.Renders
         private void RenderResume3(DocumentBuilder documentBuilder, Resume resume)
         {
             documentBuilder.Font.Color = System.Drawing.Color.Black;
-            RenderHeader(documentBuilder, resume);
+            RenderContact(documentBuilder, resume);
             documentBuilder.CellFormat.ClearFormatting();
             documentBuilder.ParagraphFormat.ClearFormatting();
             documentBuilder.CellFormat.SetPaddings(sectionCount * 2, 0d, 0d, 0d);
@@ -33,12 +32,12 @@ namespace ResumeBuilderApp.Renders
                         break;
                     case TextSection textSection:
                         {
-                            RenderTextSection(documentBuilder, textSection, false);
+                            WriteTextSection(documentBuilder, textSection, false);
                         }
                         break;
                     case ContactSection contactSection:
                         {
-                            RenderContactSection(documentBuilder, contactSection, false);
+                            WriteContactSection(documentBuilder, contactSection, false);
                         }
                         break;
                 }

@@ -9,16 +9,16 @@ namespace ResumeBuilderApp.Renders
         private void RenderExperience(DocumentBuilder builder, ExperienceSection section, bool alternateStyle = false)
         {
             string headingStyle = alternateStyle ? StringResources.GetString(930) : StringResources.GetString(947);
-            l(builder, headingStyle);
+            ApplyStyle(builder, headingStyle);
             builder.Write(section.Heading);
 
-            foreach (Experience experience in section.Experiences.OrderBy<Experience, int>(SortKeyCache.Instance.GetExperienceSortOrder))
+            foreach (Experience experience in section.Experiences.OrderBy<Experience, int>(e => e.SortOrder))
             {
                 if (experience == null)
                     continue;
 
                 builder.InsertParagraph();
-                l(builder, StringResources.GetString(917));
+                ApplyStyle(builder, StringResources.GetString(917));
 
                 builder.Font.Bold = true;
                 builder.Writeln(experience.Position ?? "");
@@ -29,7 +29,7 @@ namespace ResumeBuilderApp.Renders
 
                 string description = experience.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
-                    builder.InsertHtml(SectionRenderer.g(experience.Description), true);
+                    builder.InsertHtml(SectionRenderer.FormatText(experience.Description), true);
             }
         }
     }

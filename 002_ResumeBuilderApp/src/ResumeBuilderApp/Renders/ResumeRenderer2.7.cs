@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 using Aspose.Words;
 using Aspose.Words.Drawing;
-using Aspose.Words.Loading;
 using Aspose.Words.Saving;
 using ResumeBuilderApp.Models;
 

@@ -1,8 +1,6 @@
 using Aspose.Words;
 using Aspose.Words.Tables;
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Resx;
 using System.Text;
 
 namespace ResumeBuilderApp.Renders

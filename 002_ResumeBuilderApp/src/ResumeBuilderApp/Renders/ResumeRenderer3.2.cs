@@ -25,7 +25,7 @@ namespace ResumeBuilderApp.Renders
 
                 if (section is TextSection)
                 {
-                    WriteTextSection(builder, (TextSection)section);
+                    AddSoftLine(builder, (TextSection)section);
                 }
 
                 if (section is ContactSection)

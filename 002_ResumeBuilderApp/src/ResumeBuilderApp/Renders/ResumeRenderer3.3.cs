@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Renders
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.StyleName = StringResources.GetString(1374);
             //Body
-            builder.InsertHtml(GetCorrectedHtml(ResumeLetter.Body), true);
+            builder.InsertHtml(FormatText(ResumeLetter.Body), true);
         }
     }
 }

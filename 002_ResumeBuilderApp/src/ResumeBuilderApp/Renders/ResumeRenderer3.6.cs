@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Renders
             builder.ParagraphFormat.StyleName = "Heading 1";
 
             // rest
-            foreach (Education education in section.Educations.OrderBy(x => x.Order))
+            foreach (Education education in section.Educations.OrderBy(x => x.SortOrder))
             {
                 count++;
                 if (education == null)
@@ -74,7 +74,7 @@ namespace ResumeBuilderApp.Renders
 
                     if (!string.IsNullOrEmpty(description.Trim()))
                     {
-                        builder.InsertHtml(GetHTML(education.Description), true);
+                        builder.InsertHtml(FormatText(education.Description), true);
                     }
                 }
             }

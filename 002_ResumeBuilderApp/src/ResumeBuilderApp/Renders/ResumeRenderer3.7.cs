@@ -15,7 +15,7 @@ namespace ResumeBuilderApp.Renders
             builder.Writeln(section.Heading);
             builder.ParagraphFormat.StyleName = "Heading 2";
 
-            foreach (var experience in section.Experiences.OrderBy(x => x.Order))
+            foreach (var experience in section.Experiences.OrderBy(x => x.SortOrder))
             {
                 index++;
                 if (index > 1)
@@ -57,7 +57,7 @@ namespace ResumeBuilderApp.Renders
                 if (string.IsNullOrEmpty(description.Trim()))
                     continue;
 
-                builder.InsertHtml(ToHtml(experience.Description), true);
+                builder.InsertHtml(FormatText(experience.Description), true);
             }
         }
     }

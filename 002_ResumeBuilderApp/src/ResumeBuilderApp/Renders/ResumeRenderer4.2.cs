@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Renders
                     RenderSection(builder, (TextSection)section);
 
                 if (section is ResumeBuilderApp.Models.ContactSection)
-                    RenderContact(builder, (ResumeBuilderApp.Models.ContactSection)section);
+                    WriteContactSection(builder, (ResumeBuilderApp.Models.ContactSection)section);
             }
         }
     }

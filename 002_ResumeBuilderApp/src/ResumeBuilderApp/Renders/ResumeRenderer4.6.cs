@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Renders
             builder.Writeln(string.Format("{0}", heading.ToUpper()));
             builder.Writeln("");
 
-            foreach (var entry in section.Educations.OrderBy(SortSelectors.Instance.EducationSortOrder))
+            foreach (var entry in section.Educations.OrderBy(e => e.SortOrder))
             {
                 if (entry == null)
                 {

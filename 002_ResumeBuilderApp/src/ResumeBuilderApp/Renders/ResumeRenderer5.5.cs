@@ -20,7 +20,7 @@ namespace ResumeBuilderApp.Renders
             builder.CellFormat.Width = ComputeContentWidth(builder.PageSetup.LeftMargin, builder.PageSetup.RightMargin) - 110;
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.StyleName = "Standard";
-            builder.InsertHtml(PrepTextToRender(section.Text), true);
+            builder.InsertHtml(FormatText(section.Text), true);
             builder.ParagraphFormat.SpaceAfter = 0;
             builder.EndRow();
             builder.EndTable();

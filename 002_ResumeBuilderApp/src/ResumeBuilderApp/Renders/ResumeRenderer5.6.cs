@@ -24,7 +24,7 @@ namespace ResumeBuilderApp.Renders
                 ComputeContentWidth(builder.PageSetup.LeftMargin, builder.PageSetup.RightMargin) - 110;
 
             var count = 0;
-            foreach (var item in data.Educations.OrderBy(ExperienceOrderCache.Instance.GetEducationSortOrder))
+            foreach (var item in data.Educations.OrderBy(e => e.SortOrder))
             {
                 count += 1;
                 if (item != null)
@@ -56,7 +56,7 @@ namespace ResumeBuilderApp.Renders
                         !string.IsNullOrEmpty(item.Description.Trim()))
                     {
                         // Write paragraphs
-                        builder.InsertHtml(FormatInput(item.Description), true);
+                        builder.InsertHtml(FormatText(item.Description), true);
                     }
                 }
             }

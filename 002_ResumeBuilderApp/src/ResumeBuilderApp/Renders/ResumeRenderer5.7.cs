@@ -49,7 +49,7 @@ namespace ResumeBuilderApp.Renders
                 builder.Write(exp.Position ?? "");
                 builder.Font.Italic = false;
                 if (!string.IsNullOrEmpty((exp.Description ?? "").Trim()))
-                    builder.InsertHtml(ConvertToHtml(exp.Description), true);
+                    builder.InsertHtml(FormatText(exp.Description), true);
             }
 
             builder.EndRow();

@@ -2,7 +2,7 @@ using ResumeBuilderApp.Models;
 
 namespace ResumeBuilderApp.Renders
 {
-    class ResumeRenderer5 : SectionRenderer
+    partial class ResumeRenderer5 : SectionRenderer
     {
         public ResumeRenderer5()
         {

@@ -1,4 +1,5 @@
 using Aspose.Words;
+using ResumeBuilderApp.Models;
 
 
 namespace ResumeBuilderApp.Renders

@@ -1,6 +1,5 @@
 using System;
 using Aspose.Words;
-using Aspose.Words.Settings;
 
 namespace ResumeBuilderApp.Renders
 {
@@ -26,7 +25,7 @@ namespace ResumeBuilderApp.Renders
             }
             else
             {
-                RenderLetter(builder, letter);
+                MakeLetter(builder, letter);
             }
 
             TidyParagraphs(document);

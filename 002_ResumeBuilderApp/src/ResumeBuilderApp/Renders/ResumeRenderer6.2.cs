@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Renders
     {
         private void RenderSections(DocumentBuilder builder, Resume resume)
         {
-            foreach (Section section in resume.Sections)
+            foreach (Models.Section section in resume.Sections)
             {
                 if (section is EducationSection educationSection)
                 {
@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Renders
 
                 if (section is TextSection textSection)
                 {
-                    RenderTextSection(builder, textSection);
+                    BuildSection(builder, textSection);
                 }
 
                 if (section is ContactSection contactSection)

@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.Renders
             builder.Font.Size = unusedCounter;
             builder.Writeln(StringResources.GetString(339));
             int index = 0;
-            foreach (var entry in section.Educations.OrderBy(m => m.SortID))
+            foreach (var entry in section.Educations.OrderBy(m => m.SortOrder))
             {
                 index++;
                 if (entry == null)
@@ -49,7 +49,7 @@ namespace ResumeBuilderApp.Renders
                 builder.CellFormat.TopPadding = 0;
                 string description = entry.Description ?? "";
                 if (!string.IsNullOrEmpty(description.Trim()))
-                    builder.InsertHtml(ConvertToHTML(entry.Description), true);
+                    builder.InsertHtml(FormatText(entry.Description), true);
             }
         }
     }

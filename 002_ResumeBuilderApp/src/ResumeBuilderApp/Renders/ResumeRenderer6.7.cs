@@ -20,7 +20,7 @@ namespace ResumeBuilderApp.Renders
 			int count = 0;
 
 			IEnumerator<Experience> enumerator = section.Experiences
-				.OrderBy<Experience, int>(ExperienceOrdering.Instance.GetExperienceSortOrder)
+				.OrderBy<Experience, int>(e => e.SortOrder)
 				.GetEnumerator();
 			try
 			{
@@ -65,7 +65,7 @@ namespace ResumeBuilderApp.Renders
 					string description = experience.Description ?? "";
 					if (!string.IsNullOrEmpty(description.Trim()))
 					{
-						builder.InsertHtml(ConvertToHtml(experience.Description), true);
+						builder.InsertHtml(FormatText(experience.Description), true);
 					}
 				}
 			}

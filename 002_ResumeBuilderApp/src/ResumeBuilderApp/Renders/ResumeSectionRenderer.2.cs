@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.Renders
                     WriteExperienceSection(builder, experience);
 
                 if (section is TextSection text)
-                    WriteTextSection(builder, text);
+                    RenderSection(builder, text);
 
                 if (section is ContactSection contact)
                     WriteContactSection(builder, contact);

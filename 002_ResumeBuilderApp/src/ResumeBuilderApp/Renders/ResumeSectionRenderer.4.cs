@@ -6,7 +6,6 @@ using ResumeBuilderApp.Models;
 using Font = Aspose.Words.Font;
 using Aspose.Words.Tables;
 using Aspose.Words.Lists;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.Renders
 {
@@ -31,7 +30,7 @@ namespace ResumeBuilderApp.Renders
             int i = 0;
 
 
-            foreach (var param in model.Experiences.OrderBy(c => c.Id))
+            foreach (var param in model.Experiences.OrderBy(c => c.SortOrder))
             {
                 i++;
 
@@ -85,7 +84,7 @@ namespace ResumeBuilderApp.Renders
 
                 if (!String.IsNullOrEmpty(param.Description?.Trim()))
                 {
-                    builder.InsertHtml(HtmlToText(param.Description), true);
+                    builder.InsertHtml(FormatText(param.Description), true);
                 }
 
             }

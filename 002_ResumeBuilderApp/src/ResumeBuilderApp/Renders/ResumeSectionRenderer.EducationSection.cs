@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Renders
 
             wordBuilder.ParagraphFormat.StyleName = "Comment Text";
 
-            var items = educationSection.Educations.OrderBy( x => x.Order );
+            var items = educationSection.Educations.OrderBy( x => x.SortOrder );
             int count = 0;
             foreach (Education education in items)
             {
@@ -60,7 +60,7 @@ namespace ResumeBuilderApp.Renders
                 wordBuilder.CellFormat.TopPadding = 0;
                 if (!string.IsNullOrEmpty((education.Description ?? string.Empty).Trim()))
                 {
-                    wordBuilder.InsertHtml(GetHtmlSection(education.Description), true);
+                    wordBuilder.InsertHtml(FormatText(education.Description), true);
                 }
             }
         }

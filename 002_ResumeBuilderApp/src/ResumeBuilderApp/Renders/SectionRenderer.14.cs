@@ -10,12 +10,12 @@ namespace ResumeBuilderApp.Renders
         /// </summary>
         private Boolean MatchesColumnTarget(Section a)
         {
-            if (a.ColumnTarget == ColumnTarget.Right)
+            if (a.ColumnTarget == ColumnTarget.Main)
             {
                 return true;
             }
 
-            if (a.ColumnTarget != ColumnTarget.Left)
+            if (a.ColumnTarget != ColumnTarget.Auto)
             {
                 return false;
             }

@@ -6,8 +6,8 @@ namespace ResumeBuilderApp.Renders
         {
             Models.ColumnTarget column = section.ColumnTarget;
 
-            if (column == Models.ColumnTarget.Both) return true;
-            if (section.ColumnTarget != Models.ColumnTarget.Left) return false;
+            if (column == Models.ColumnTarget.Side) return true;
+            if (section.ColumnTarget != Models.ColumnTarget.Auto) return false;
 
             if (section is Models.ContactSection) return true;
             if (section is Models.EducationSection && ValidateSection(section)) return true;

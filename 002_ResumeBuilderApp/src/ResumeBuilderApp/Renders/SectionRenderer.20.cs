@@ -21,9 +21,9 @@ namespace ResumeBuilderApp.Renders
 
         private static SaveFormat ParseSaveFormat(string format)
         {
-            // Matching is case-sensitive. An unknown name throws ArgumentException and null throws
+            // Matching ignores case. An unknown name throws ArgumentException and null throws
             // ArgumentNullException.
-            return (SaveFormat)Enum.Parse(typeof(SaveFormat), format);
+            return (SaveFormat)Enum.Parse(typeof(SaveFormat), format, true);
         }
 
         protected static double ComputeContentWidth(double leftMargin, double rightMargin)

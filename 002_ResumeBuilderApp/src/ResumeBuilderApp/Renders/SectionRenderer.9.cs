@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Renders
         protected static void TidyParagraphs(Document doc)
         {
             List<Node> paras = doc.GetChildNodes(NodeType.Paragraph, true)
-                .Where(NodeFilters.Instance.IsNotInHeaderFooter)
+                .Where(node => node.GetAncestor(NodeType.HeaderFooter) == null)
                 .ToList();
 
             foreach (Paragraph para in paras)
@@ -29,7 +29,7 @@ namespace ResumeBuilderApp.Renders
             for (int i = paras.Count - 1; i > 0; i--)
             {
                 Paragraph para = paras[i] as Paragraph;
-                if (para == null || !IsEmptyParagraph(para))
+                if (para == null || !IsBlankParagraph(para))
                     break;
 
                 if (para.PreviousSibling is Table)

@@ -1,10 +1,8 @@
 using Aspose.Words;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Services;
 using System;
 using System.IO;
 using Aspose.Words.Saving;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.Renders
 {
@@ -34,16 +32,6 @@ namespace ResumeBuilderApp.Renders
             ConfigureFontFolder();
         }
         #endregion
-
-        private static SaveFormat ParseSaveFormat(string name)
-        {
-            return (SaveFormat)Enum.Parse(typeof(SaveFormat), name);
-        }
-
-        protected static double ComputeContentWidth(double leftMargin, double rightMargin)
-        {
-            return 612 - leftMargin - rightMargin;
-        }
 
     }
 }

@@ -1,0 +1,32 @@
+using Aspose.Words;
+using ResumeBuilderApp.Models;
+
+namespace ResumeBuilderApp.Renders
+{
+    internal partial class ResumeSectionRenderer : SectionRenderer
+    {
+        private void BuildDocument(DocumentBuilder builder, Resume resume)
+        {
+            ResumeFormat format = resume.Format;
+
+            // The base font size the writers size their text from.
+            retryCount = LookupStatusCode(format.FontSize);
+
+            builder.PageSetup.PaperSize = PaperSize.Letter;
+            builder.PageSetup.TopMargin = GetMargins(format.PageMargin)[0];
+            builder.PageSetup.RightMargin = GetMargins(format.PageMargin)[1];
+            builder.PageSetup.BottomMargin = GetMargins(format.PageMargin)[2];
+            builder.PageSetup.LeftMargin = GetMargins(format.PageMargin)[3];
+
+            builder.Font.Name = ResolveLabel(format.FontFace);
+            builder.Font.Size = retryCount;
+            builder.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
+            builder.ParagraphFormat.Style.Font.Size = retryCount;
+
+            builder.CellFormat.LeftPadding = 0;
+            builder.CellFormat.RightPadding = 0;
+            builder.CellFormat.TopPadding = 0;
+            builder.CellFormat.BottomPadding = 0;
+        }
+    }
+}
