@@ -76,19 +76,6 @@ namespace ResumeBuilderApp.Utilities
             }
         }
 
-        public static void Move(Guid guid, IList<Guid> hijos, int valor)
-        {
-            // A positive valor moves the item down (towards the end), a negative one up.
-            if (valor > 0)
-            {
-                MoveDown(guid, hijos, valor);
-            }
-            else
-            {
-                MoveUp(guid, hijos, -valor);
-            }
-        }
-
         public static void MoveToEnd(Guid guid, IList<Guid> hijos)
         {
             int index = hijos.IndexOf(guid);
