@@ -1,6 +1,7 @@
 using System;
 using ResumeBuilderApp.ViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using ResumeBuilderApp.Utilities;
 using System.CodeDom.Compiler;
 
