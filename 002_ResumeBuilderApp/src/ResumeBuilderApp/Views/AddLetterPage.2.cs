@@ -7,6 +7,9 @@ namespace ResumeBuilderApp.Views
     {
         private sealed partial class CaptureScope
         {
+            internal object[] arguments;
+            internal AddLetterPage page;
+
             internal object BuildCell()
             {
                 var cell = new ViewCell();

@@ -13,14 +13,14 @@ namespace ResumeBuilderApp.Views
 		
 		private void OnSaveClicked(object sender, global::System.EventArgs e)
 		{
-			this.viewModel.b();
+			this.viewModel.Generate();
 			this.Navigation.PopAsync();
 		}
 		
 		private void OnSwitchToggled(object sender, global::Xamarin.Forms.ToggledEventArgs e)
 		{
 			var toggle = (Xamarin.Forms.Switch)sender;
-			this.viewModel.a(((global::Xamarin.Forms.Label)toggle.Parent.LogicalChildren[0]).Text, e.Value);
+			this.viewModel.SetOptionSelected(((global::Xamarin.Forms.Label)toggle.Parent.LogicalChildren[0]).Text, e.Value);
 		}
 		
 		private void OnSelectedItemChanged(object sender, global::Xamarin.Forms.SelectedItemChangedEventArgs e)

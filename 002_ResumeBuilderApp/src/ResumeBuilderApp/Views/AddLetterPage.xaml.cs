@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using ResumeBuilderApp.Resx;
 using ResumeBuilderApp.ViewModels;
 namespace ResumeBuilderApp.Views
 {
@@ -35,13 +34,13 @@ namespace ResumeBuilderApp.Views
 
             var rowLayoutStyle = new Style(typeof(StackLayout));
             rowLayoutStyle.Setters.Add(new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal });
-            rowLayoutStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(10, 6, 0, 6) });
+            rowLayoutStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(10, 6, 0, 6) });
             rowLayoutStyle.Setters.Add(new Setter { Property = StackLayout.SpacingProperty, Value = 0d });
             resources.Add(StringResources.GetString(29522), rowLayoutStyle);
 
             var indentedRowLayoutStyle = new Style(typeof(StackLayout));
             indentedRowLayoutStyle.Setters.Add(new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal });
-            indentedRowLayoutStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(30, 6, 0, 6) });
+            indentedRowLayoutStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(30, 6, 0, 6) });
             resources.Add(StringResources.GetString(28771), indentedRowLayoutStyle);
 
             Resources = resources;

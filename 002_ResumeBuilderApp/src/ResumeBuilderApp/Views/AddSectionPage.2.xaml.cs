@@ -72,7 +72,7 @@ namespace ResumeBuilderApp.Views
             });
             rowStyle.Setters.Add(new Setter
             {
-                Property = Layout.PaddingProperty,
+                Property = Xamarin.Forms.Layout.PaddingProperty,
                 Value = new Thickness(10d, 6d, 0d, 6d)
             });
             rowStyle.Setters.Add(new Setter
@@ -90,7 +90,7 @@ namespace ResumeBuilderApp.Views
             });
             indentedRowStyle.Setters.Add(new Setter
             {
-                Property = Layout.PaddingProperty,
+                Property = Xamarin.Forms.Layout.PaddingProperty,
                 Value = new Thickness(30d, 6d, 0d, 6d)
             });
             resources.Add(StringResources.GetString(31808), indentedRowStyle);

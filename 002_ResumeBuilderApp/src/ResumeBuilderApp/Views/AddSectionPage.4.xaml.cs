@@ -5,7 +5,6 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Interfaces;
 using ResumeBuilderApp.ViewModels;
 
 namespace ResumeBuilderApp.Views

@@ -8,6 +8,13 @@ namespace ResumeBuilderApp.Views
     public partial class AddSectionPage : ContentPage
     {
         private AddSectionViewModel viewModel;
+        private ListView sectionList;
+
+        public AddSectionPage()
+        {
+            InitializeComponent();
+            BindingContext = viewModel = new AddSectionViewModel();
+        }
 
         /// <summary>
         /// Returns to the Resume Display and commits the added sections.
@@ -16,7 +23,7 @@ namespace ResumeBuilderApp.Views
         /// <param name="e"></param>
         private void OnSaveClicked(object sender, EventArgs e)
         {
-            viewModel.Commit();
+            viewModel.SaveData();
             Navigation.PopAsync();
         }
 

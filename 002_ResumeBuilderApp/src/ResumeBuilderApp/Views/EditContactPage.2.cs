@@ -6,17 +6,17 @@ namespace ResumeBuilderApp.Views {
 	public partial class EditContactPage : ContentPage {
 		void InputFocused_OnFocused(object sender, FocusEventArgs e) {
 			// A non-View sender stores null, so back handling skips refocusing.
-			this.lastFocusedItem = sender as View;
+			this.contentView = sender as View;
 		}
 
 		protected override bool OnBackButtonPressed() {
-			if (this.nickNameOptionsStackLayout.IsVisible) {
-				this.nickNameOptionsStackLayout.IsVisible = false;
+			if (this.formLayout.IsVisible) {
+				this.formLayout.IsVisible = false;
 
-				this.nickNameOptionButton.Text = "NickName:";
+				this.saveButton.Text = "Приховати";
 
-				if (this.lastFocusedItem != null)
-					this.lastFocusedItem.Focus();
+				if (this.contentView != null)
+					this.contentView.Focus();
 
 				// Returning true consumes the back press so the page stays; false allows normal
 				// back navigation.

@@ -2,13 +2,11 @@ using System;
 using System.Text;
 using ResumeBuilderApp.Utilities;
 using ResumeBuilderApp.ViewModels;
-using ResumeBuilderApp.Database;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.Models;
-using static ResumeBuilderApp.Utilities.UIHelper;
 
 namespace ResumeBuilderApp.Views
 {

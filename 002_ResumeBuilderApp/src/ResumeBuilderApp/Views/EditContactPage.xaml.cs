@@ -14,20 +14,21 @@ namespace ResumeBuilderApp.Views
 
         private View contentView;
 
-        public EditContactPage()
+        public EditContactPage(EditContactViewModel viewModel)
         {
             InitializeComponent();
+            BindingContext = this.viewModel = viewModel;
         }
 
-        void OnSaveClicked(object sender, EventArgs e)
+        async void OnSaveClicked(object sender, EventArgs e)
         {
 
             if (isDirty)
             {
-                viewModel.Save();
+                await viewModel.Save();
             }
             
-            Navigation.PopAsync();
+            await Navigation.PopAsync();
         }
 
         protected override void OnAppearing()

@@ -1,14 +1,11 @@
-using ResumeBuilderApp.Models.Resumes;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.Utilities;
-using ResumeBuilderApp.Validators;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ResumeBuilderApp.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class EditEducationPage : ContentPage
 	{
         void RefreshEducationSection(object sender, System.EventArgs args)

@@ -1,9 +1,7 @@
-using ResumeBuilderApp.Interfaces;
 using ResumeBuilderApp.Models;
 using Rg.Plugins.Popup.Extensions;
 using System;
 using System.Threading.Tasks;
-using ResumeBuilderApp.Message;
 using ResumeBuilderApp.Renders;
 using Xamarin.Forms;
 
@@ -11,9 +9,9 @@ namespace ResumeBuilderApp.Views
 {
     public partial class EditEducationPage : ContentPage
     {
-        async Task SubmitChanges_Clicked()
+        async void SubmitChanges_Clicked(object sender, EventArgs e)
         {
-            var (description, changed) = await GetEditorTextAsync();
+            var (description, changed) = await GetHTMLString();
             if (hasChanges | changed)
             {
                 educationViewModel.Education.Description = description;

@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Views
         {
             if (this.editorContainer.IsVisible)
             {
-                saveButton.Text = Lang.LinkedinTitle;
+                saveButton.Text = StringResources.GetString(26158);
                 editorContainer.IsVisible = false;
 
                 if (actionsView != null)

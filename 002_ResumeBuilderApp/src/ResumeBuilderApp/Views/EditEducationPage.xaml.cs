@@ -16,6 +16,15 @@ namespace ResumeBuilderApp.Views
         private bool isAppearing;
         private bool hasChanges;
         private View actionsView;
+
+        public EditEducationPage(EditEducationViewModel viewModel)
+        {
+            InitializeComponent();
+            BindingContext = educationViewModel = viewModel;
+            descriptionEditor.Source = DependencyService.Get<IDeviceUtility>().GetResourceFolderPath() + "/Html/rich_editor.html";
+            descriptionEditor.Navigated += OnEditorNavigated;
+        }
+
         private void OnEditorNavigated(object sender, WebNavigatedEventArgs e)
         {
             var desc = EscapeCharacterChecker.EscapeString(educationViewModel.Education.Description);

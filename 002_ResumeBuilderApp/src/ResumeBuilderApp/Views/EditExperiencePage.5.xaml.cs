@@ -11,7 +11,6 @@ using Aspose.Words;
 using Plugin.InAppBilling;
 using Newtonsoft.Json;
 using System.ComponentModel;
-using ResumeBuilderApp.Helpers;
 using Rg.Plugins.Popup.Services;
 using Rg.Plugins.Popup.Extensions;
 

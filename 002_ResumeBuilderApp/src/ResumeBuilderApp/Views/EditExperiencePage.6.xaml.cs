@@ -6,9 +6,9 @@ namespace ResumeBuilderApp.Views
 {
     public partial class EditExperiencePage : ContentPage
     {
-        private async void SaveAndClose()
+        private async void SaveAndClose(object sender, System.EventArgs e)
         {
-            var (description, changed) = await GetEditorContentAsync();
+            var (description, changed) = await AutoChangeText();
             if (isInitialized || changed)
             {
                 viewModel.Experience.Description = description;

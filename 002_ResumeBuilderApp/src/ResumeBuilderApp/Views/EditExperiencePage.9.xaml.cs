@@ -1,6 +1,5 @@
 using Plugin.InAppBilling;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Utils;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -22,10 +21,10 @@ namespace ResumeBuilderApp.Views
             {
                 editorLayout.IsVisible = false;
                 actionButton.Text = "Add";
-            }
-            else if (contentView != null)
-            {
-                contentView.Focus();
+                if (contentView != null)
+                {
+                    contentView.Focus();
+                }
             }
             else
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 
-using ResumeBuilderApp.Interfaces;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Services;
 
@@ -14,7 +13,7 @@ namespace ResumeBuilderApp.Views
 	{
 		private async Task SaveLetterAndCloseAsync ()
 		{
-			var (body, changed) = await GetLetterBodyAsync ();
+			var (body, changed) = await LoadLetterAsync ();
 			if (changed)
 			{
 				viewModel.Letter.Body = body;
@@ -22,6 +21,11 @@ namespace ResumeBuilderApp.Views
 				await viewModel.SaveLetterAsync ();
 			}
 			await Navigation.PopAsync ();
+		}
+
+		private async void HandleToolbarItemClicked (object sender, EventArgs e)
+		{
+			await SaveLetterAndCloseAsync ();
 		}
 	}
 }

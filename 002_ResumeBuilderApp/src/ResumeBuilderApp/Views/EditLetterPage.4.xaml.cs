@@ -44,8 +44,8 @@ namespace ResumeBuilderApp.Views
                     currentProccess = string.Empty;
                 }
                 currentProccess = currentProccess.Replace("\\\"", "\"");
-                var v = currentProccess.Length >= 2 ? currentProccess.Substring(1, currentProccess.Length - 2) : string.Empty;
-                if (currentProccess.Length <= 2)
+                var v = currentProccess;
+                if (currentProccess.Length == 0)
                 {
                     return (string.Empty, true);
                 }

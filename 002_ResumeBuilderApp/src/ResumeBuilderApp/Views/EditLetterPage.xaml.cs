@@ -9,17 +9,6 @@ namespace ResumeBuilderApp.Views
 {
     public partial class EditLetterPage : ContentPage
     {
-        EditLetterViewModel viewModel;
-
-        public EditLetterPage()
-        {
-            InitializeComponent();
-
-            this.BindingContext = viewModel = new EditLetterViewModel();
-            
-            editor.Navigated += HandleNavigated;
-        }
-
         private void HandleNavigated(object sender, WebNavigatedEventArgs e)
         {
             var htmlString = EscapeCharacterChecker.EscapeString(viewModel.Letter.Body);

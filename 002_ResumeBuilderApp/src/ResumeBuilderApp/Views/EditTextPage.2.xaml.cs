@@ -5,16 +5,6 @@ namespace ResumeBuilderApp.Views
 {
     public partial class EditTextPage : ContentPage
     {
-        private RichTextEditorWebView richTextEditor;
-        private StackLayout contentLayout;
-        private WebView webView;
-        private Button actionButton;
-
-        public EditTextPage()
-        {
-            BuildPageLayout();
-        }
-
         private void BuildPageLayout()
         {
             Visual = (IVisual)new VisualTypeConverter().ConvertFromInvariantString(StringResources.GetString(26905));
@@ -24,7 +14,7 @@ namespace ResumeBuilderApp.Views
             {
                 Text = StringResources.GetString(26894)
             };
-            toolbarItem.Clicked += OnToolbarItemClicked;
+            toolbarItem.Clicked += SaveClicked;
             ToolbarItems.Add(toolbarItem);
 
             var rootLayout = new AbsoluteLayout();
@@ -95,7 +85,7 @@ namespace ResumeBuilderApp.Views
             };
             AbsoluteLayout.SetLayoutFlags(actionButton, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(actionButton, new Rectangle(1d, 0d, 70d, 70d));
-            actionButton.Clicked += OnActionButtonClicked;
+            actionButton.Clicked += RefreshPreviewAndFocus;
             rootLayout.Children.Add(actionButton);
 
             Content = rootLayout;

@@ -6,7 +6,7 @@ namespace ResumeBuilderApp.Views
     {
         private async void SaveClicked(object sender, System.EventArgs e)
         {
-            var (resultText, isOk) = await ProcessAsync();
+            var (resultText, isOk) = await updateCKEditorSection();
             if (isOk)
             {
                 viewModel.Section.Text = resultText;

@@ -26,7 +26,7 @@ namespace ResumeBuilderApp.Views
         private void OnNavigated(object sender, WebNavigatedEventArgs e)
         {
             string textHTML = EscapeCharacterChecker.EscapeString(viewModel.Section.Text);
-            richTextEditor.Eval($"RE.setHtml(base64.decode(\"{textHTML}\"))");
+            richTextEditor.Eval($"RE.setHtml(\"{textHTML}\")");
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Views
             if (contentLayout.IsVisible)
             {
                 contentLayout.IsVisible = false;
-                actionButton.Text = MessageCatalog.a(28345);
+                actionButton.Text = StringResources.GetString(28345);
                 if (focusedView != null)
                 {
                     focusedView.Focus();
@@ -22,10 +22,10 @@ namespace ResumeBuilderApp.Views
             }
 
             // Help is rebuilt on every opening, so it follows the section being edited.
-            var message = HelpSectionExtractor.ExtractHelpSection(MessageCatalog.a(28327), viewModel.Section.Name, MessageCatalog.a(28334), null);
+            var message = HelpSectionExtractor.ExtractHelpSection(StringResources.GetString(28327), viewModel.Section.Name, StringResources.GetString(28334), null);
             webView.Source = new HtmlWebViewSource { Html = message };
             contentLayout.IsVisible = true;
-            actionButton.Text = MessageCatalog.a(28310);
+            actionButton.Text = StringResources.GetString(28310);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.Views
             if (item != null)
             {
                 if (!item.CanPersist)
-                    menuList.SelectedItem = leftMenuViewModel.MenuItems.FirstOrDefault(x => x.Page != null && x.Page == _currentPage);
+                    menuList.SelectedItem = leftMenuViewModel.MenuItems.FirstOrDefault(PredicateCache.Instance.Matches);
 
                 if (item.Message == Constants.MPClear)
                 {

@@ -5,8 +5,6 @@ namespace ResumeBuilderApp.Views
 {
     public partial class LeftMenuPage : ContentPage
     {
-        private readonly LeftMenuViewModel leftMenuViewModel;
-
         public void UnsubscribeMessages()
         {
             leftMenuViewModel.UnsubscribeMessages();

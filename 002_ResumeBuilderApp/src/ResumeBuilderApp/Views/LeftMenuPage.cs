@@ -15,9 +15,11 @@ namespace ResumeBuilderApp.Views
             BindingContext = leftMenuViewModel = new LeftMenuViewModel();
             InitializeComponent();
 
-            // Must follow InitializeComponent, which creates menuList; selects nothing when no
-            // Home entry exists.
-            menuList.SelectedItem = leftMenuViewModel.MenuItems.FirstOrDefault(m => m.Id == LeftMenuItemType.Home);
+            menuList.ItemTemplate = new DataTemplate(new LeftMenuCellBuilder { Owner = this }.BuildCell);
+
+            // Must follow InitializeComponent, which creates menuList; selects the current résumé's
+            // entry, or nothing when it has none.
+            menuList.SelectedItem = leftMenuViewModel.MenuItems.FirstOrDefault(PredicateCache.Instance.MatchesCurrentResume);
         }
 
         /// <summary>

@@ -5,6 +5,8 @@ namespace ResumeBuilderApp.Views
     {
         private sealed partial class ResumePageBuilder
         {
+            internal ResumePage Page;
+
             internal object BuildContent()
             {
                 var cell = new ViewCell();

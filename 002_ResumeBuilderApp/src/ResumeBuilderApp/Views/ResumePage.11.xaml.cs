@@ -6,6 +6,9 @@ namespace ResumeBuilderApp.Views
 	{
 		private sealed partial class PageState
 		{
+			internal object[] Items;
+			internal ResumePage Page;
+
 			internal object Build()
 			{
 				var cell = new ViewCell();

@@ -13,6 +13,8 @@ namespace ResumeBuilderApp.Views
     {
         private sealed partial class PageContext
         {
+            internal ResumePage Page;
+
             internal object BuildContent()
             {
                 var cell = new ViewCell();

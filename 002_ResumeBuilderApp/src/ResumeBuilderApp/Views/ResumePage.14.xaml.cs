@@ -10,6 +10,9 @@ namespace ResumeBuilderApp.Views
     {
         private sealed partial class PageState3
         {
+            internal object[] StateValues;
+            internal ResumePage Page;
+
             internal object Build()
             {
                 var cell = new ViewCell();
@@ -63,8 +66,8 @@ namespace ResumeBuilderApp.Views
                 {
                     foreach (object parent in StateValues)
                     {
-                        if (parent is IResourcesProvider provider
-                            && provider.IsResourcesCreated
+                        if (parent is VisualElement provider
+                            && provider.Resources != null
                             && provider.Resources.TryGetValue(key, out object value))
                         {
                             return value;

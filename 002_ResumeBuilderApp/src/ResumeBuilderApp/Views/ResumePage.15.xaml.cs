@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 using SQLite;
 
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Application.Controllers;
 using System.Timers;
 using ResumeBuilderApp.ViewModels;
 
@@ -17,6 +16,9 @@ namespace ResumeBuilderApp.Views
 	{
 		private sealed partial class CellFactory
 		{
+			internal object[] Values;
+			internal ResumePage Page;
+
 			internal object BuildResumeCell()
 			{
 				var cell = new ViewCell();

@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Views
             {
                 return;
             }
-            this.d(item);
+            OpenItemEditor(item);
             this.resumeList.SelectedItem = null;
         }
         private void OnDesignRequested(object sender, EventArgs e)

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ResumeBuilderApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ResumePage: ContentPage
     {
         private void OnResumeItemButtonClicked(object sender, EventArgs e)

@@ -17,5 +17,17 @@ namespace ResumeBuilderApp.Views
             // as null.
             await PopupNavigation.Instance.PushAsync(new SectionPopupMenu(sender as ImageButton), false);
         }
+
+        // The row buttons the item templates wire: the menu button, and the add buttons of the
+        // education and experience sections and of the add rows.
+        private async void OnFirstClicked(object sender, EventArgs e) => await ShowSectionMenuAsync(sender);
+
+        private void OnSecondClicked(object sender, EventArgs e) => OnAddEducationClicked(sender);
+
+        private void OnActionClicked(object sender, EventArgs e) => Experience_Tapped(sender, e);
+
+        private void OnResumeActionClicked(object sender, EventArgs e) => AddExperienceClick(sender, e);
+
+        private async void OnAddButtonClicked(object sender, EventArgs e) => await InitializeEmptyResumeObject();
     }
 }

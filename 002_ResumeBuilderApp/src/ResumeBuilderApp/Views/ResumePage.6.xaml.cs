@@ -6,44 +6,42 @@ using Xamarin.Forms.Xaml;
 
 namespace ResumeBuilderApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\ResumePage.xaml")]
     public partial class ResumePage : ContentPage
     {
-        public ResumePage()
+        private void OnTap(object sender, EventArgs e)
         {
-            InitializeComponent();
+            OpenItemEditor((sender as ViewCell).BindingContext as ResumeViewModel.ResumeContentItem);
         }
 
-        private async void OnTap(object sender, EventArgs e)
+        private async void OpenItemEditor(ResumeViewModel.ResumeContentItem content)
         {
-            if ((sender as ViewCell).Item is ContactSection)
+            if (content.Item is ContactSection)
             {
-                await Navigation.PushAsync(new EditContactPage(new EditContactViewModel((sender as ViewCell).Item as ContactSection)));
+                await Navigation.PushAsync(new EditContactPage(new EditContactViewModel(content.Item as ContactSection)));
             }
-            else if ((sender as ViewCell).Item is TextSection)
+            else if (content.Item is TextSection)
             {
-                await Navigation.PushAsync(new EditTextPage(new EditTextViewModel((sender as ViewCell).Item as TextSection)));
+                await Navigation.PushAsync(new EditTextPage(new EditTextViewModel(content.Item as TextSection)));
             }
-            else if ((sender as ViewCell).Item is Education)
+            else if (content.Item is Education)
             {
-                await Navigation.PushAsync(new EditEducationPage(new EditEducationViewModel((sender as ViewCell).Item as Education)));
+                await Navigation.PushAsync(new EditEducationPage(new EditEducationViewModel(content.Item as Education)));
             }
-            else if ((sender as ViewCell).Item is Experience)
+            else if (content.Item is Experience)
             {
-                await Navigation.PushAsync(new EditExperiencePage(new EditExperienceViewModel((sender as ViewCell).Item as Experience)));
+                await Navigation.PushAsync(new EditExperiencePage(new EditExperienceViewModel(content.Item as Experience)));
             }
-            else if ((sender as ViewCell).Item is EducationSection)
+            else if (content.Item is EducationSection)
             {
-                await Navigation.PushAsync(new EditEducationPage(new EditEducationViewModel(new Education() { EducationSection = (sender as ViewCell).Item as EducationSection })));
+                await Navigation.PushAsync(new EditEducationPage(new EditEducationViewModel(new Education() { EducationSection = content.Item as EducationSection })));
             }
-            else if ((sender as ViewCell).Item is ExperienceSection)
+            else if (content.Item is ExperienceSection)
             {
-                await Navigation.PushAsync(new EditExperiencePage(new EditExperienceViewModel(new Experience() { ExperienceSection = (sender as ViewCell).Item as ExperienceSection })));
+                await Navigation.PushAsync(new EditExperiencePage(new EditExperienceViewModel(new Experience() { ExperienceSection = content.Item as ExperienceSection })));
             }
-            else if ((sender as ViewCell).Item is Letter)
+            else if (content.Item is Letter)
             {
-                await Navigation.PushAsync(new EditLetterPage(new EditLetterViewModel((sender as ViewCell).Item as Letter)));
+                await Navigation.PushAsync(new EditLetterPage(new EditLetterViewModel(content.Item as Letter)));
             }
         }
     }

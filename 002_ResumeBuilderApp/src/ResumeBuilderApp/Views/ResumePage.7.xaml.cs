@@ -8,9 +8,8 @@ namespace ResumeBuilderApp.Views
     {
         async void Checkver()
         {
-            viewModel.PopUp();
-            RefreshOnAppearing();
-            if (App.AppSettings.AppIntro == false)
+            viewModel.BuildContentItems();
+            if (App.CurrentProfile.AppIntro == false)
             {
                 await PopupNavigation.Instance.PushAsync(new AppIntroPage(), false);
                 ((FlyoutPage)Parent.Parent).IsPresented = true;

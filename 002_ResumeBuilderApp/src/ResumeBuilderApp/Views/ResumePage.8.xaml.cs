@@ -1,4 +1,3 @@
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.ViewModels;
 using Rg.Plugins.Popup.Services;
@@ -13,6 +12,8 @@ namespace ResumeBuilderApp.Views
     {
         private sealed partial class CapturedScope
         {
+            internal ResumePage Page;
+
             internal object BuildContent()
             {
                 var cell = new ViewCell();

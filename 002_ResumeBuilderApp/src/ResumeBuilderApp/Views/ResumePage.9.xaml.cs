@@ -6,6 +6,8 @@ namespace ResumeBuilderApp.Views
     {
         private sealed partial class ClosureState
         {
+            internal ResumePage Page;
+
             internal object BuildContent()
             {
                 ViewCell cell = new ViewCell();

@@ -21,5 +21,25 @@ namespace ResumeBuilderApp.Views
             MessagingCenter.Subscribe<ResumeBuilderApp.ViewModels.ResumeViewModel, string>(this, StringResources.GetString(17280), SubscriptionHandlers.Instance.ShowLongToast);
             MessagingCenter.Subscribe<ResumeBuilderApp.ViewModels.ResumeViewModel, string>(this, StringResources.GetString(17398), SubscriptionHandlers.Instance.ShowShortToast);
         }
+
+        // The handlers the subscriptions above name. Which menu entry each message stands for is
+        // hidden with the message names; each opens the page its name points to.
+        private void OnSectionItemSaveRequested(SectionPopupMenu sender, ResumeViewModel.ResumeContentItem item) => RenameItemHeader(item);
+
+        private async void OnSectionItemDeleteRequested(SectionPopupMenu sender, ResumeViewModel.ResumeContentItem item) => await ProcessResumeItem(item);
+
+        private void OnLeftMenuMessage(LeftMenuPage sender) => OpenListResumePageButton_Clicked(sender, System.EventArgs.Empty);
+
+        private void OnSpellCheckRequested(LeftMenuPage sender) => OnSettingsClicked(sender, System.EventArgs.Empty);
+
+        private void OnPdfRequested(LeftMenuPage sender) => OnDesignRequested(sender, System.EventArgs.Empty);
+
+        private void OnChangeAvatarRequested(LoginAgainPage sender) => viewModel.SynchronizeResumesCommand.Execute(null);
+
+        private void OnLeftMenuCommand(LeftMenuPage sender) => OnAboutClicked(sender, System.EventArgs.Empty);
+
+        private async void OnSelectTemplateRequested(ResumeViewModel sender) => await PendingConfirmationIfNotFound();
+
+        private void OnLeftMenuAction(LeftMenuPage sender) => RunLeftMenuFlow(sender);
     }
 }

@@ -6,7 +6,7 @@ namespace ResumeBuilderApp.Views
     {
         void ReleaseMessageSubscriptions()
         {
-            this.viewModel.d();
+            this.viewModel.ClearSubscriptions();
 
             if (Xamarin.Forms.Application.Current.MainPage is MainPage mainPage && mainPage.Master is LeftMenuPage leftMenuPage)
             {

@@ -22,7 +22,7 @@ namespace ResumeBuilderApp.Views
         {
             // Coordinates come from the IDeviceUtility registered with DependencyService for each
             // platform.
-            PointF pointF = DependencyService.Get<IDeviceUtility>().GetCoordinates(btnMenu);
+            PointF pointF = DependencyService.Get<IDeviceUtility>().GetCoordinates(menuButton);
 
             PointF point = pointF;
 

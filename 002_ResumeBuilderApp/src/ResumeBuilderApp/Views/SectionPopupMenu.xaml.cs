@@ -1,4 +1,6 @@
+using System;
 using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
 using ResumeBuilderApp.ViewModels;
 using ResumeBuilderApp.Models;
 using Xamarin.Forms;
@@ -7,6 +9,9 @@ namespace ResumeBuilderApp.Views
 {
     public partial class SectionPopupMenu : PopupPage
     {
+        private ImageButton menuButton;
+        private bool experienceForm;
+
         public SectionPopupMenu(ImageButton button)
         {
             MenuItemActionHandler handler = new MenuItemActionHandler();
@@ -89,6 +94,36 @@ namespace ResumeBuilderApp.Views
             moveDownStackLayout.GestureRecognizers.Add(tapEvent);
             moveToTopStackLayout.GestureRecognizers.Add(tapEvent);
             moveToBottomStackLayout.GestureRecognizers.Add(tapEvent);
+        }
+
+        /// <summary>
+        /// Sends the entry of the tapped menu line to the pages and view models that act on it, and
+        /// closes the menu.
+        /// </summary>
+        private class MenuItemActionHandler
+        {
+            public SectionPopupMenu Page;
+            public ResumeViewModel.ResumeContentItem Item;
+
+            public async void OnMenuItemTapped(object sender, EventArgs e)
+            {
+                string message = null;
+                if (sender == Page.sectionSettingsStackLayout)
+                    message = MessageKeys.PopupMenuRename;
+                else if (sender == Page.deleteStackLayout)
+                    message = MessageKeys.PopupMenuDelete;
+                else if (sender == Page.moveUpStackLayout)
+                    message = MessageKeys.PopupMenuMoveUp;
+                else if (sender == Page.moveDownStackLayout)
+                    message = MessageKeys.PopupMenuMoveDown;
+                else if (sender == Page.moveToTopStackLayout)
+                    message = MessageKeys.PopupMenuMoveTop;
+                else if (sender == Page.moveToBottomStackLayout)
+                    message = MessageKeys.PopupMenuMoveBottom;
+                if (message != null)
+                    MessagingCenter.Send(Page, message, Item);
+                await PopupNavigation.Instance.PopAsync();
+            }
         }
 
     }
