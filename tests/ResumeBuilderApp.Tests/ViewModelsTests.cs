@@ -94,7 +94,7 @@ namespace ResumeBuilderApp.Tests
 
             Assert.DoesNotContain(resume, App.Resumes);
             Assert.DoesNotContain(resume, viewModel.Resumes);
-            Assert.Null(ReadBack(resume));
+            Assert.Null(DependencyService.Get<ResumeService>().GetResume(resume.Uuid).Result);
             Assert.NotSame(resume, App.CurrentResume);
         }
 
@@ -128,8 +128,8 @@ namespace ResumeBuilderApp.Tests
 
             viewModel.SetOptionSelected(TemplateText.EducationHeading2, true);
             viewModel.SetOptionSelected(TemplateText.WorkExperienceHeading2, true);
-            viewModel.SetOptionSelected(TemplateText.TextHeading1, true);
-            viewModel.SetOptionSelected(TemplateText.TextHeading1, false);
+            viewModel.SetOptionSelected(TemplateText.JobPosting9, true);
+            viewModel.SetOptionSelected(TemplateText.JobPosting9, false);
             viewModel.SetOptionSelected(TemplateText.CustomJobPosting, true);
             AsyncVoid.Run(viewModel.SaveData);
 
@@ -137,7 +137,7 @@ namespace ResumeBuilderApp.Tests
             Assert.Equal(2, saved.EducationSections.Count);
             Assert.Equal(2, saved.ExperienceSections.Count);
             Assert.Single(saved.TextSections, s => s.Heading == TemplateText.CustomJobPosting);
-            Assert.DoesNotContain(saved.TextSections, s => s.Heading == TemplateText.TextHeading1);
+            Assert.DoesNotContain(saved.TextSections, s => s.Heading == TemplateText.JobPosting9);
         }
 
         [Fact]

@@ -31,6 +31,7 @@ namespace ResumeBuilderApp.ViewModels
             }
 
             await SecondaryService.UpdateResumeAsync(section.Resume);
+            await SecondaryService.SyncAsync();
         }
 
         Experience _experience;

@@ -56,7 +56,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async void DeleteResume(Resume resume)
         {
-            await SecondaryService.DeleteResumeAsync(resume);
+            await SecondaryService.MoveResumeToRecycleBinAsync(resume);
 
             // refresh list
             App.Resumes.Remove(resume);

@@ -20,7 +20,7 @@ namespace ResumeBuilderApp.ViewModels
 
             try
             {
-                await this.SecondaryService.InitializeAsync();
+                await this.SecondaryService.SyncAsync();
 
                 var uuid = App.CurrentResume.Uuid;
 

@@ -10,19 +10,19 @@ namespace ResumeBuilderApp.ViewModels
 
             if (item is Education education)
             {
-                await SecondaryService.j(education, 1);
+                await SecondaryService.SortEducations(education, 1);
             }
             else if (item is Experience experience)
             {
-                await SecondaryService.l(experience, 1);
+                await SecondaryService.MoveExperienceAsync(experience, 1);
             }
             else if (item is Section section)
             {
-                await SecondaryService.n(section, 1);
+                await SecondaryService.MoveSectionAsync(section, 1);
             }
             else if (item is Letter letter)
             {
-                await SecondaryService.sy(letter, 1);
+                await SecondaryService.MoveLetterAsync(letter, 1);
             }
 
             BuildContentItems();

@@ -18,25 +18,25 @@ namespace ResumeBuilderApp.ViewModels
 
             if (item is Education education)
             {
-                await SecondaryService.DeleteItemAsync(education, 1);
+                await SecondaryService.DeleteEducationAsync(education);
             }
             else
             {
                 if (item is Experience experience)
                 {
-                    await SecondaryService.DeleteItemAsync(experience, 1);
+                    await SecondaryService.DeleteExperienceAsync(experience);
                 }
                 else
                 {
                     if (item is Section section)
                     {
-                        await SecondaryService.DeleteItemAsync(section, 1);
+                        await SecondaryService.DeleteSectionAsync(section);
                     }
                     else
                     {
                         if (item is Letter letter)
                         {
-                            await SecondaryService.DeleteItemAsync(letter, 1);
+                            await SecondaryService.DeleteLetterAsync(letter);
                         }
                     }
                 }
