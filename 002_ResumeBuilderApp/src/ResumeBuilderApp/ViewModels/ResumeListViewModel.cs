@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace ResumeBuilderApp.ViewModels
 {
-    public class ResumeListViewModel : BaseViewModel
+    public partial class ResumeListViewModel : BaseViewModel
     {
         public ResumeListViewModel()
         {
@@ -45,7 +45,8 @@ namespace ResumeBuilderApp.ViewModels
         {
             var resume = await SecondaryService.CreateResumeAsync(name);
 
-            Resumes.Add(resume);
+            App.Resumes.Add(resume);
+            UpdateResumes();
         }
 
         void Resumes_Add(Resume r)
@@ -55,7 +56,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async void DeleteResume(Resume resume)
         {
-            await SecondaryService.DeleteResumeAsync(resume);
+            await SecondaryService.MoveResumeToRecycleBinAsync(resume);
 
             // refresh list
             App.Resumes.Remove(resume);

@@ -4,7 +4,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 using Xamarin.Forms;
-using ResumeBuilderApp.Services.WebApiExceptions;
+using static ResumeBuilderApp.Services.WebApiExceptions;
 
 namespace ResumeBuilderApp.ViewModels
 {
@@ -20,7 +20,7 @@ namespace ResumeBuilderApp.ViewModels
 
             try
             {
-                await this.SecondaryService.InitializeAsync();
+                await this.SecondaryService.SyncAsync();
 
                 var uuid = App.CurrentResume.Uuid;
 
