@@ -42,9 +42,19 @@ namespace ResumeBuilderApp.Tests
             }
         }
 
+        /// <summary>
+        /// Marks a page as shown by a platform, as the Android host does, so that it sends its alerts.
+        /// </summary>
+        static T Shown<T>(T page) where T : VisualElement
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
+            typeof(VisualElement).GetProperties(flags).First(p => p.Name == "IsPlatformEnabled" && p.CanWrite).SetValue(page, true);
+            return page;
+        }
+
         static ResumeListPage OpenResumeList(NavigationPage navigation)
         {
-            var page = new ResumeListPage();
+            var page = Shown(new ResumeListPage());
             Ui.Run(() => navigation.PushAsync(page));
             return page;
         }
@@ -57,7 +67,7 @@ namespace ResumeBuilderApp.Tests
             var previous = App.CurrentResume;
             try
             {
-                var navigation = new NavigationPage(new ContentPage());
+                var navigation = Shown(new NavigationPage(new ContentPage()));
                 var page = OpenResumeList(navigation);
 
                 Answering("Edit", () => page.FindByName<ListView>("resumeListView").SelectedItem = other);
@@ -80,7 +90,7 @@ namespace ResumeBuilderApp.Tests
             var previous = App.CurrentResume;
             try
             {
-                var navigation = new NavigationPage(new ContentPage());
+                var navigation = Shown(new NavigationPage(new ContentPage()));
                 var page = OpenResumeList(navigation);
                 var list = page.FindByName<ListView>("resumeListView");
 
