@@ -26,6 +26,9 @@ namespace ResumeBuilderApp
 
         public App()
         {
+            // The text style the rating popup's XAML names.
+            Resources.Add("Application.Text.Style", new Style(typeof(VisualElement)));
+
             DependencyService.Register<ResumeService>();
             DependencyService.Register<ResumeService2>();
             DependencyService.Register<AccountService>();
