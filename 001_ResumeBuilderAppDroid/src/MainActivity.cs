@@ -23,6 +23,7 @@ namespace ResumeBuilderApp.Droid
         public void OnCreate()
         {
             Forms.Init();
+            DependencyService.Register<ResumeBuilderApp.Utilities.IDeviceUtility, DeviceUtility>();
             LoadApplication(new App());
         }
     }

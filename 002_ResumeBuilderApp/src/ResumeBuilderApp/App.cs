@@ -35,6 +35,8 @@ namespace ResumeBuilderApp
             DependencyService.Register<AccountService2>();
 
             Task.Run(LoadAsync).Wait();
+
+            MainPage = new Views.MainPage();
         }
 
         /// <summary>

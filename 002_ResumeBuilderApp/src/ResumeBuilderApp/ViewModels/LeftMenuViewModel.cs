@@ -61,7 +61,7 @@ namespace ResumeBuilderApp.ViewModels
             App.Resumes = await SecondaryService.GetResumes();
             App.CurrentResume = App.Resumes.First();
             App.CurrentProfile = await PrimaryService.GetProfileAsync();
-            await PrimaryService.GetRecentResumeVersionAsync();
+            await PrimaryService.RecordAppLaunchAsync();
         }
 
 		private void RefreshMenuItem(ResumeListViewModel vm)

@@ -20,6 +20,7 @@ namespace ResumeBuilderApp.ViewModels
         {
             MessagingCenter.Subscribe<LoginViewModel, Account>(this, MessageKeys.LoggedIn, SynchronizeResumesAsync);
             MessagingCenter.Subscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain, SynchronizeResumes);
+            MessagingCenter.Subscribe<Views.LeftMenuPage, string>(this, MessageKeys.MenuLoadResume, NavigateLeftMenu);
         }
 
         /// <summary>

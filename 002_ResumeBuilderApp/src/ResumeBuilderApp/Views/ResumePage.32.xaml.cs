@@ -1,5 +1,4 @@
 using Plugin.InAppBilling;
-using ResumeBuilderApp.Interfaces;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
 using ResumeBuilderApp.ViewModels;
@@ -8,19 +7,15 @@ using Rg.Plugins.Popup.Services;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using ResumeBuilderApp.Common.Stuff;
 using System.Xml.Serialization;
 using Xamarin.Essentials;
 using Xamarin.Forms.Xaml;
 using HtmlAgilityPack;
-using ResumeBuilderApp.Animations;
-using ResumeBuilderApp.Popups;
 using Aspose.Words;
 using Aspose.Words.Drawing;
 using Aspose.Words.Saving;
 using Xamarin.Forms;
 using ResumeBuilderApp.Views;
-using ResumeBuilderApp.Themes;
 
 namespace ResumeBuilderApp.Views
 {

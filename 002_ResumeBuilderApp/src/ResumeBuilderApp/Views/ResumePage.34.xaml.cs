@@ -1,7 +1,6 @@
 using System;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Utils;
 using ResumeBuilderApp.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,7 +4,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Timers;
-using static ResumeBuilderApp.Models.DataAccess;
 using Plugin.InAppBilling;
 using System.Diagnostics.Contracts;
 using Rg.Plugins.Popup.Services;

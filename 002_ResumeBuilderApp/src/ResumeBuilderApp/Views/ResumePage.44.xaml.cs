@@ -1,5 +1,4 @@
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Utility;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

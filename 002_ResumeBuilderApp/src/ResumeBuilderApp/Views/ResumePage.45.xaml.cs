@@ -2,14 +2,12 @@ using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views.Templates;
 using System;
 using System.Net.Http;
 using Aspose.Words;
 using Aspose.Words.Drawing;
 using HtmlAgilityPack;
 using Plugin.InAppBilling;
-using Save = ResumeBuilderApp.Models.Save;
 using Document = Aspose.Words.Document;
 
 namespace ResumeBuilderApp.Views
