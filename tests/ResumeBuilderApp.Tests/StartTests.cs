@@ -5,15 +5,18 @@ namespace ResumeBuilderApp.Tests
 {
     public class StartTests
     {
+        /// <summary>
+        /// The head starts the App, which opens the main page: side menu, then the résumé page, whose
+        /// view model reads the first hidden string, where the start stops.
+        /// </summary>
         [Fact]
-        public void HeadStartsTheApp()
+        public void HeadStartsTheAppUpToTheResumePagesFirstHiddenString()
         {
-            var activity = new MainActivity();
+            var stop = TestApp.Start();
 
-            activity.OnCreate();
-
-            Assert.IsType<App>(activity.Application);
-            Assert.Same(activity.Application, Xamarin.Forms.Application.Current);
+            Assert.True(TestApp.IsHiddenStringStop(stop), stop?.ToString());
+            Assert.Contains("ResumePage", stop.ToString());
+            Assert.NotNull(App.CurrentResume);
         }
     }
 }

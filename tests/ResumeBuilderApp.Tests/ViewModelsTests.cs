@@ -34,7 +34,7 @@ namespace ResumeBuilderApp.Tests
         static ViewModelsTests()
         {
             Forms.Init();
-            new App();
+            TestApp.Start();
         }
 
         static ResumeService2 Resumes => DependencyService.Get<ResumeService2>();

@@ -21,7 +21,7 @@ namespace ResumeBuilderApp.Tests
         static Views2Tests()
         {
             Forms.Init();
-            new App();
+            TestApp.Start();
         }
 
         /// <summary>

@@ -1,0 +1,235 @@
+using System;
+using System.Linq;
+using System.Threading;
+using ResumeBuilderApp.Droid;
+using ResumeBuilderApp.Models;
+using ResumeBuilderApp.Services;
+using ResumeBuilderApp.ViewModels;
+using ResumeBuilderApp.Views;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xunit;
+
+namespace ResumeBuilderApp.Tests
+{
+    /// <summary>
+    /// Starts the app as the head does. The start stops where the résumé page reads its first hidden
+    /// string; everything before it (services, database, side menu) is done by then.
+    /// </summary>
+    internal static class TestApp
+    {
+        static readonly Lazy<Exception> stop = new Lazy<Exception>(() =>
+        {
+            var exception = Record.Exception(() => new MainActivity().OnCreate());
+            DropUnreachablePages();
+            return exception;
+        });
+
+        /// <summary>
+        /// Collects the pages and view models nothing holds any more (those of the stopped start, or
+        /// of a test), so that they no longer answer the messages later tests send.
+        /// </summary>
+        public static void DropUnreachablePages()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+        }
+
+        public static Exception Start() => stop.Value;
+
+        /// <summary>
+        /// True when the exception is the string table failing, i.e. a hidden string was read.
+        /// </summary>
+        public static bool IsHiddenStringStop(Exception exception)
+        {
+            for (var e = exception; e != null; e = e.InnerException)
+                if (e is TypeInitializationException && e.StackTrace != null && e.StackTrace.Contains("StringResources.GetString"))
+                    return true;
+            return false;
+        }
+    }
+
+    /// <summary>
+    /// The jobs of the side menu, the section popup and the editing pages whose path reads no hidden
+    /// string, run through the pages themselves on the app's database in a temporary folder.
+    /// </summary>
+    [Collection("ViewModels")]
+    public class ViewsTests
+    {
+        static ViewsTests()
+        {
+            TestApp.Start();
+        }
+
+        static Resume NewCurrentResume()
+        {
+            var resume = DependencyService.Get<ResumeService2>().CreateResumeAsync("Views " + Guid.NewGuid()).Result;
+            App.Resumes.Add(resume);
+            App.CurrentResume = resume;
+            return resume;
+        }
+
+        static Resume ReadBack(Resume resume) => DependencyService.Get<ResumeService>().LoadResumeByIdAsync(resume.Uuid).Result;
+
+        static T Named<T>(Page page, string name) where T : Element => page.FindByName<T>(name);
+
+        /// <summary>
+        /// Shows the page above a root page, as the résumé page pushes it, and marks it appeared.
+        /// </summary>
+        static NavigationPage Show(Page page)
+        {
+            var navigation = new NavigationPage(new ContentPage());
+            navigation.PushAsync(page).Wait();
+            page.SendAppearing();
+            return navigation;
+        }
+
+        /// <summary>
+        /// Clicks the page's Save toolbar item and waits until the page has closed itself.
+        /// </summary>
+        static void SaveAndWaitForClose(Page page, NavigationPage navigation)
+        {
+            ((IMenuItemController)page.ToolbarItems.Single()).Activate();
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (navigation.Navigation.NavigationStack.Contains(page) && DateTime.UtcNow < deadline)
+                Thread.Sleep(20);
+            Assert.DoesNotContain(page, navigation.Navigation.NavigationStack);
+        }
+
+        static void Focus(VisualElement element)
+        {
+            ((IElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+        }
+
+        [Fact]
+        public void SideMenuListsTheResumesAndSelectsTheCurrentOne()
+        {
+            var resume = NewCurrentResume();
+            TestApp.DropUnreachablePages();
+
+            var (entries, selected) = OpenSideMenu();
+            TestApp.DropUnreachablePages();
+
+            Assert.Equal(App.Resumes.Select(r => r.Uuid.ToString()).OrderBy(id => id), entries.Select(i => i.Data).OrderBy(id => id));
+            Assert.Equal(resume.Name, entries.Single(i => i.Data == resume.Uuid.ToString()).Title);
+            Assert.Same(selected, entries.Single(i => i.Data == App.CurrentResume.Uuid.ToString()));
+        }
+
+        /// <summary>
+        /// The side menu's résumé entries and the selected entry; the menu itself is not kept.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static (System.Collections.Generic.List<LeftMenuItem>, object) OpenSideMenu()
+        {
+            var list = Named<ListView>(new LeftMenuPage(), "menuList");
+            return (list.ItemsSource.Cast<LeftMenuItem>().Where(i => i.Type == MenuItemType.Resume).ToList(), list.SelectedItem);
+        }
+
+        [Fact]
+        public void SectionMenuSendsTheTappedActionForItsRowAndCloses()
+        {
+            var experience = new Experience();
+            var button = new ImageButton { BindingContext = new ResumeViewModel.ResumeContentItem { Item = experience, IsFirst = true } };
+            var menu = new SectionPopupMenu(button);
+            object sent = null;
+            MessagingCenter.Subscribe<SectionPopupMenu, ResumeViewModel.ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown, (page, item) => sent = item.Item);
+            try
+            {
+                PopupNavigation.Instance.PushAsync(menu, false).Wait();
+
+                Assert.False(Named<StackLayout>(menu, "moveUpStackLayout").IsVisible);
+                Assert.False(Named<StackLayout>(menu, "sectionSettingsStackLayout").IsVisible);
+                Assert.True(Named<StackLayout>(menu, "deleteStackLayout").IsVisible);
+
+                var moveDown = Named<StackLayout>(menu, "moveDownStackLayout");
+                ((TapGestureRecognizer)moveDown.GestureRecognizers.Single()).SendTapped(moveDown);
+
+                Assert.Same(experience, sent);
+                Assert.DoesNotContain(menu, PopupNavigation.Instance.PopupStack);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeViewModel.ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown);
+            }
+        }
+
+        [Fact]
+        public void EditContactSavesTheChangedFields()
+        {
+            var resume = NewCurrentResume();
+            var contact = resume.ContactSections.First();
+            var page = new EditContactPage(new EditContactViewModel(contact));
+            var navigation = Show(page);
+
+            var firstName = page.Content.LogicalChildren().OfType<Entry>().First();
+            firstName.Text = "Ada";
+            SaveAndWaitForClose(page, navigation);
+
+            Assert.Equal("Ada", ReadBack(resume).ContactSections.First().Firstname);
+        }
+
+        [Fact]
+        public void EditEducationAddsTheNewEntryToItsSection()
+        {
+            var resume = NewCurrentResume();
+            var section = resume.EducationSections.First();
+            var page = new EditEducationPage(new EditEducationViewModel(new Education { EducationSection = section }));
+            var navigation = Show(page);
+
+            page.Content.LogicalChildren().OfType<Entry>().First().Text = "Open University";
+            SaveAndWaitForClose(page, navigation);
+
+            Assert.Contains(ReadBack(resume).EducationSections.First().Educations, e => e.School == "Open University");
+        }
+
+        [Fact]
+        public void EditExperienceAddsTheNewEntryWithTheEditorOnItsPage()
+        {
+            var resume = NewCurrentResume();
+            var section = resume.ExperienceSections.First();
+            var page = new EditExperiencePage(new EditExperienceViewModel(new Experience { ExperienceSection = section }));
+            var navigation = Show(page);
+
+            var editor = (UrlWebViewSource)Named<WebView>(page, "descriptionEditor").Source;
+            Assert.True(System.IO.File.Exists(new Uri(editor.Url).LocalPath), editor.Url);
+
+            page.Content.LogicalChildren().OfType<Entry>().First().Text = "Engineer";
+            SaveAndWaitForClose(page, navigation);
+
+            Assert.Contains(ReadBack(resume).ExperienceSections.First().Experiences, e => e.Position == "Engineer");
+        }
+
+        [Fact]
+        public void BackLeavesAnEditingPageOnceHelpIsClosedEvenAfterAFieldHadFocus()
+        {
+            var resume = NewCurrentResume();
+            var page = new EditExperiencePage(new EditExperienceViewModel(new Experience { ExperienceSection = resume.ExperienceSections.First() }));
+            Show(page);
+            Focus(page.Content.LogicalChildren().OfType<Entry>().First());
+
+            var help = Named<StackLayout>(page, "editorLayout");
+            help.IsVisible = true;
+            Assert.True(page.SendBackButtonPressed());
+            Assert.False(help.IsVisible);
+
+            Assert.False(page.SendBackButtonPressed());
+        }
+    }
+
+    static class ElementTreeExtensions
+    {
+        /// <summary>
+        /// The element and all elements below it, in order.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<Element> LogicalChildren(this Element element)
+        {
+            foreach (Element child in ((IElementController)element).LogicalChildren)
+            {
+                yield return child;
+                foreach (var descendant in child.LogicalChildren())
+                    yield return descendant;
+            }
+        }
+    }
+}
