@@ -129,6 +129,7 @@ namespace ResumeBuilderApp.Tests
         [Fact]
         public void SectionMenuSendsTheTappedActionForItsRowAndCloses()
         {
+            TestApp.DropUnreachablePages();
             var experience = new Experience();
             var button = new ImageButton { BindingContext = new ResumeViewModel.ResumeContentItem { Item = experience, IsFirst = true } };
             var menu = new SectionPopupMenu(button);

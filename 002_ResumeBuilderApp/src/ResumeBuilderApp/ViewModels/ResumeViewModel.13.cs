@@ -37,6 +37,7 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Unsubscribe<LoginViewModel, Account>(this, MessageKeys.LoggedIn);
             MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain);
             MessagingCenter.Unsubscribe<LeftMenuPage, string>(this, MessageKeys.MenuLoadResume);
+            MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown);
         }
     }
 }

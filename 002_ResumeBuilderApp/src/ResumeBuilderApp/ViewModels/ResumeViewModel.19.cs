@@ -21,6 +21,7 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Subscribe<LoginViewModel, Account>(this, MessageKeys.LoggedIn, SynchronizeResumesAsync);
             MessagingCenter.Subscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain, SynchronizeResumes);
             MessagingCenter.Subscribe<Views.LeftMenuPage, string>(this, MessageKeys.MenuLoadResume, NavigateLeftMenu);
+            MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown, (menu, item) => MoveItemDown(item));
         }
 
         /// <summary>
