@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ResumeBuilderApp.Renders;
-using ResumeBuilderApp.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
@@ -44,6 +42,21 @@ namespace ResumeBuilderApp.Utilities
                 DependencyService.Get<IDeviceUtility>().LongToast("Email Not Added");
             }
 
+        }
+
+        /// <summary>
+        /// Shows a message with its buttons on the current page and returns the button chosen.
+        /// </summary>
+        public static async Task<string> ShowPopUpMessage(string title, string message, List<string> buttons, Action<string> buttonClicked = null)
+        {
+            var page = Application.Current.MainPage;
+            string chosen = buttons[0];
+            if (buttons.Count == 1)
+                await page.DisplayAlert(title, message, chosen);
+            else
+                chosen = await page.DisplayActionSheet(title, null, null, buttons.ToArray());
+            buttonClicked?.Invoke(chosen);
+            return chosen;
         }
     }
 }
