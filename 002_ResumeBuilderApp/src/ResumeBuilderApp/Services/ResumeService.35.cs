@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using SQLite;
 using SQLiteNetExtensions.Extensions;
 using Plugin.InAppBilling;
-using ResumeBuilderApp.Renders;
 
 namespace ResumeBuilderApp.Services
 {

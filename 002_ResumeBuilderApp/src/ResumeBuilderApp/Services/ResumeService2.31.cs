@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using System.Net.Http;
