@@ -83,6 +83,25 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
+        public async Task ProfileCountersAreStored()
+        {
+            var accounts = DependencyService.Get<AccountService>();
+            App.CurrentProfile = await accounts.GetProfileAsync();
+            int launches = App.CurrentProfile.AppLaunchCount;
+            int prompts = App.CurrentProfile.RateAppPromptCount;
+
+            await accounts.RecordAppLaunchAsync();
+            await accounts.RateApp(RateAppAction.Prompt);
+            await accounts.EnableAppIntroAsync();
+
+            LocalProfile stored = await accounts.GetProfileAsync();
+            Assert.Equal(App.CurrentProfile.Uuid, stored.Uuid);
+            Assert.Equal(launches + 1, stored.AppLaunchCount);
+            Assert.Equal(prompts + 1, stored.RateAppPromptCount);
+            Assert.True(stored.AppIntro);
+        }
+
+        [Fact]
         public async Task RegisteringStoresTheAccountAndASecondRegistrationIsRefused()
         {
             await using var server = AccountServer.Create(0);
