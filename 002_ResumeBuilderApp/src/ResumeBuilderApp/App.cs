@@ -24,7 +24,7 @@ namespace ResumeBuilderApp
         /// Full path of the local SQLite database.
         /// </summary>
         public static string StoragePath { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ResumeBuilder.db3");
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "resumes.db3");
 
         public static LocalProfile CurrentProfile { get; set; }
 
