@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Services;
 using ResumeBuilderApp.ViewModels;
+using ResumeBuilderServer;
 using Xamarin.Forms;
 using Xunit;
 
@@ -35,6 +36,9 @@ namespace ResumeBuilderApp.Tests
         {
             Forms.Init();
             new App();
+            // A web account left by another test would make the saves synchronise with the web service.
+            DependencyService.Get<ResumeService>().RegisterUser().Wait();
+            App.CurrentAccount = DependencyService.Get<AccountService>().GetDefaultAccount().Result;
         }
 
         static ResumeService2 Resumes => DependencyService.Get<ResumeService2>();
@@ -252,6 +256,91 @@ namespace ResumeBuilderApp.Tests
             AsyncVoid.Run(viewModel.CompleteIntro);
 
             Assert.True(App.CurrentProfile.AppIntro);
+        }
+
+        [Fact]
+        public void EditingALetterSavesIt()
+        {
+            var resume = NewCurrentResume();
+            resume.CreateLetter(LetterType.CoverLetter, "Letter");
+            Resumes.UpdateResumeAsync(resume).Wait();
+            var viewModel = new EditLetterViewModel(resume.Letters.Single());
+
+            viewModel.Letter.Body = "<p>Dear team,</p>";
+            viewModel.SaveLetterAsync().Wait();
+
+            Assert.Equal("<p>Dear team,</p>", ReadBack(resume).Letters.Single().Body);
+        }
+
+        [Fact]
+        public void RatingTheAppIsSavedInTheProfile()
+        {
+            new RateAppViewModel().RunRateAppAsync(RateAppAction.Rated).Wait();
+
+            Assert.True(DependencyService.Get<AccountService>().GetProfileAsync().Result.RateAppRated);
+        }
+
+        [Fact]
+        public void SendingOffersTheLettersAndTheRatePromptOnlyToAPaidAccount()
+        {
+            var resume = NewCurrentResume();
+            resume.CreateLetter(LetterType.FollowUpLetter, "Thanks");
+            var local = App.CurrentAccount;
+
+            var viewModel = new ResumeSendViewModel();
+
+            Assert.Equal(new[] { Guid.Empty, resume.Letters.Single().Uuid }, viewModel.ResumeLetterOptions.Select(o => o.Key));
+            Assert.True(viewModel.ResumeLetterOptionsVisible);
+            Assert.False(viewModel.CanSend());
+            try
+            {
+                App.CurrentAccount = new Account { Type = AccountType.Premium, DateSubscriptionEnd = DateTime.UtcNow.AddDays(1) };
+                Assert.True(viewModel.CanSend());
+                App.CurrentAccount.DateSubscriptionEnd = DateTime.UtcNow.AddDays(-1);
+                Assert.False(viewModel.CanSend());
+            }
+            finally
+            {
+                App.CurrentAccount = local;
+            }
+        }
+
+        [Fact]
+        public void RegisteringLogsInAndASecondRegistrationShowsTheServerError()
+        {
+            using var server = AccountServer.Create(0);
+            server.StartAsync().Wait();
+            Environment.SetEnvironmentVariable("RESUMEBUILDER_WEBAPI_URL", server.Urls.Single());
+            // The web client reads the address once: a new one for this server.
+            DependencyService.RegisterSingleton(new AccountService2());
+            var local = App.CurrentAccount;
+            Account loggedIn = null;
+            var listener = new object();
+            MessagingCenter.Subscribe<LoginViewModel, Account>(listener, MessageKeys.LoggedIn, (sender, account) => loggedIn = account);
+            try
+            {
+                var viewModel = new LoginViewModel { RegisterEmail = "ann" + Guid.NewGuid().ToString("N") + "@mail.example", RegisterPassword = "secret" };
+
+                AsyncVoid.Run(() => viewModel.RegisterCommand.Execute(null));
+
+                Assert.Equal("", viewModel.RegisterError);
+                Assert.Equal(viewModel.RegisterEmail, App.CurrentAccount.Email);
+                Assert.False(App.CurrentAccount.IsLocalAccount);
+                Assert.Same(App.CurrentAccount, loggedIn);
+                Assert.False(viewModel.IsBusy);
+
+                var again = new LoginViewModel { RegisterEmail = viewModel.RegisterEmail, RegisterPassword = "other" };
+                AsyncVoid.Run(() => again.RegisterCommand.Execute(null));
+
+                Assert.Equal("Email already registered", again.RegisterError);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<LoginViewModel, Account>(listener, MessageKeys.LoggedIn);
+                DependencyService.Get<ResumeService>().RegisterUser().Wait();
+                App.CurrentAccount = DependencyService.Get<AccountService>().GetDefaultAccount().Result;
+                server.StopAsync().Wait();
+            }
         }
 
         /// <summary>

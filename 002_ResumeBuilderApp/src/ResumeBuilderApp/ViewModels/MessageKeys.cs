@@ -36,6 +36,8 @@ namespace ResumeBuilderApp.ViewModels
         public const string LoginAgain = "LoginAgain";
         public const string RegisterAsync = "RegisterAsync";
         public const string RefreshLeftMenu = "RefreshLeftMenu";
+        public const string SetResume = "SetResume";
+        public const string UserIsNotAuthorized = "UserIsNotAuthorized";
         public const string LoggedIn = "LoggedIn";
 
         public const string LongToast = "LongToast";
