@@ -38,7 +38,9 @@ namespace ResumeBuilderApp.Tests
             new App();
             // A web account left by another test would make the saves synchronise with the web service.
             DependencyService.Get<ResumeService>().RegisterUser().Wait();
+            // The account and the profile, as the side menu loads them.
             App.CurrentAccount = DependencyService.Get<AccountService>().GetDefaultAccount().Result;
+            App.CurrentProfile = DependencyService.Get<AccountService>().GetProfileAsync().Result;
         }
 
         static ResumeService2 Resumes => DependencyService.Get<ResumeService2>();

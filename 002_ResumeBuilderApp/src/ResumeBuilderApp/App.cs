@@ -39,14 +39,11 @@ namespace ResumeBuilderApp
         public static IList<Resume> Resumes { get; set; }
 
         /// <summary>
-        /// Opens the database and loads the account, the profile and the résumés; on the first start
-        /// this creates the default résumé. The first résumé becomes the current one.
+        /// Opens the database and loads the résumés; on the first start this creates the default
+        /// résumé. The first résumé becomes the current one.
         /// </summary>
         static async Task LoadAsync()
         {
-            var accountService = DependencyService.Get<AccountService>();
-            CurrentAccount = await accountService.GetDefaultAccount();
-            CurrentProfile = await accountService.GetProfileAsync();
             Resumes = await DependencyService.Get<ResumeService2>().GetResumes();
             CurrentResume = Resumes.First();
         }
