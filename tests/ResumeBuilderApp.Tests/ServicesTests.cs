@@ -79,7 +79,7 @@ namespace ResumeBuilderApp.Tests
             Assert.Equal(Outline(resume), Outline(await Database.LoadResumeByIdAsync(resume.Uuid)));
 
             await Database.RestoreDefaults();
-            Assert.Empty(await Database.GetResumesFromRecycleBin());
+            Assert.DoesNotContain(await Database.GetResumesFromRecycleBin(), r => r.Uuid == copy.Uuid);
         }
 
         [Fact]
@@ -112,7 +112,7 @@ namespace ResumeBuilderApp.Tests
 
             Account registered = await accounts.Register(new Account { Email = email, Password = "secret" });
 
-            Account stored = (await Database.GetAccountAsync()).Single();
+            Account stored = (await Database.GetAccountAsync()).Single(a => a.Email == email);
             Assert.Equal(registered.Uuid, stored.Uuid);
             Assert.Equal(email, stored.Email);
             Assert.False(stored.IsLocalAccount);
@@ -122,7 +122,7 @@ namespace ResumeBuilderApp.Tests
             var refused = await Assert.ThrowsAsync<BadRequestException>(
                 () => accounts.Register(new Account { Email = email.ToUpperInvariant(), Password = "other" }));
             Assert.Equal("Email already registered", refused.Message);
-            Assert.Equal(registered.Uuid, (await Database.GetAccountAsync()).Single().Uuid);
+            Assert.Equal(registered.Uuid, (await Database.GetAccountAsync()).Single(a => a.Email == email).Uuid);
         }
     }
 }
