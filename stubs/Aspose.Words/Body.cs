@@ -1,7 +1,7 @@
 // Stand-in for Aspose.Words (paid document renderer, not served): the main story of a section.
 namespace Aspose.Words
 {
-    public class Body : CompositeNode
+    internal class Body : CompositeNode
     {
         public override NodeType NodeType => NodeType.Body;
     }

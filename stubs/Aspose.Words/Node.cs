@@ -5,7 +5,7 @@ namespace Aspose.Words
     {
         public abstract NodeType NodeType { get; }
 
-        public CompositeNode ParentNode { get; internal set; }
+        internal CompositeNode ParentNode { get; set; }
 
         public Node PreviousSibling
         {

@@ -11,9 +11,9 @@ namespace Aspose.Words
 
         public override NodeType NodeType => NodeType.Run;
 
-        public string Text { get; }
+        internal string Text { get; }
 
-        public Font Font { get; }
+        internal Font Font { get; }
 
         public override string GetText()
         {

@@ -9,7 +9,7 @@ namespace Aspose.Words
             ParagraphFormat = new ParagraphFormat(styles) { StyleName = name };
         }
 
-        public string Name { get; }
+        internal string Name { get; }
 
         public Font Font { get; } = new Font();
 

@@ -10,8 +10,8 @@ namespace Aspose.Words
             Leader = leader;
         }
 
-        public double Position { get; }
-        public TabAlignment Alignment { get; }
-        public TabLeader Leader { get; }
+        internal double Position { get; }
+        internal TabAlignment Alignment { get; }
+        internal TabLeader Leader { get; }
     }
 }

@@ -16,11 +16,11 @@ namespace Aspose.Words.Drawing
 
         public override NodeType NodeType => NodeType.Shape;
 
-        public ShapeType ShapeType { get; }
-        public double Left { get; }
-        public double Top { get; }
-        public double Width { get; }
-        public double Height { get; }
+        internal ShapeType ShapeType { get; }
+        internal double Left { get; }
+        internal double Top { get; }
+        internal double Width { get; }
+        internal double Height { get; }
         public Color FillColor { get; set; }
         public Color StrokeColor { get; set; }
     }

@@ -9,7 +9,7 @@ namespace Aspose.Words.Fonts
             ScanSubfolders = scanSubfolders;
         }
 
-        public string FolderPath { get; }
-        public bool ScanSubfolders { get; }
+        internal string FolderPath { get; }
+        internal bool ScanSubfolders { get; }
     }
 }

@@ -3,7 +3,7 @@ namespace Aspose.Words.Saving
 {
     public class HtmlSaveOptions : SaveOptions
     {
-        public override SaveFormat SaveFormat => SaveFormat.Html;
+        internal override SaveFormat SaveFormat => SaveFormat.Html;
         public bool ExportImagesAsBase64 { get; set; }
         public ExportHeadersFootersMode ExportHeadersFootersMode { get; set; }
     }

@@ -8,7 +8,7 @@ namespace Aspose.Words.Saving
             SaveFormat = saveFormat;
         }
 
-        public override SaveFormat SaveFormat { get; }
+        internal override SaveFormat SaveFormat { get; }
         public int PageIndex { get; set; }
         public float Resolution { get; set; }
     }

@@ -3,6 +3,6 @@ namespace Aspose.Words.Saving
 {
     public abstract class SaveOptions
     {
-        public abstract SaveFormat SaveFormat { get; }
+        internal abstract SaveFormat SaveFormat { get; }
     }
 }

@@ -17,8 +17,8 @@ namespace ResumeBuilderApp.Renders {
             pf.Alignment = ParagraphAlignment.Left;
 
             CellFormat cf = builder.CellFormat;
-            cf.SetPaddings(0, 0, currentStep*2, 0);
             cf.ClearFormatting();
+            cf.SetPaddings(0, 0, currentStep*2, 0);
 
             foreach(Models.Section item in this.GetPrimarySections(resume)) {
                 if (item is ContactSection) // 联系方式

@@ -13,10 +13,8 @@ namespace ResumeBuilderApp.Renders
 			ParagraphFormat paragraphFormat = builder.ParagraphFormat;
 			paragraphFormat.ClearFormatting();
 			paragraphFormat.Alignment = ParagraphAlignment.Left;
-			builder.Font.Size = pageCount * 2.6;
-			// Saved after the size is set, so PopFont keeps this size for later text but drops the
-			// grey and capitals.
 			builder.PushFont();
+			builder.Font.Size = pageCount * 2.6;
 			builder.Font.Color = Color.FromArgb(240, 240, 240);
 			builder.Font.AllCaps = true;
 			builder.Writeln(FormatFullName(contact));

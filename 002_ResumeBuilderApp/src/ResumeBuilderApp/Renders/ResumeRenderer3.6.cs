@@ -51,7 +51,7 @@ namespace ResumeBuilderApp.Renders
                 builder.Write(FormatEducationLocation(education));
 
                 string degree = JoinNonEmpty(JoinNonEmpty(education.Degree, education.Major, " "), FormatEducationGpa(education), "; ");
-                builder.Write(JoinNonEmpty(", ", degree, "/t"));
+                builder.Write(JoinNonEmpty(", ", degree, "\t"));
                 builder.InsertCell();
                 builder.CellFormat.Width = 130;
 
