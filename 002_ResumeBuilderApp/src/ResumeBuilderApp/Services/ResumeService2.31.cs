@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using System.Net.Http;
@@ -16,9 +15,9 @@ namespace ResumeBuilderApp.Services
         /// <summary>
         /// Returns the awaited result as is; failures from that call reach the caller unhandled.
         /// </summary>
-        async Task<IList<Resume>> GetResumesAsync()
+        public async Task<IList<Resume>> GetResumesAsync()
         {
-            var av = await PrimaryDependency.i();
+            var av = await PrimaryDependency.GetResumeAsync();
             return av;
         }
     }
