@@ -48,26 +48,26 @@ namespace ResumeBuilderApp.Tests
         /// <summary>
         /// A new résumé in the database, made the current one, as the résumé list leaves it.
         /// </summary>
-        static Resume NewCurrentResume()
+        static async Task<Resume> NewCurrentResume()
         {
-            var resume = Resumes.CreateResumeAsync("Test " + Guid.NewGuid()).Result;
+            var resume = await Resumes.CreateResumeAsync("Test " + Guid.NewGuid());
             App.Resumes.Add(resume);
             App.CurrentResume = resume;
             return resume;
         }
 
-        static Resume ReadBack(Resume resume) => DependencyService.Get<ResumeService>().LoadResumeByIdAsync(resume.Uuid).Result;
+        static Task<Resume> ReadBack(Resume resume) => DependencyService.Get<ResumeService>().LoadResumeByIdAsync(resume.Uuid);
 
         [Fact]
-        public void StartLoadsTheCurrentResumeFromTheDatabase()
+        public async Task StartLoadsTheCurrentResumeFromTheDatabase()
         {
             Assert.NotEmpty(App.Resumes);
             Assert.Contains(App.CurrentResume, App.Resumes);
-            Assert.NotNull(ReadBack(App.CurrentResume));
+            Assert.NotNull(await ReadBack(App.CurrentResume));
         }
 
         [Fact]
-        public void CreatingAResumeAddsItToTheAppAndTheList()
+        public async Task CreatingAResumeAddsItToTheAppAndTheList()
         {
             var viewModel = new ResumeListViewModel();
             var name = "Created " + Guid.NewGuid();
@@ -76,39 +76,39 @@ namespace ResumeBuilderApp.Tests
 
             var created = App.Resumes.Single(r => r.Name == name);
             Assert.Contains(created, viewModel.Resumes);
-            Assert.Equal(name, ReadBack(created).Name);
+            Assert.Equal(name, (await ReadBack(created)).Name);
         }
 
         [Fact]
-        public void RenamingAResumeSavesTheNewName()
+        public async Task RenamingAResumeSavesTheNewName()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var viewModel = new ResumeListViewModel();
 
-            viewModel.RenameResumeAsync(resume, "Renamed").Wait();
+            await viewModel.RenameResumeAsync(resume, "Renamed");
 
-            Assert.Equal("Renamed", ReadBack(resume).Name);
+            Assert.Equal("Renamed", (await ReadBack(resume)).Name);
         }
 
         [Fact]
-        public void DeletingTheCurrentResumeRemovesItAndMovesToAnother()
+        public async Task DeletingTheCurrentResumeRemovesItAndMovesToAnother()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var viewModel = new ResumeListViewModel();
 
             AsyncVoid.Run(() => viewModel.DeleteResume(resume));
 
             Assert.DoesNotContain(resume, App.Resumes);
             Assert.DoesNotContain(resume, viewModel.Resumes);
-            Assert.Null(DependencyService.Get<ResumeService>().GetResume(resume.Uuid).Result);
+            Assert.Null(await DependencyService.Get<ResumeService>().GetResume(resume.Uuid));
             Assert.NotSame(resume, App.CurrentResume);
         }
 
         [Fact]
-        public void DeletingTheLastResumeCreatesADefaultOne()
+        public async Task DeletingTheLastResumeCreatesADefaultOne()
         {
             var saved = App.Resumes.ToList();
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             App.Resumes = new System.Collections.Generic.List<Resume> { resume };
             try
             {
@@ -117,7 +117,7 @@ namespace ResumeBuilderApp.Tests
                 var created = Assert.Single(App.Resumes);
                 Assert.NotEqual(resume.Uuid, created.Uuid);
                 Assert.Same(created, App.CurrentResume);
-                Assert.NotNull(ReadBack(created));
+                Assert.NotNull(await ReadBack(created));
             }
             finally
             {
@@ -127,9 +127,9 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public void AddingSectionsSavesOneOfTheChosenTypeEach()
+        public async Task AddingSectionsSavesOneOfTheChosenTypeEach()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var viewModel = new AddSectionViewModel();
 
             viewModel.SetOptionSelected(TemplateText.EducationHeading2, true);
@@ -139,7 +139,7 @@ namespace ResumeBuilderApp.Tests
             viewModel.SetOptionSelected(TemplateText.CustomJobPosting, true);
             AsyncVoid.Run(viewModel.SaveData);
 
-            var saved = ReadBack(resume);
+            var saved = await ReadBack(resume);
             Assert.Equal(2, saved.EducationSections.Count);
             Assert.Equal(2, saved.ExperienceSections.Count);
             Assert.Single(saved.TextSections, s => s.Heading == TemplateText.CustomJobPosting);
@@ -147,106 +147,106 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public void EditingTheContactSavesIt()
+        public async Task EditingTheContactSavesIt()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var viewModel = new EditContactViewModel(resume.ContactSections.First());
 
             viewModel.Section.Firstname = "Ada";
             viewModel.Section.Email = "ada@example.com";
-            viewModel.Save().Wait();
+            await viewModel.Save();
 
-            var contact = ReadBack(resume).ContactSections.Single();
+            var contact = (await ReadBack(resume)).ContactSections.Single();
             Assert.Equal("Ada", contact.Firstname);
             Assert.Equal("ada@example.com", contact.Email);
         }
 
         [Fact]
-        public void EditingATextSectionSavesIt()
+        public async Task EditingATextSectionSavesIt()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var section = resume.TextSections.First();
             var viewModel = new EditTextViewModel(section);
 
             viewModel.Section.Text = "<p>Ten years of work.</p>";
-            viewModel.Save().Wait();
+            await viewModel.Save();
 
-            Assert.Equal("<p>Ten years of work.</p>", ReadBack(resume).TextSections.Single(s => s.Uuid == section.Uuid).Text);
+            Assert.Equal("<p>Ten years of work.</p>", (await ReadBack(resume)).TextSections.Single(s => s.Uuid == section.Uuid).Text);
         }
 
         [Fact]
-        public void AddingThenEditingAnEducationSavesOneEntry()
+        public async Task AddingThenEditingAnEducationSavesOneEntry()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var section = resume.EducationSections.First();
             var viewModel = new EditEducationViewModel(new Education { EducationSection = section, School = "First School" });
             viewModel.SelectedStartDate = viewModel.YearOptions.First();
 
-            viewModel.SaveEducationAsync().Wait();
+            await viewModel.SaveEducationAsync();
 
-            var added = Assert.Single(ReadBack(resume).EducationSections.Single().Educations);
+            var added = Assert.Single((await ReadBack(resume)).EducationSections.Single().Educations);
             Assert.Equal("First School", added.School);
             Assert.Equal(viewModel.YearOptions.First().Key, added.StartDate);
 
             var edit = new EditEducationViewModel(section.Educations.Single());
             edit.Education.School = "Second School";
-            edit.SaveEducationAsync().Wait();
+            await edit.SaveEducationAsync();
 
-            Assert.Equal("Second School", Assert.Single(ReadBack(resume).EducationSections.Single().Educations).School);
+            Assert.Equal("Second School", Assert.Single((await ReadBack(resume)).EducationSections.Single().Educations).School);
         }
 
         [Fact]
-        public void AddingThenEditingAnExperienceSavesOneEntry()
+        public async Task AddingThenEditingAnExperienceSavesOneEntry()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var section = resume.ExperienceSections.First();
             var viewModel = new EditExperienceViewModel(new Experience { ExperienceSection = section, Company = "First Company" });
 
-            viewModel.SaveAsync().Wait();
+            await viewModel.SaveAsync();
 
-            Assert.Equal("First Company", Assert.Single(ReadBack(resume).ExperienceSections.Single().Experiences).Company);
+            Assert.Equal("First Company", Assert.Single((await ReadBack(resume)).ExperienceSections.Single().Experiences).Company);
 
             var edit = new EditExperienceViewModel(section.Experiences.Single());
             edit.Experience.Position = "Lead";
-            edit.SaveAsync().Wait();
+            await edit.SaveAsync();
 
-            var saved = Assert.Single(ReadBack(resume).ExperienceSections.Single().Experiences);
+            var saved = Assert.Single((await ReadBack(resume)).ExperienceSections.Single().Experiences);
             Assert.Equal("First Company", saved.Company);
             Assert.Equal("Lead", saved.Position);
         }
 
         [Fact]
-        public void AddingLettersCreatesOneOfEachChosenType()
+        public async Task AddingLettersCreatesOneOfEachChosenType()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var viewModel = new AddLetterViewModel();
 
             viewModel.SetOptionSelected("Cover Letter", true);
             viewModel.SetOptionSelected("Follow Up Letter", true);
             AsyncVoid.Run(viewModel.Generate);
 
-            var letters = ReadBack(resume).Letters;
+            var letters = (await ReadBack(resume)).Letters;
             Assert.Equal(LetterType.CoverLetter, letters.Single(l => l.Name == "Cover Letter").Type);
             Assert.Equal(LetterType.FollowUpLetter, letters.Single(l => l.Name == "Follow Up Letter").Type);
         }
 
         [Fact]
-        public void MovingAndRemovingSectionsInTheLayoutSavesTheOrder()
+        public async Task MovingAndRemovingSectionsInTheLayoutSavesTheOrder()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             var viewModel = new ResumeLayoutViewModel();
             var first = viewModel.Sections[0];
             var second = viewModel.Sections[1];
 
-            viewModel.MoveItemDown(first, 1).Wait();
-            Assert.Equal(new[] { second.Uuid, first.Uuid }, ReadBack(resume).Sections.Take(2).Select(s => s.Uuid));
+            await viewModel.MoveItemDown(first, 1);
+            Assert.Equal(new[] { second.Uuid, first.Uuid }, (await ReadBack(resume)).Sections.Take(2).Select(s => s.Uuid));
             Assert.Same(second, viewModel.Sections[0]);
 
-            viewModel.MoveItemUp(first, 1).Wait();
-            Assert.Equal(new[] { first.Uuid, second.Uuid }, ReadBack(resume).Sections.Take(2).Select(s => s.Uuid));
+            await viewModel.MoveItemUp(first, 1);
+            Assert.Equal(new[] { first.Uuid, second.Uuid }, (await ReadBack(resume)).Sections.Take(2).Select(s => s.Uuid));
 
-            viewModel.RemoveItem(second).Wait();
-            Assert.DoesNotContain(ReadBack(resume).Sections, s => s.Uuid == second.Uuid);
+            await viewModel.RemoveItem(second);
+            Assert.DoesNotContain((await ReadBack(resume)).Sections, s => s.Uuid == second.Uuid);
             Assert.DoesNotContain(second, viewModel.Sections);
         }
 
@@ -261,31 +261,31 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public void EditingALetterSavesIt()
+        public async Task EditingALetterSavesIt()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             resume.CreateLetter(LetterType.CoverLetter, "Letter");
-            Resumes.UpdateResumeAsync(resume).Wait();
+            await Resumes.UpdateResumeAsync(resume);
             var viewModel = new EditLetterViewModel(resume.Letters.Single());
 
             viewModel.Letter.Body = "<p>Dear team,</p>";
-            viewModel.SaveLetterAsync().Wait();
+            await viewModel.SaveLetterAsync();
 
-            Assert.Equal("<p>Dear team,</p>", ReadBack(resume).Letters.Single().Body);
+            Assert.Equal("<p>Dear team,</p>", (await ReadBack(resume)).Letters.Single().Body);
         }
 
         [Fact]
-        public void RatingTheAppIsSavedInTheProfile()
+        public async Task RatingTheAppIsSavedInTheProfile()
         {
-            new RateAppViewModel().RunRateAppAsync(RateAppAction.Rated).Wait();
+            await new RateAppViewModel().RunRateAppAsync(RateAppAction.Rated);
 
-            Assert.True(DependencyService.Get<AccountService>().GetProfileAsync().Result.RateAppRated);
+            Assert.True((await DependencyService.Get<AccountService>().GetProfileAsync()).RateAppRated);
         }
 
         [Fact]
-        public void SendingOffersTheLettersAndTheRatePromptOnlyToAPaidAccount()
+        public async Task SendingOffersTheLettersAndTheRatePromptOnlyToAPaidAccount()
         {
-            var resume = NewCurrentResume();
+            var resume = await NewCurrentResume();
             resume.CreateLetter(LetterType.FollowUpLetter, "Thanks");
             var local = App.CurrentAccount;
 
@@ -308,10 +308,10 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public void RegisteringLogsInAndASecondRegistrationShowsTheServerError()
+        public async Task RegisteringLogsInAndASecondRegistrationShowsTheServerError()
         {
-            using var server = AccountServer.Create(0);
-            server.StartAsync().Wait();
+            await using var server = AccountServer.Create(0);
+            await server.StartAsync();
             Environment.SetEnvironmentVariable("RESUMEBUILDER_WEBAPI_URL", server.Urls.Single());
             // The web client reads the address once: a new one for this server.
             DependencyService.RegisterSingleton(new AccountService2());
@@ -339,9 +339,9 @@ namespace ResumeBuilderApp.Tests
             finally
             {
                 MessagingCenter.Unsubscribe<LoginViewModel, Account>(listener, MessageKeys.LoggedIn);
-                DependencyService.Get<ResumeService>().RegisterUser().Wait();
-                App.CurrentAccount = DependencyService.Get<AccountService>().GetDefaultAccount().Result;
-                server.StopAsync().Wait();
+                await DependencyService.Get<ResumeService>().RegisterUser();
+                App.CurrentAccount = await DependencyService.Get<AccountService>().GetDefaultAccount();
+                await server.StopAsync();
             }
         }
 
