@@ -60,6 +60,8 @@ namespace ResumeBuilderApp.Tests
         static ViewsTests()
         {
             TestApp.Start();
+            // A web account left by another test would make the saves synchronise with the web service.
+            DependencyService.Get<ResumeService>().RegisterUser().Wait();
         }
 
         static Resume NewCurrentResume()
