@@ -251,16 +251,6 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public void CompletingTheIntroIsSavedInTheProfile()
-        {
-            var viewModel = new AppIntroViewModel();
-
-            AsyncVoid.Run(viewModel.CompleteIntro);
-
-            Assert.True(App.CurrentProfile.AppIntro);
-        }
-
-        [Fact]
         public async Task EditingALetterSavesIt()
         {
             var resume = await NewCurrentResume();

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace ResumeBuilderApp.ViewModels
 {
-    public partial class AppIntroViewModel : BaseViewModel
+    public class AppIntroViewModel : BaseViewModel
     {
         private Dictionary<string, string> slides;
         public Dictionary<string, string> Slides
