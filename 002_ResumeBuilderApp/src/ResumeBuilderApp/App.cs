@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Services;
 using Xamarin.Forms;
@@ -18,6 +21,7 @@ namespace ResumeBuilderApp
 
         public App()
         {
+            Task.Run(LoadAsync).Wait();
         }
 
         /// <summary>
@@ -29,5 +33,19 @@ namespace ResumeBuilderApp
         public static LocalProfile CurrentProfile { get; set; }
 
         public static Resume CurrentResume { get; set; }
+
+        public static Account CurrentAccount { get; set; }
+
+        public static IList<Resume> Resumes { get; set; }
+
+        /// <summary>
+        /// Opens the database and loads the résumés; on the first start this creates the default
+        /// résumé. The first résumé becomes the current one.
+        /// </summary>
+        static async Task LoadAsync()
+        {
+            Resumes = await DependencyService.Get<ResumeService2>().GetResumes();
+            CurrentResume = Resumes.First();
+        }
     }
 }

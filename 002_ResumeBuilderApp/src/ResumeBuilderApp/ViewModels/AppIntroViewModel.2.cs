@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ResumeBuilderApp.Views;
 
 namespace ResumeBuilderApp.ViewModels
 {
@@ -30,9 +29,9 @@ namespace ResumeBuilderApp.ViewModels
         /// <summary>
         /// Callers cannot await this method, so they cannot see when the call completes.
         /// </summary>
-        internal async void RunAsync()
+        internal async void CompleteIntro()
         {
-            await PrimaryService.l();
+            await PrimaryService.EnableAppIntroAsync();
         }
     }
 }

@@ -4,11 +4,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using ResumeBuilderApp.Helpers;
 using ResumeBuilderApp.Models;
-using ResumeBuilderApp.Models.Profile;
-using ResumeBuilderApp.Models.Template;
-using ResumeBuilderApp.Views;
 using HtmlAgilityPack;
 using ResumeBuilderApp.Renders;
 
@@ -16,31 +12,31 @@ namespace ResumeBuilderApp.ViewModels
 {
     public partial class ResumeViewModel : BaseViewModel
     {
-        async Task PostProcess(ResumeContentItem contentItem)
+        internal async Task PostProcess(ResumeContentItem contentItem)
         {
             object item = contentItem.Item;
 
             if (item is Education education)
             {
-                await SecondaryService.DeleteItemAsync(education, 1);
+                await SecondaryService.DeleteEducationAsync(education);
             }
             else
             {
                 if (item is Experience experience)
                 {
-                    await SecondaryService.DeleteItemAsync(experience, 1);
+                    await SecondaryService.DeleteExperienceAsync(experience);
                 }
                 else
                 {
                     if (item is Section section)
                     {
-                        await SecondaryService.DeleteItemAsync(section, 1);
+                        await SecondaryService.DeleteSectionAsync(section);
                     }
                     else
                     {
                         if (item is Letter letter)
                         {
-                            await SecondaryService.DeleteItemAsync(letter, 1);
+                            await SecondaryService.DeleteLetterAsync(letter);
                         }
                     }
                 }
