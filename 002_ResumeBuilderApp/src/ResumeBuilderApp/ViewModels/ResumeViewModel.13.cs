@@ -38,6 +38,7 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain);
             MessagingCenter.Unsubscribe<LeftMenuPage, string>(this, MessageKeys.MenuLoadResume);
             MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown);
+            MessagingCenter.Unsubscribe<ResumePage, ResumeContentItem>(this, "ResumeItemRemove");
         }
     }
 }

@@ -22,6 +22,7 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Subscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain, SynchronizeResumes);
             MessagingCenter.Subscribe<Views.LeftMenuPage, string>(this, MessageKeys.MenuLoadResume, NavigateLeftMenu);
             MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown, (menu, item) => MoveItemDown(item));
+            MessagingCenter.Subscribe<Views.ResumePage, ResumeContentItem>(this, "ResumeItemRemove", async (page, item) => await PostProcess(item));
         }
 
         /// <summary>
