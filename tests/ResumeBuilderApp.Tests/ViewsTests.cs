@@ -165,7 +165,7 @@ namespace ResumeBuilderApp.Tests
             var page = new EditContactPage(new EditContactViewModel(contact));
             var navigation = Show(page);
 
-            var firstName = page.Content.LogicalChildren().OfType<Entry>().First();
+            var firstName = page.Content.Descendants().OfType<Entry>().First();
             firstName.Text = "Ada";
             SaveAndWaitForClose(page, navigation);
 
@@ -180,7 +180,7 @@ namespace ResumeBuilderApp.Tests
             var page = new EditEducationPage(new EditEducationViewModel(new Education { EducationSection = section }));
             var navigation = Show(page);
 
-            page.Content.LogicalChildren().OfType<Entry>().First().Text = "Open University";
+            page.Content.Descendants().OfType<Entry>().First().Text = "Open University";
             SaveAndWaitForClose(page, navigation);
 
             Assert.Contains(ReadBack(resume).EducationSections.First().Educations, e => e.School == "Open University");
@@ -197,7 +197,7 @@ namespace ResumeBuilderApp.Tests
             var editor = (UrlWebViewSource)Named<WebView>(page, "descriptionEditor").Source;
             Assert.True(System.IO.File.Exists(new Uri(editor.Url).LocalPath), editor.Url);
 
-            page.Content.LogicalChildren().OfType<Entry>().First().Text = "Engineer";
+            page.Content.Descendants().OfType<Entry>().First().Text = "Engineer";
             SaveAndWaitForClose(page, navigation);
 
             Assert.Contains(ReadBack(resume).ExperienceSections.First().Experiences, e => e.Position == "Engineer");
@@ -209,7 +209,7 @@ namespace ResumeBuilderApp.Tests
             var resume = NewCurrentResume();
             var page = new EditExperiencePage(new EditExperienceViewModel(new Experience { ExperienceSection = resume.ExperienceSections.First() }));
             Show(page);
-            Focus(page.Content.LogicalChildren().OfType<Entry>().First());
+            Focus(page.Content.Descendants().OfType<Entry>().First());
 
             var help = Named<StackLayout>(page, "editorLayout");
             help.IsVisible = true;
@@ -225,12 +225,12 @@ namespace ResumeBuilderApp.Tests
         /// <summary>
         /// The element and all elements below it, in order.
         /// </summary>
-        public static System.Collections.Generic.IEnumerable<Element> LogicalChildren(this Element element)
+        public static System.Collections.Generic.IEnumerable<Element> Descendants(this Element element)
         {
             foreach (Element child in ((IElementController)element).LogicalChildren)
             {
                 yield return child;
-                foreach (var descendant in child.LogicalChildren())
+                foreach (var descendant in child.Descendants())
                     yield return descendant;
             }
         }
