@@ -20,6 +20,9 @@ namespace ResumeBuilderApp.ViewModels
         {
             MessagingCenter.Subscribe<LoginViewModel, Account>(this, MessageKeys.LoggedIn, SynchronizeResumesAsync);
             MessagingCenter.Subscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain, SynchronizeResumes);
+            MessagingCenter.Subscribe<Views.LeftMenuPage, string>(this, MessageKeys.MenuLoadResume, NavigateLeftMenu);
+            MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown, (menu, item) => MoveItemDown(item));
+            MessagingCenter.Subscribe<Views.ResumePage, ResumeContentItem>(this, "ResumeItemRemove", async (page, item) => await PostProcess(item));
         }
 
         /// <summary>
