@@ -47,8 +47,7 @@ namespace ResumeBuilderApp.Tests
         /// </summary>
         static T Shown<T>(T page) where T : VisualElement
         {
-            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
-            typeof(VisualElement).GetProperties(flags).First(p => p.Name == "IsPlatformEnabled" && p.CanWrite).SetValue(page, true);
+            page.IsPlatformEnabled = true;
             return page;
         }
 
