@@ -118,6 +118,34 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
+        public void RateNowClosesTheRatingPopupAndThanksTheUser()
+        {
+            App.CurrentProfile ??= DependencyService.Get<ResumeBuilderApp.Services.AccountService>().GetProfileAsync().Result;
+            var previous = Application.Current.MainPage;
+            Application.Current.MainPage = Shown(new ContentPage());
+            string shown = null;
+            var subscriber = new object();
+            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (sender, alert) => { shown = alert.Title; alert.SetResult(true); });
+            try
+            {
+                var page = new RateAppPage();
+                Ui.Run(() => PopupNavigation.Instance.PushAsync(page, false));
+                var rateNow = page.Content.Descendants().OfType<Button>().First();
+
+                Ui.Run(() => ((IButtonController)rateNow).SendClicked());
+
+                Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
+                Assert.Equal("Details", shown);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName);
+                if (previous != null)
+                    Application.Current.MainPage = previous;
+            }
+        }
+
+        [Fact]
         public void LoginPageButtonsSwitchBetweenItsTabs()
         {
             var page = new LoginPage();
