@@ -35,7 +35,7 @@ namespace ResumeBuilderApp.Tests
         static ViewModelsTests()
         {
             Forms.Init();
-            new App();
+            TestApp.Start();
             // A web account left by another test would make the saves synchronise with the web service.
             DependencyService.Get<ResumeService>().RegisterUser().Wait();
             // The account and the profile, as the side menu loads them.

@@ -21,7 +21,12 @@ namespace ResumeBuilderApp
 
         public App()
         {
+            // The text style the rating popup's XAML names.
+            Resources.Add("Application.Text.Style", new Style(typeof(VisualElement)));
+
             Task.Run(LoadAsync).Wait();
+
+            MainPage = new Views.MainPage();
         }
 
         /// <summary>
