@@ -107,6 +107,8 @@ namespace ResumeBuilderApp.Tests
             await using var server = AccountServer.Create(0);
             await server.StartAsync();
             Environment.SetEnvironmentVariable("RESUMEBUILDER_WEBAPI_URL", server.Urls.Single());
+            // The web client reads the address once: a new one for this server.
+            DependencyService.RegisterSingleton(new AccountService2());
             var accounts = DependencyService.Get<AccountService>();
             string email = "ann" + Guid.NewGuid().ToString("N") + "@mail.example";
 

@@ -1,6 +1,9 @@
 using ResumeBuilderApp.Droid;
 using Xunit;
 
+// The tests share the app's statics (App.StoragePath, the current résumé, the message subscribers).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ResumeBuilderApp.Tests
 {
     public class StartTests
