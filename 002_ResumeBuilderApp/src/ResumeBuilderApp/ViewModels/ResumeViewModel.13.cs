@@ -38,6 +38,9 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain);
             MessagingCenter.Unsubscribe<LeftMenuPage, string>(this, MessageKeys.MenuLoadResume);
             MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown);
+            MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveUp);
+            MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveTop);
+            MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveBottom);
             MessagingCenter.Unsubscribe<ResumePage, ResumeContentItem>(this, "ResumeItemRemove");
         }
     }

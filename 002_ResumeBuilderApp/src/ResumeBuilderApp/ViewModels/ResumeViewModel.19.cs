@@ -22,6 +22,9 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Subscribe<LoginAgainViewModel, Account>(this, MessageKeys.LoginAgain, SynchronizeResumes);
             MessagingCenter.Subscribe<Views.LeftMenuPage, string>(this, MessageKeys.MenuLoadResume, NavigateLeftMenu);
             MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveDown, (menu, item) => MoveItemDown(item));
+            MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveUp, (menu, item) => MoveItem(item, -1));
+            MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveTop, (menu, item) => MoveItem(item, -ContentItems.Count));
+            MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveBottom, (menu, item) => MoveItem(item, ContentItems.Count));
             MessagingCenter.Subscribe<Views.ResumePage, ResumeContentItem>(this, "ResumeItemRemove", async (page, item) => await PostProcess(item));
         }
 
