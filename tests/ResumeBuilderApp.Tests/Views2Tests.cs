@@ -51,6 +51,25 @@ namespace ResumeBuilderApp.Tests
             return page;
         }
 
+        /// <summary>
+        /// What the action prints: the device stand-in prints the addresses it would open.
+        /// </summary>
+        static string Printed(Action action)
+        {
+            var previous = Console.Out;
+            var printed = new System.IO.StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(previous);
+            }
+            return printed.ToString();
+        }
+
         static ResumeListPage OpenResumeList(NavigationPage navigation)
         {
             var page = Shown(new ResumeListPage());
@@ -106,6 +125,17 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
+        public void UpdateOpensTheStorePage()
+        {
+            var page = new AppUpdatePage();
+            var update = page.Content.Descendants().OfType<Button>().First();
+
+            var printed = Printed(() => Ui.Run(() => ((IButtonController)update).SendClicked()));
+
+            Assert.Contains("Launcher opens: market://details", printed);
+        }
+
+        [Fact]
         public void LaterClosesTheUpdatePopup()
         {
             var page = new AppUpdatePage();
@@ -118,7 +148,7 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public void RateNowClosesTheRatingPopupAndThanksTheUser()
+        public void RateNowOpensTheStoreClosesThePopupAndThanksTheUser()
         {
             App.CurrentProfile ??= DependencyService.Get<ResumeBuilderApp.Services.AccountService>().GetProfileAsync().Result;
             var previous = Application.Current.MainPage;
@@ -132,8 +162,9 @@ namespace ResumeBuilderApp.Tests
                 Ui.Run(() => PopupNavigation.Instance.PushAsync(page, false));
                 var rateNow = page.Content.Descendants().OfType<Button>().First();
 
-                Ui.Run(() => ((IButtonController)rateNow).SendClicked());
+                var printed = Printed(() => Ui.Run(() => ((IButtonController)rateNow).SendClicked()));
 
+                Assert.Contains("Launcher opens: market://details", printed);
                 Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
                 Assert.Equal("Details", shown);
             }
