@@ -42,9 +42,37 @@ namespace ResumeBuilderApp.Tests
             }
         }
 
+        /// <summary>
+        /// Marks a page as shown by a platform, as the Android host does, so that it sends its alerts.
+        /// </summary>
+        static T Shown<T>(T page) where T : VisualElement
+        {
+            page.IsPlatformEnabled = true;
+            return page;
+        }
+
+        /// <summary>
+        /// What the action prints: the device stand-in prints the addresses it would open.
+        /// </summary>
+        static string Printed(Action action)
+        {
+            var previous = Console.Out;
+            var printed = new System.IO.StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(previous);
+            }
+            return printed.ToString();
+        }
+
         static ResumeListPage OpenResumeList(NavigationPage navigation)
         {
-            var page = new ResumeListPage();
+            var page = Shown(new ResumeListPage());
             Ui.Run(() => navigation.PushAsync(page));
             return page;
         }
@@ -57,7 +85,7 @@ namespace ResumeBuilderApp.Tests
             var previous = App.CurrentResume;
             try
             {
-                var navigation = new NavigationPage(new ContentPage());
+                var navigation = Shown(new NavigationPage(new ContentPage()));
                 var page = OpenResumeList(navigation);
 
                 Answering("Edit", () => page.FindByName<ListView>("resumeListView").SelectedItem = other);
@@ -80,7 +108,7 @@ namespace ResumeBuilderApp.Tests
             var previous = App.CurrentResume;
             try
             {
-                var navigation = new NavigationPage(new ContentPage());
+                var navigation = Shown(new NavigationPage(new ContentPage()));
                 var page = OpenResumeList(navigation);
                 var list = page.FindByName<ListView>("resumeListView");
 
@@ -97,6 +125,17 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
+        public void UpdateOpensTheStorePage()
+        {
+            var page = new AppUpdatePage();
+            var update = page.Content.Descendants().OfType<Button>().First();
+
+            var printed = Printed(() => Ui.Run(() => ((IButtonController)update).SendClicked()));
+
+            Assert.Contains("Launcher opens: market://details", printed);
+        }
+
+        [Fact]
         public void LaterClosesTheUpdatePopup()
         {
             var page = new AppUpdatePage();
@@ -106,6 +145,35 @@ namespace ResumeBuilderApp.Tests
             Ui.Run(() => ((IButtonController)buttons[1]).SendClicked());
 
             Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
+        }
+
+        [Fact]
+        public void RateNowOpensTheStoreClosesThePopupAndThanksTheUser()
+        {
+            App.CurrentProfile ??= DependencyService.Get<ResumeBuilderApp.Services.AccountService>().GetProfileAsync().Result;
+            var previous = Application.Current.MainPage;
+            Application.Current.MainPage = Shown(new ContentPage());
+            string shown = null;
+            var subscriber = new object();
+            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (sender, alert) => { shown = alert.Title; alert.SetResult(true); });
+            try
+            {
+                var page = new RateAppPage();
+                Ui.Run(() => PopupNavigation.Instance.PushAsync(page, false));
+                var rateNow = page.Content.Descendants().OfType<Button>().First();
+
+                var printed = Printed(() => Ui.Run(() => ((IButtonController)rateNow).SendClicked()));
+
+                Assert.Contains("Launcher opens: market://details", printed);
+                Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
+                Assert.Equal("Details", shown);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName);
+                if (previous != null)
+                    Application.Current.MainPage = previous;
+            }
         }
 
         [Fact]
