@@ -34,7 +34,7 @@ namespace ResumeBuilderApp.Tests
             MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (page, alert) => alert.SetResult(alert.Accept == label));
             try
             {
-                Ui.Run(action);
+                AsyncVoid.Run(action);
             }
             finally
             {
@@ -73,7 +73,7 @@ namespace ResumeBuilderApp.Tests
         static ResumeListPage OpenResumeList(NavigationPage navigation)
         {
             var page = Shown(new ResumeListPage());
-            Ui.Run(() => navigation.PushAsync(page));
+            AsyncVoid.Run(() => navigation.PushAsync(page));
             return page;
         }
 
@@ -130,7 +130,7 @@ namespace ResumeBuilderApp.Tests
             var page = new AppUpdatePage();
             var update = page.Content.Descendants().OfType<Button>().First();
 
-            var printed = Printed(() => Ui.Run(() => ((IButtonController)update).SendClicked()));
+            var printed = Printed(() => AsyncVoid.Run(() => ((IButtonController)update).SendClicked()));
 
             Assert.Contains("Launcher opens: market://details", printed);
         }
@@ -139,10 +139,10 @@ namespace ResumeBuilderApp.Tests
         public void LaterClosesTheUpdatePopup()
         {
             var page = new AppUpdatePage();
-            Ui.Run(() => PopupNavigation.Instance.PushAsync(page, false));
+            AsyncVoid.Run(() => PopupNavigation.Instance.PushAsync(page, false));
             var buttons = ((StackLayout)((Frame)page.Content).Content).Children.OfType<Button>().ToList();
 
-            Ui.Run(() => ((IButtonController)buttons[1]).SendClicked());
+            AsyncVoid.Run(() => ((IButtonController)buttons[1]).SendClicked());
 
             Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
         }
@@ -159,10 +159,10 @@ namespace ResumeBuilderApp.Tests
             try
             {
                 var page = new RateAppPage();
-                Ui.Run(() => PopupNavigation.Instance.PushAsync(page, false));
+                AsyncVoid.Run(() => PopupNavigation.Instance.PushAsync(page, false));
                 var rateNow = page.Content.Descendants().OfType<Button>().First();
 
-                var printed = Printed(() => Ui.Run(() => ((IButtonController)rateNow).SendClicked()));
+                var printed = Printed(() => AsyncVoid.Run(() => ((IButtonController)rateNow).SendClicked()));
 
                 Assert.Contains("Launcher opens: market://details", printed);
                 Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
@@ -183,58 +183,12 @@ namespace ResumeBuilderApp.Tests
             var registerTab = page.FindByName<ContentPage>("RegisterTab");
             var loginTab = page.FindByName<ContentPage>("LoginTab");
 
-            Ui.Run(() => ((IButtonController)((StackLayout)loginTab.Content).Children.OfType<Button>().Last()).SendClicked());
+            AsyncVoid.Run(() => ((IButtonController)((StackLayout)loginTab.Content).Children.OfType<Button>().Last()).SendClicked());
             Assert.Same(registerTab, page.CurrentPage);
 
-            Ui.Run(() => ((IButtonController)((StackLayout)registerTab.Content).Children.OfType<Button>().Last()).SendClicked());
+            AsyncVoid.Run(() => ((IButtonController)((StackLayout)registerTab.Content).Children.OfType<Button>().Last()).SendClicked());
             Assert.Same(loginTab, page.CurrentPage);
         }
 
-        /// <summary>
-        /// Runs an action on a context that waits until every async void handler it started has
-        /// finished, and rethrows what they throw.
-        /// </summary>
-        static class Ui
-        {
-            public static void Run(Action action)
-            {
-                var previous = SynchronizationContext.Current;
-                var context = new PumpingContext();
-                SynchronizationContext.SetSynchronizationContext(context);
-                try
-                {
-                    context.OperationStarted();
-                    action();
-                    context.OperationCompleted();
-                    context.RunUntilDone();
-                }
-                finally
-                {
-                    SynchronizationContext.SetSynchronizationContext(previous);
-                }
-            }
-
-            class PumpingContext : SynchronizationContext
-            {
-                readonly BlockingCollection<(SendOrPostCallback, object)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
-                int operations;
-
-                public override void Post(SendOrPostCallback callback, object state) => queue.Add((callback, state));
-
-                public override void OperationStarted() => Interlocked.Increment(ref operations);
-
-                public override void OperationCompleted()
-                {
-                    if (Interlocked.Decrement(ref operations) == 0)
-                        queue.CompleteAdding();
-                }
-
-                public void RunUntilDone()
-                {
-                    foreach (var (callback, state) in queue.GetConsumingEnumerable())
-                        callback(state);
-                }
-            }
-        }
     }
 }
