@@ -99,6 +99,11 @@ namespace ResumeBuilderApp.Tests
             Assert.Equal(launches + 1, stored.AppLaunchCount);
             Assert.Equal(prompts + 1, stored.RateAppPromptCount);
             Assert.True(stored.AppIntro);
+
+            // The rating popup's "rate now" records the rating.
+            await accounts.ResetProfileAsync();
+            await accounts.RateApp(RateAppAction.RateNow);
+            Assert.True((await accounts.GetProfileAsync()).RateAppRated);
         }
 
         [Fact]

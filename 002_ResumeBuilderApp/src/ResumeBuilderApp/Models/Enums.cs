@@ -26,11 +26,11 @@ namespace ResumeBuilderApp.Models
         Prompt = 0,
 		Rated,
 		Later,
-		RateNow,
 		Feedback,
 		Never,
 		Here,
-		Prompted
+		Prompted,
+		RateNow = Rated
 	}
 
 	public struct SampleSearchMethod

@@ -74,7 +74,7 @@ namespace ResumeBuilderApp.Models
                     FontSize = FontSize,
                 };
             }
-            set => UpdateFormat(value.Template, value.PageMargin, value.FontFace, value.FontSize);
+            set { if (value != null) UpdateFormat(value.Template, value.PageMargin, value.FontFace, value.FontSize); }
         }
 
         [Ignore]
