@@ -57,7 +57,13 @@ namespace ResumeBuilderApp.Tests
             Assert.Equal(new[] { "Beta", "Gamma", "Alpha" }, jobs.Experiences.OrderBy(e => e.SortOrder).Select(e => e.Company));
 
             resume.CreateLetter(LetterType.CoverLetter, "To the hiring team");
+            resume.CreateLetter(LetterType.FollowUpLetter, "Follow up");
+            resume.CreateLetter(LetterType.FollowUpLetter, "Thanks");
             await Editing.UpdateResumeAsync(resume);
+            Letter Letter(string name) => resume.Letters.Single(l => l.Name == name);
+            await Editing.MoveLetterAsync(Letter("Thanks"), -2);
+            await Editing.MoveLetterAsync(Letter("To the hiring team"), 1);
+            Assert.Equal(new[] { "Thanks", "Follow up", "To the hiring team" }, resume.Letters.OrderBy(l => l.SortOrder).Select(l => l.Name));
             await Editing.DeleteExperienceAsync(Job("Beta"));
             await Editing.RenameResumeAsync(resume, "Renamed resume");
 

@@ -18,7 +18,7 @@ namespace ResumeBuilderApp.Services
             var resume = letter.Resume;
             Guid letterUuid = letter.Uuid;
 
-            List<Guid> letterUuids = resume.Letters.Select(x => x.Uuid).ToList();
+            List<Guid> letterUuids = resume.Letters.OrderBy(x => x.SortOrder).Select(x => x.Uuid).ToList();
             GuidListOrdering.Move(letterUuid, letterUuids, step);
             resume.SortLetters(letterUuids);
 
