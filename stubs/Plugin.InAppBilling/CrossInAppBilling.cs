@@ -5,8 +5,6 @@ namespace Plugin.InAppBilling
     {
         static readonly IInAppBilling current = new UnpaidBilling();
 
-        public static bool IsSupported => true;
-
         public static IInAppBilling Current => current;
     }
 }

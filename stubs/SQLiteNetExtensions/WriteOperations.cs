@@ -11,14 +11,9 @@ namespace SQLiteNetExtensions.Extensions
 {
     public static class WriteOperations
     {
-        public static void InsertWithChildren(this SQLiteConnection connection, object element, bool recursive = false)
-        {
-            connection.RunInTransaction(() => Write(connection, element, recursive, false));
-        }
-
         public static void InsertOrReplaceWithChildren(this SQLiteConnection connection, object element, bool recursive = false)
         {
-            connection.RunInTransaction(() => Write(connection, element, recursive, true));
+            connection.RunInTransaction(() => Write(connection, element, recursive));
         }
 
         public static void Delete(this SQLiteConnection connection, object element, bool recursive)
@@ -35,12 +30,9 @@ namespace SQLiteNetExtensions.Extensions
             });
         }
 
-        private static void Write(SQLiteConnection connection, object element, bool recursive, bool replace)
+        private static void Write(SQLiteConnection connection, object element, bool recursive)
         {
-            if (replace)
-                connection.InsertOrReplace(element);
-            else
-                connection.Insert(element);
+            connection.InsertOrReplace(element);
 
             var mapping = connection.GetMapping(element.GetType());
             var primaryKey = mapping.PK.GetValue(element);
@@ -60,7 +52,7 @@ namespace SQLiteNetExtensions.Extensions
                     relationship.ForeignKey.SetValue(child, primaryKey);
                     relationship.Inverse?.SetValue(child, element);
                     if (recursive && relationship.Cascade.HasFlag(CascadeOperation.CascadeInsert))
-                        Write(connection, child, true, replace);
+                        Write(connection, child, true);
                     else
                         connection.Update(child);
                 }

@@ -10,11 +10,6 @@ namespace SQLiteNetExtensionsAsync.Extensions
 {
     public static class WriteOperations
     {
-        public static Task InsertWithChildrenAsync(this SQLiteAsyncConnection connection, object element, bool recursive = false)
-        {
-            return Locked(connection, locked => Writes.InsertWithChildren(locked, element, recursive));
-        }
-
         public static Task InsertOrReplaceWithChildrenAsync(this SQLiteAsyncConnection connection, object element, bool recursive = false)
         {
             return Locked(connection, locked => Writes.InsertOrReplaceWithChildren(locked, element, recursive));

@@ -7,14 +7,10 @@ namespace Xamarin.Essentials
 {
     public static class Browser
     {
-        public static Task OpenAsync(string uri) => OpenAsync(new Uri(uri), BrowserLaunchMode.SystemPreferred);
-
-        public static Task OpenAsync(Uri uri) => OpenAsync(uri, BrowserLaunchMode.SystemPreferred);
-
-        public static Task<bool> OpenAsync(Uri uri, BrowserLaunchMode launchMode)
+        public static Task OpenAsync(string uri)
         {
-            Console.WriteLine("Browser opens (" + launchMode + "): " + uri);
-            return Task.FromResult(true);
+            Console.WriteLine("Browser opens: " + new Uri(uri));
+            return Task.CompletedTask;
         }
     }
 }

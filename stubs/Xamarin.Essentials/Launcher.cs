@@ -7,11 +7,9 @@ namespace Xamarin.Essentials
 {
     public static class Launcher
     {
-        public static Task OpenAsync(string uri) => OpenAsync(new Uri(uri));
-
-        public static Task OpenAsync(Uri uri)
+        public static Task OpenAsync(string uri)
         {
-            Console.WriteLine("Launcher opens: " + uri);
+            Console.WriteLine("Launcher opens: " + new Uri(uri));
             return Task.CompletedTask;
         }
     }

@@ -1,5 +1,4 @@
 // Stand-in for Xamarin.Essentials (the device): a file handed to Share.
-using System.IO;
 
 namespace Xamarin.Essentials
 {
@@ -11,16 +10,8 @@ namespace Xamarin.Essentials
             ContentType = "application/octet-stream";
         }
 
-        public ShareFile(string fullPath, string contentType)
-        {
-            FullPath = fullPath;
-            ContentType = contentType;
-        }
-
         public string FullPath { get; }
 
         public string ContentType { get; }
-
-        public string FileName => Path.GetFileName(FullPath);
     }
 }
