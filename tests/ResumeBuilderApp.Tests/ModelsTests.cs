@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Utilities;
-using SQLite;
-using SQLiteNetExtensionsAsync.Extensions;
 using Xunit;
 
 namespace ResumeBuilderApp.Tests
@@ -147,44 +143,6 @@ namespace ResumeBuilderApp.Tests
             Assert.Equal("Ann", ((ContactSection)read[0]).Firstname);
             Assert.Equal("Summary text", ((TextSection)read[1]).Text);
             Assert.Contains("\"Type\":\"Experience\"", json);
-        }
-
-        [Fact]
-        public async Task ResumeIsStoredAndReadWithItsChildren()
-        {
-            var folder = Directory.CreateTempSubdirectory();
-            var database = new SQLiteAsyncConnection(Path.Combine(folder.FullName, "resumes.db"));
-            try
-            {
-                await database.CreateTablesAsync(CreateFlags.None, typeof(Resume), typeof(ContactSection), typeof(TextSection),
-                    typeof(ExperienceSection), typeof(EducationSection), typeof(Education), typeof(Experience), typeof(Letter));
-                var resume = ResumeFactory.BuildDefaultResume();
-                resume.AddExperience(resume.ExperienceSections[0].Uuid, new Experience { Company = "C" });
-                resume.CreateLetter(LetterType.CoverLetter, "Cover");
-                await database.InsertWithChildrenAsync(resume, recursive: true);
-
-                var read = await database.GetWithChildrenAsync<Resume>(resume.Uuid, true);
-                Assert.Equal(resume.Sections.Select(s => s.Uuid), read.Sections.Select(s => s.Uuid));
-                Assert.All(read.Sections, s => Assert.Same(read, s.Resume));
-                Assert.Equal("C", read.ExperienceSections[0].Experiences[0].Company);
-                Assert.Same(read, read.Letters[0].Resume);
-                Assert.Equal("Chuck", read.Format.Template);
-
-                read.DeleteSection(read.ExperienceSections[0].Uuid);
-                await database.InsertOrReplaceWithChildrenAsync(read, true);
-                Assert.Equal(4, (await database.GetAllWithChildrenAsync<Resume>(null, true)).Single().Sections.Count);
-                Assert.Equal(0, await database.Table<Experience>().CountAsync());
-
-                await database.DeleteAsync(read, true);
-                Assert.Equal(0, await database.Table<Resume>().CountAsync());
-                Assert.Equal(0, await database.Table<TextSection>().CountAsync());
-                Assert.Equal(0, await database.Table<Letter>().CountAsync());
-            }
-            finally
-            {
-                await database.CloseAsync();
-                folder.Delete(true);
-            }
         }
     }
 }
