@@ -67,8 +67,9 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
-        public async Task CreatingAResumeAddsItToTheAppAndTheList()
+        public async Task CreatingAResumeAddsItToTheAppTheListAndTheSideMenu()
         {
+            var menu = new LeftMenuViewModel();
             var viewModel = new ResumeListViewModel();
             var name = "Created " + Guid.NewGuid();
 
@@ -77,6 +78,7 @@ namespace ResumeBuilderApp.Tests
             var created = App.Resumes.Single(r => r.Name == name);
             Assert.Contains(created, viewModel.Resumes);
             Assert.Equal(name, (await ReadBack(created)).Name);
+            Assert.Single(menu.MenuItems, item => item.Type == MenuItemType.Resume && item.Title == name);
         }
 
         [Fact]

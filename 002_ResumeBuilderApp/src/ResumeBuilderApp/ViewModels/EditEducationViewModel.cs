@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.ViewModels
         public EditEducationViewModel(Education education)
         {
             Education = education;
-            Help = "Enter the school, the degree and the years of study.";
+            Help = AppMessage.AddEducationPageHelpText;
         }
 
         public Education Education

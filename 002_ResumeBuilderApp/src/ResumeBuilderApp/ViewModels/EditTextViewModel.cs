@@ -1,3 +1,4 @@
+using ResumeBuilderApp.Language;
 using ResumeBuilderApp.Models;
 using System.Threading.Tasks;
 
@@ -22,7 +23,7 @@ namespace ResumeBuilderApp.ViewModels
         public EditTextViewModel(TextSection section)
         {
             Section = section;
-            Help = "Write the text of this section.";
+            Help = LanguageResources.EditTextHelpDetails;
         }
 
         internal async Task Save()

@@ -58,7 +58,7 @@ namespace ResumeBuilderApp.ViewModels
                     }
                 }
             }
-            newItems.Add(new ResumeContentItem() { Item = "Skills" });
+            newItems.Add(new ResumeContentItem() { Item = "AddResume" });
 
             if (Resume?.Letters != null)
             {
