@@ -19,8 +19,8 @@ namespace ResumeBuilderApp.Renders
             int count = 0;
 
             // heading
-            builder.Writeln(section.Heading);
             builder.ParagraphFormat.StyleName = "Heading 1";
+            builder.Writeln(section.Heading);
 
             // rest
             foreach (Education education in section.Educations.OrderBy(x => x.SortOrder))

@@ -12,8 +12,8 @@ namespace ResumeBuilderApp.Renders
         {
             builder.ParagraphFormat.ClearFormatting();
             var index = 0;
-            builder.Writeln(section.Heading);
             builder.ParagraphFormat.StyleName = "Heading 2";
+            builder.Writeln(section.Heading);
 
             foreach (var experience in section.Experiences.OrderBy(x => x.SortOrder))
             {
