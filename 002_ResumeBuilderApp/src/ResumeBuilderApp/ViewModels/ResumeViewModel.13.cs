@@ -42,6 +42,7 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveTop);
             MessagingCenter.Unsubscribe<SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveBottom);
             MessagingCenter.Unsubscribe<ResumePage, ResumeContentItem>(this, "ResumeItemRemove");
+            MessagingCenter.Unsubscribe<ResumePage, (ResumeContentItem, string)>(this, "ContentDelete");
         }
     }
 }
