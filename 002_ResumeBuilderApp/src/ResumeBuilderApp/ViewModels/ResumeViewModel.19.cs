@@ -26,7 +26,14 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveTop, (menu, item) => MoveItem(item, -ContentItems.Count));
             MessagingCenter.Subscribe<Views.SectionPopupMenu, ResumeContentItem>(this, MessageKeys.PopupMenuMoveBottom, (menu, item) => MoveItem(item, ContentItems.Count));
             MessagingCenter.Subscribe<Views.ResumePage, ResumeContentItem>(this, "ResumeItemRemove", async (page, item) => await PostProcess(item));
-            MessagingCenter.Subscribe<Views.ResumePage, (ResumeContentItem, string)>(this, "ContentDelete", async (page, rename) => { if (rename.Item1.Item is Section section) await SecondaryService.SaveAsync(section, rename.Item2); BuildContentItems(); });
+            MessagingCenter.Subscribe<Views.ResumePage, (ResumeContentItem, string)>(this, "ContentDelete", async (page, rename) =>
+            {
+                if (rename.Item1.Item is Section section)
+                    await SecondaryService.SaveAsync(section, rename.Item2);
+                else if (rename.Item1.Item is Letter letter)
+                    await SecondaryService.SaveLetterAsync(letter, rename.Item2);
+                BuildContentItems();
+            });
         }
 
         /// <summary>
