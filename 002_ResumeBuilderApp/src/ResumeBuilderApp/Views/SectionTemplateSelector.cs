@@ -42,7 +42,7 @@ namespace ResumeBuilderApp.Views
                         return EducationTemplate;
                     case Letter _:
                         return LetterTemplate;
-                    case string str1 when str1.Equals("Skills"):
+                    case string str1 when str1.Equals("AddResume"):
                         return AddResumeSectionTemplate;
                     case string str2 when str2.Equals(StringResources.GetString(8395)):
                         return AddJobLetterTemplate;
