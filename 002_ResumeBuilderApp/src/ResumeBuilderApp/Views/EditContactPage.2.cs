@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Views {
 			if (this.formLayout.IsVisible) {
 				this.formLayout.IsVisible = false;
 
-				this.saveButton.Text = "Приховати";
+				this.saveButton.Text = "Налаштування";
 
 				if (this.contentView != null)
 					this.contentView.Focus();

@@ -17,7 +17,7 @@ namespace ResumeBuilderApp.Views
             if (formLayout.IsVisible == true)
             {
                 formLayout.IsVisible = false;
-                saveButton.Text = "Приховати";
+                saveButton.Text = "Налаштування";
                 if (contentView != null)
                     contentView.Focus();
             }
@@ -38,7 +38,7 @@ namespace ResumeBuilderApp.Views
                 }
                 bioWebView.Source = new HtmlWebViewSource { Html = helpHtml };
                 formLayout.IsVisible = true;
-                saveButton.Text = "Налаштування";
+                saveButton.Text = "Приховати";
             }
         }
     }
