@@ -18,7 +18,7 @@ namespace ResumeBuilderApp.Tests
             var stop = TestApp.Start();
 
             Assert.True(TestApp.IsHiddenStringStop(stop), stop?.ToString());
-            Assert.Contains("ResumePage", stop.ToString());
+            Assert.Contains("ResumePage", TestApp.StopReport);
             Assert.NotNull(App.CurrentResume);
         }
     }

@@ -177,6 +177,20 @@ namespace ResumeBuilderApp.Tests
         }
 
         [Fact]
+        public void ShowingTheRatingPopupCountsOnePromptInTheProfile()
+        {
+            var accounts = DependencyService.Get<ResumeBuilderApp.Services.AccountService>();
+            App.CurrentProfile = accounts.GetProfileAsync().Result;
+            int prompts = App.CurrentProfile.RateAppPromptCount;
+            var page = new RateAppPage();
+
+            AsyncVoid.Run(() => PopupNavigation.Instance.PushAsync(page, false));
+            AsyncVoid.Run(() => PopupNavigation.Instance.RemovePageAsync(page, false));
+
+            Assert.Equal(prompts + 1, accounts.GetProfileAsync().Result.RateAppPromptCount);
+        }
+
+        [Fact]
         public void LoginPageButtonsSwitchBetweenItsTabs()
         {
             var page = new LoginPage();

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using ResumeBuilderApp.Droid;
 using ResumeBuilderApp.Models;
@@ -21,6 +24,9 @@ namespace ResumeBuilderApp.Tests
         static readonly Lazy<Exception> stop = new Lazy<Exception>(() =>
         {
             var exception = Record.Exception(() => new MainActivity().OnCreate());
+            // Read now: every later hidden read rethrows the string table's one exception and
+            // rewrites its trace.
+            StopReport = exception?.ToString();
             DropUnreachablePages();
             return exception;
         });
@@ -37,6 +43,11 @@ namespace ResumeBuilderApp.Tests
         }
 
         public static Exception Start() => stop.Value;
+
+        /// <summary>
+        /// Where the start stopped, as its exception told it then.
+        /// </summary>
+        public static string StopReport { get; private set; }
 
         /// <summary>
         /// True when the exception is the string table failing, i.e. a hidden string was read.
@@ -217,6 +228,101 @@ namespace ResumeBuilderApp.Tests
             Assert.False(help.IsVisible);
 
             Assert.False(page.SendBackButtonPressed());
+        }
+    }
+
+    /// <summary>
+    /// The résumé page, the design page and the side menu's log out, as the app joins them.
+    /// </summary>
+    [Collection("ViewModels")]
+    public class ViewsJoinTests
+    {
+        static ViewsJoinTests()
+        {
+            TestApp.Start();
+            DependencyService.Get<ResumeService>().RegisterUser().Wait();
+        }
+
+        /// <summary>
+        /// Runs the page's own constructor on a new page and returns the page it left: each of these
+        /// constructors stops at its view model's first hidden string.
+        /// </summary>
+        static T ConstructedUpToItsHiddenString<T>() where T : Page
+        {
+            var page = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
+            var stop = Record.Exception(() => typeof(T).GetConstructor(Type.EmptyTypes).Invoke(page, null));
+            Assert.True(TestApp.IsHiddenStringStop(stop), stop?.ToString());
+            return page;
+        }
+
+        [Fact]
+        public void ResumePagesAddLetterRowTakesTheAppStylesAndTheSectionsName()
+        {
+            // ResumeViewModel.2.cs:21 (7567) stops the page after it has set its row templates.
+            var page = ConstructedUpToItsHiddenString<ResumePage>();
+            var selector = (SectionTemplateSelector)page.FindByName<ListView>("resumeList").ItemTemplate;
+
+            var cell = (ViewCell)selector.AddJobLetterTemplate.CreateContent();
+            cell.BindingContext = new TextSection { Name = "Hobbies" };
+
+            var row = (StackLayout)cell.View;
+            var labels = row.Children.OfType<StackLayout>().Single().Children.Cast<Label>().ToList();
+            Assert.Same(Application.Current.Resources["HeaderLabel"], row.Style);
+            Assert.Same(Application.Current.Resources["PopupEntry"], labels[0].Style);
+            Assert.Same(Application.Current.Resources["SubHeaderLabel"], labels[1].Style);
+            Assert.Equal("Hobbies", labels[1].Text);
+        }
+
+        [Fact]
+        public void DesignPagePickersSetMarginSizeAndLetterAndASaveStoresMarginAndSize()
+        {
+            var resume = DependencyService.Get<ResumeService2>().CreateResumeAsync("Design " + Guid.NewGuid()).Result;
+            // The view model's constructor stops at the template names (ResumeDocumentRenderer.cs:23,
+            // 1005); it gets the options its lookups would list, and the page loads its XAML on it.
+            var viewModel = (ResumeDesignViewModel)RuntimeHelpers.GetUninitializedObject(typeof(ResumeDesignViewModel));
+            viewModel.Resume = resume;
+            viewModel.TemplateOptions = new List<KeyValuePair<string, string>>();
+            viewModel.FontFaceOptions = new List<KeyValuePair<string, string>>();
+            viewModel.PageMarginOptions = new List<KeyValuePair<string, string>> { new("41", "41"), new("60", "60") };
+            viewModel.FontSizeOptions = new List<KeyValuePair<string, string>> { new("10.5", "10.5"), new("12", "12") };
+            var letter = Guid.NewGuid();
+            viewModel.ResumeLetterOptions = new List<KeyValuePair<Guid, string>> { new(resume.Uuid, resume.Name), new(letter, "Cover") };
+            viewModel.ResumeLetterOptionsVisible = true;
+            var page = ConstructedUpToItsHiddenString<ResumeDesignPage>();
+            page.BindingContext = viewModel;
+            typeof(ResumeDesignPage).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+
+            page.FindByName<Picker>("pageMarginPicker").SelectedIndex = 1;
+            page.FindByName<Picker>("fontSizePicker").SelectedIndex = 1;
+            var letterPicker = page.FindByName<Picker>("resumeLetterPicker");
+            letterPicker.SelectedIndex = 1;
+
+            Assert.True(letterPicker.IsVisible);
+            Assert.Equal(letter, viewModel.SelectedResumeLetter.Key);
+            viewModel.Save().Wait();
+            var stored = DependencyService.Get<ResumeService>().LoadResumeByIdAsync(resume.Uuid).Result;
+            Assert.Equal(("60", "12"), (stored.PageMargin, stored.FontSize));
+        }
+
+        [Fact]
+        public void LogOutFromTheMenuLeavesALocalAccountAndAMenuWithLogIn()
+        {
+            DependencyService.Get<AccountService>().ActivateAccount(new Account { Uuid = Guid.NewGuid(), Number = "1001", Email = "ann@mail.example" }).Wait();
+            TestApp.DropUnreachablePages();
+            var menu = new LeftMenuViewModel();
+            Assert.Contains(menu.MenuItems, i => i.Type == MenuItemType.Logout);
+
+            // Sent as the menu page sends it, from a page without rows: a shown menu's rows read a
+            // hidden string when the menu is rebuilt (LeftMenuPage.5.xaml.cs:12, 27167).
+            var page = (LeftMenuPage)RuntimeHelpers.GetUninitializedObject(typeof(LeftMenuPage));
+            AsyncVoid.Run(() => MessagingCenter.Send(page, MessageKeys.MenuLogout));
+
+            // Logging out deletes the résumés: later tests start from the database's default one.
+            App.Resumes = DependencyService.Get<ResumeService2>().GetResumes().Result;
+            App.CurrentResume = App.Resumes.First();
+            Assert.True(App.CurrentAccount.IsLocalAccount);
+            Assert.Contains(menu.MenuItems, i => i.Type == MenuItemType.Login);
+            Assert.DoesNotContain(menu.MenuItems, i => i.Type == MenuItemType.Logout);
         }
     }
 

@@ -21,8 +21,12 @@ namespace ResumeBuilderApp
 
         public App()
         {
-            // The text style the rating popup's XAML names.
+            // The text style the rating popup's XAML names, and the styles of the résumé page's
+            // add-letter row.
             Resources.Add("Application.Text.Style", new Style(typeof(VisualElement)));
+            Resources.Add("HeaderLabel", new Style(typeof(StackLayout)));
+            Resources.Add("PopupEntry", new Style(typeof(Label)));
+            Resources.Add("SubHeaderLabel", new Style(typeof(Label)));
 
             Task.Run(LoadAsync).Wait();
 

@@ -23,6 +23,9 @@ namespace ResumeBuilderApp.ViewModels
 
             // ReloadUser is handled only when LoginAgainPage sends it.
             MessagingCenter.Subscribe<LoginAgainPage>(this, Constants.ReloadUser, RefreshFromLoginAgainPage);
+
+            // The menu's own "Log Out" entry.
+            MessagingCenter.Subscribe<LeftMenuPage>(this, MessageKeys.MenuLogout, LogoutFromMenu);
         }
 
         #endregion

@@ -27,5 +27,14 @@ namespace ResumeBuilderApp.ViewModels
         {
             BuildMenuItems();
         }
+
+        /// <summary>
+        /// Logs out; the local account that replaces the web account gets the menu with Log In.
+        /// </summary>
+        private async void LogoutFromMenu(ResumeBuilderApp.Views.LeftMenuPage view)
+        {
+            App.CurrentAccount = await PrimaryService.Logout();
+            BuildMenuItems();
+        }
     }
 }

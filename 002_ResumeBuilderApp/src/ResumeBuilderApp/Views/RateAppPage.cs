@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Views
 
         protected async override void OnAppearing()
         {
-            base.OnAppearing();
+            await PromptForRatingAsync();
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ResumeBuilderApp.Views
 
                 Xamarin.Forms.Label resumeName = new Xamarin.Forms.Label();
                 resumeName.Style = FindStyle("SubHeaderLabel");
-                resumeName.SetValue(Label.TextProperty, "{Binding Name}");
+                resumeName.SetBinding(Label.TextProperty, "Name");
 
                 header.SetValue(Xamarin.Forms.View.HorizontalOptionsProperty, Xamarin.Forms.LayoutOptions.StartAndExpand);
                 header.SetValue(Xamarin.Forms.StackLayout.OrientationProperty, Xamarin.Forms.StackOrientation.Vertical);
