@@ -229,19 +229,6 @@ namespace ResumeBuilderApp.Tests
 
             Assert.False(page.SendBackButtonPressed());
         }
-    }
-
-    /// <summary>
-    /// The résumé page, the design page and the side menu's log out, as the app joins them.
-    /// </summary>
-    [Collection("ViewModels")]
-    public class ViewsJoinTests
-    {
-        static ViewsJoinTests()
-        {
-            TestApp.Start();
-            DependencyService.Get<ResumeService>().RegisterUser().Wait();
-        }
 
         /// <summary>
         /// Runs the page's own constructor on a new page and returns the page it left: each of these
@@ -260,7 +247,7 @@ namespace ResumeBuilderApp.Tests
         {
             // ResumeViewModel.2.cs:21 (7567) stops the page after it has set its row templates.
             var page = ConstructedUpToItsHiddenString<ResumePage>();
-            var selector = (SectionTemplateSelector)page.FindByName<ListView>("resumeList").ItemTemplate;
+            var selector = (SectionTemplateSelector)Named<ListView>(page, "resumeList").ItemTemplate;
 
             var cell = (ViewCell)selector.AddJobLetterTemplate.CreateContent();
             cell.BindingContext = new TextSection { Name = "Hobbies" };
@@ -276,7 +263,7 @@ namespace ResumeBuilderApp.Tests
         [Fact]
         public void DesignPagePickersSetMarginSizeAndLetterAndASaveStoresMarginAndSize()
         {
-            var resume = DependencyService.Get<ResumeService2>().CreateResumeAsync("Design " + Guid.NewGuid()).Result;
+            var resume = NewCurrentResume();
             // The view model's constructor stops at the template names (ResumeDocumentRenderer.cs:23,
             // 1005); it gets the options its lookups would list, and the page loads its XAML on it.
             var viewModel = (ResumeDesignViewModel)RuntimeHelpers.GetUninitializedObject(typeof(ResumeDesignViewModel));
@@ -292,15 +279,15 @@ namespace ResumeBuilderApp.Tests
             page.BindingContext = viewModel;
             typeof(ResumeDesignPage).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
 
-            page.FindByName<Picker>("pageMarginPicker").SelectedIndex = 1;
-            page.FindByName<Picker>("fontSizePicker").SelectedIndex = 1;
-            var letterPicker = page.FindByName<Picker>("resumeLetterPicker");
+            Named<Picker>(page, "pageMarginPicker").SelectedIndex = 1;
+            Named<Picker>(page, "fontSizePicker").SelectedIndex = 1;
+            var letterPicker = Named<Picker>(page, "resumeLetterPicker");
             letterPicker.SelectedIndex = 1;
 
             Assert.True(letterPicker.IsVisible);
             Assert.Equal(letter, viewModel.SelectedResumeLetter.Key);
             viewModel.Save().Wait();
-            var stored = DependencyService.Get<ResumeService>().LoadResumeByIdAsync(resume.Uuid).Result;
+            var stored = ReadBack(resume);
             Assert.Equal(("60", "12"), (stored.PageMargin, stored.FontSize));
         }
 
