@@ -302,11 +302,18 @@ namespace ResumeBuilderApp.Tests
             // Sent as the menu page sends it, from a page without rows: a shown menu's rows read a
             // hidden string when the menu is rebuilt (LeftMenuPage.5.xaml.cs:12, 27167).
             var page = (LeftMenuPage)RuntimeHelpers.GetUninitializedObject(typeof(LeftMenuPage));
+            string loaded = null;
+            var listener = new object();
+            MessagingCenter.Subscribe<LeftMenuPage, string>(listener, MessageKeys.MenuLoadResume, (sender, uuid) => loaded = uuid);
             AsyncVoid.Run(() => MessagingCenter.Send(page, MessageKeys.MenuLogout));
+            MessagingCenter.Unsubscribe<LeftMenuPage, string>(listener, MessageKeys.MenuLoadResume);
 
-            // Logging out deletes the résumés: later tests start from the database's default one.
-            App.Resumes = DependencyService.Get<ResumeService2>().GetResumes().Result;
-            App.CurrentResume = App.Resumes.First();
+            // Logging out deletes the résumés: the app moves to what the store holds now.
+            var stored = DependencyService.Get<ResumeService2>().GetResumes().Result.Select(r => r.Uuid).ToList();
+            Assert.Equal(stored, App.Resumes.Select(r => r.Uuid));
+            Assert.Contains(App.CurrentResume.Uuid, stored);
+            Assert.Equal(stored.Select(u => u.ToString()), menu.MenuItems.Where(i => i.Type == MenuItemType.Resume).Select(i => i.Data));
+            Assert.Equal(App.CurrentResume.Uuid.ToString(), loaded);
             Assert.True(App.CurrentAccount.IsLocalAccount);
             Assert.Contains(menu.MenuItems, i => i.Type == MenuItemType.Login);
             Assert.DoesNotContain(menu.MenuItems, i => i.Type == MenuItemType.Logout);

@@ -1,4 +1,6 @@
 using System.Runtime.CompilerServices;
+using System.Linq;
+using Xamarin.Forms;
 
 namespace ResumeBuilderApp.ViewModels
 {
@@ -29,12 +31,16 @@ namespace ResumeBuilderApp.ViewModels
         }
 
         /// <summary>
-        /// Logs out; the local account that replaces the web account gets the menu with Log In.
+        /// Logs out; the local account that replaces the web account gets the menu with Log In,
+        /// and the app moves to the résumés left in the store, as a pick in the menu does.
         /// </summary>
         private async void LogoutFromMenu(ResumeBuilderApp.Views.LeftMenuPage view)
         {
             App.CurrentAccount = await PrimaryService.Logout();
+            App.Resumes = await SecondaryService.GetResumes();
+            App.CurrentResume = App.Resumes.First();
             BuildMenuItems();
+            MessagingCenter.Send(view, MessageKeys.MenuLoadResume, App.CurrentResume.Uuid.ToString());
         }
     }
 }
