@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Concurrent;
 using System.Linq;
-using System.Threading;
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Views;
 using Rg.Plugins.Popup.Services;
@@ -26,12 +24,14 @@ namespace ResumeBuilderApp.Tests
 
         /// <summary>
         /// Answers every alert the pages show by pressing the button with the given label, while
-        /// <paramref name="action"/> and the async handlers it starts run to their end.
+        /// <paramref name="action"/> and the async handlers it starts run to their end, and returns
+        /// the title of the last alert shown.
         /// </summary>
-        static void Answering(string label, Action action)
+        static string Answering(string label, Action action)
         {
+            string shown = null;
             var subscriber = new object();
-            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (page, alert) => alert.SetResult(alert.Accept == label));
+            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (page, alert) => { shown = alert.Title; alert.SetResult(alert.Accept == label); });
             try
             {
                 AsyncVoid.Run(action);
@@ -40,6 +40,7 @@ namespace ResumeBuilderApp.Tests
             {
                 MessagingCenter.Unsubscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName);
             }
+            return shown;
         }
 
         /// <summary>
@@ -153,16 +154,14 @@ namespace ResumeBuilderApp.Tests
             App.CurrentProfile ??= DependencyService.Get<ResumeBuilderApp.Services.AccountService>().GetProfileAsync().Result;
             var previous = Application.Current.MainPage;
             Application.Current.MainPage = Shown(new ContentPage());
-            string shown = null;
-            var subscriber = new object();
-            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (sender, alert) => { shown = alert.Title; alert.SetResult(true); });
             try
             {
                 var page = new RateAppPage();
                 AsyncVoid.Run(() => PopupNavigation.Instance.PushAsync(page, false));
                 var rateNow = page.Content.Descendants().OfType<Button>().First();
 
-                var printed = Printed(() => AsyncVoid.Run(() => ((IButtonController)rateNow).SendClicked()));
+                string shown = null;
+                var printed = Printed(() => shown = Answering("Alright!", () => ((IButtonController)rateNow).SendClicked()));
 
                 Assert.Contains("Launcher opens: market://details", printed);
                 Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
@@ -170,7 +169,6 @@ namespace ResumeBuilderApp.Tests
             }
             finally
             {
-                MessagingCenter.Unsubscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName);
                 if (previous != null)
                     Application.Current.MainPage = previous;
             }
