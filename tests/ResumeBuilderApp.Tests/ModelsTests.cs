@@ -101,6 +101,12 @@ namespace ResumeBuilderApp.Tests
 
             resume.DeleteLetter(cover.Uuid);
             Assert.Same(followUp, Assert.Single(resume.Letters));
+
+            // An update with a letter list reaches a résumé whose own list is null.
+            var bare = ResumeFactory.BuildDefaultResume();
+            bare.Letters = null;
+            bare.Update(ResumeFactory.BuildDefaultResume());
+            Assert.Empty(bare.Letters);
         }
 
         [Fact]

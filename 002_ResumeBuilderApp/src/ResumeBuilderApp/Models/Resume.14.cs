@@ -44,6 +44,7 @@ namespace ResumeBuilderApp.Models
 
             if (resumeDto.Letters != null)
             {
+                Letters = Letters ?? new List<Letter>();
                 foreach (var letter in Letters.ToList())
                 {
                     if (resumeDto.Letters.All(l => l.Uuid != letter.Uuid))

@@ -106,6 +106,7 @@ namespace ResumeBuilderApp.Models
                     .Concat(Projects)
                     .Concat(Education)
                     .Concat(Skills)
+                    .Concat(Courses)
                     .Concat(Certification)
                     .Concat(Activities)
                     .Concat(Achievements)

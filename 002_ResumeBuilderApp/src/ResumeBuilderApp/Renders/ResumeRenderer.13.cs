@@ -9,8 +9,8 @@ namespace ResumeBuilderApp.Renders
         {
             FormatParagraph(builder, StringResources.GetString(30));
             builder.Write(section.Heading);
-            FormatParagraph(builder, StringResources.GetString(5));
             builder.InsertParagraph();
+            FormatParagraph(builder, StringResources.GetString(5));
             // True makes the inserted HTML use the builder's current formatting.
             builder.InsertHtml(FormatText(section.Text), true);
             // Affects only the paragraph where the cursor ends after insertion.

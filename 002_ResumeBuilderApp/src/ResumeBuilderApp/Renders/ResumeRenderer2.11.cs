@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Renders {
 
 			// Starts a new paragraph so the label doesn't run into earlier text.
 			bob.InsertParagraph();
-			bob.Write(StringResources.GetString(812));
+			bob.Writeln(StringResources.GetString(812));
 
 			ApplyStyle(bob, StringResources.GetString(788));
 

@@ -30,7 +30,7 @@ namespace ResumeBuilderApp.Services
                     var url = "https://api.example/" + createDto;
 
                     var content = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
-                    var responseMessage = httpClient.PostAsync(url, content).Result;
+                    var responseMessage = await httpClient.PostAsync(url, content);
 
                     // Only exactly 200 counts, so other success codes such as 201 or 204 also
                     // return null.

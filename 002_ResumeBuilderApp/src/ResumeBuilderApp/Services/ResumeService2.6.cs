@@ -1,10 +1,11 @@
+using System.Threading.Tasks;
 using ResumeBuilderApp.Models;
 
 namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService2
     {
-        public async void CleanupEmptyResumes()
+        public async Task CleanupEmptyResumes()
         {
             foreach (Resume resume in await GetResumesAsync())
             {

@@ -87,7 +87,7 @@ namespace ResumeBuilderApp.Utilities
             if (hashText == null || hashText == "")
                 hashText = "";
 
-            return (hashValue == ComputeHash(plainText, hashText, hashMethod));
+            return CryptographicOperations.FixedTimeEquals(Encoding.UTF8.GetBytes(hashValue ?? ""), Encoding.UTF8.GetBytes(ComputeHash(plainText, hashText, hashMethod)));
         }
     }
 }

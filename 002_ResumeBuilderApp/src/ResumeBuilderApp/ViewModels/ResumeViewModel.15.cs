@@ -75,6 +75,8 @@ namespace ResumeBuilderApp.ViewModels
                             ResumeSection newSection;
                             if (this.Resume.DataState == Models.DataState.Local)
                                 newSection = ((LocalResume)this.Resume).AddNewListItem(this.section.Type);
+                            else if (this.Resume.DataState == Models.DataState.None)
+                                newSection = ((DefaultResume)this.Resume).AddNewListItem(this.section.Type);
                             else
                                 newSection = ((RemoteResume)this.Resume).AddNewListItem(this.section.Type);
 

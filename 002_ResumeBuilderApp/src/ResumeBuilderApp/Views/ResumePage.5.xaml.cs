@@ -45,6 +45,7 @@ namespace ResumeBuilderApp.Views
             }
             catch (Exception ex)
             {
+                _vm.IsBusy = false;
                 DependencyService.Get<IDeviceUtility>().ErrorLog(ex);
             }
         }

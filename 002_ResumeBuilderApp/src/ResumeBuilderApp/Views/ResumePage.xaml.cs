@@ -24,6 +24,9 @@ namespace ResumeBuilderApp.Views
             MessagingCenter.Unsubscribe<LeftMenuPage>(this, StringResources.GetString(16922));
             MessagingCenter.Unsubscribe<ResumeViewModel>(this, StringResources.GetString(16910));
             MessagingCenter.Unsubscribe<LeftMenuPage>(this, StringResources.GetString(17011));
+            MessagingCenter.Unsubscribe<LoginAgainPage>(this, StringResources.GetString(17226));
+            MessagingCenter.Unsubscribe<ResumeViewModel, string>(this, StringResources.GetString(17280));
+            MessagingCenter.Unsubscribe<ResumeViewModel, string>(this, StringResources.GetString(17398));
         }
     }
 }
