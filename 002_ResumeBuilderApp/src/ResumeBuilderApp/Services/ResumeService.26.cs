@@ -19,7 +19,7 @@ using ResumeBuilderApp.Models;
 namespace ResumeBuilderApp.Services
 {
     /// <summary>
-    /// Loads every profile file in the resume folder. A file that throws a SystemException is
+    /// Loads every profile file in the resume folder. A file that cannot be read or parsed is
     /// reported and skipped, so the list can hold fewer entries than there are files.
     /// </summary>
     class ResumeService
@@ -50,7 +50,7 @@ namespace ResumeBuilderApp.Services
                         list.Add(aka);
 
                     }
-                    catch (SystemException ds)
+                    catch (Exception ds)
                     {
                         AppCenter.TrackError(ds);
 

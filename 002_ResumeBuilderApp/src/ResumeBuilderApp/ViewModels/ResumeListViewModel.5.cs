@@ -1,6 +1,7 @@
 using ResumeBuilderApp.Models;
 using ResumeBuilderApp.Renders;
 using System;
+using System.Linq;
 using Xamarin.Essentials;
 using System.Threading.Tasks;
 using Aspose.Words;
@@ -16,7 +17,8 @@ namespace ResumeBuilderApp.ViewModels
         {
             // If this update throws, App.Resumes stays unchanged and the reload never runs.
             var saved = await SecondaryService.UpdateResumeAsync(resume, key);
-            // Adds the service's returned object rather than the passed-in resume.
+            // Replaces the résumé's old entry with the service's returned object.
+            App.Resumes.Remove(App.Resumes.FirstOrDefault(r => r.Uuid == saved.Uuid));
             App.Resumes.Add(saved);
             LoadResumes(true);
         }

@@ -37,7 +37,7 @@ namespace ResumeBuilderApp.Views
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, "accountUpdated");
+            MessagingCenter.Unsubscribe<LoginAgainViewModel, Account>(this, "refreshdata");
         }
     }
 }

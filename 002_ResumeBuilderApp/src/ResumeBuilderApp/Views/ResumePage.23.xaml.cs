@@ -167,7 +167,7 @@ namespace ResumeBuilderApp.Views
 				}
 			}
 
-			if (sender is SectionPopupMenu)
+			if (sender.GetType() == typeof(SectionPopupMenu))
 			{
 				TemplateSection templateSection = (TemplateSection)item.Item;
 				TemplateLayoutSection templateLayoutSection = (TemplateLayoutSection)((SectionPopupMenu)sender).BindingContext;
@@ -187,8 +187,8 @@ namespace ResumeBuilderApp.Views
 						await App.Database.SaveAsync(templateSection);
 						break;
 					case 2:
-						// Index 0 cannot move up.
-						if (App.Instance.Profile.ResumeTemplate.TemplateSections.IndexOf(templateSection) > 0)
+						// Index 0 cannot move up, nor a section with no visible one before it.
+						if (App.Instance.Profile.ResumeTemplate.TemplateSections.IndexOf(templateSection) > 0 && App.Instance.Profile.ResumeTemplate.TemplateSections.Any(x => x.Order < templateSection.Order && x.IsVisible))
 						{
 							int idx = App.Instance.Profile.ResumeTemplate.TemplateSections.IndexOf(templateSection);
 							// The neighbour is chosen by Order but moved by list position, so this
@@ -233,6 +233,18 @@ namespace ResumeBuilderApp.Views
 							App.Instance.Profile.ResumeTemplate.TemplateLayout.TemplateLayoutSections.Insert(next, layout);
 						}
 						break;
+				}
+				// A move renumbers Order by list position and saves it, so the next move finds the
+				// right neighbour and the new order survives a restart.
+				if (item.Action == 2 || item.Action == 3)
+				{
+					for (int i = 0; i < App.Instance.Profile.ResumeTemplate.TemplateSections.Count; i++)
+					{
+						App.Instance.Profile.ResumeTemplate.TemplateSections[i].Order = i;
+						await App.Database.SaveAsync(App.Instance.Profile.ResumeTemplate.TemplateSections[i]);
+					}
+					for (int i = 0; i < App.Instance.Profile.ResumeTemplate.TemplateLayout.TemplateLayoutSections.Count; i++)
+						App.Instance.Profile.ResumeTemplate.TemplateLayout.TemplateLayoutSections[i].Order = i;
 				}
 				// Every section action rebuilds the pages, so hide, show and move show up
 				// immediately.
