@@ -5,10 +5,10 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class AccountService
     {
-        public async Task RefreshPrimaryServiceAsync()
+        public async Task RefreshResumeServiceAsync()
         {
             // Awaited so callers resume only after the refresh finishes, and see its exceptions.
-            await PrimaryService.RefreshAsync();
+            await ResumeService.RefreshAsync();
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Services
 		public async Task SaveProfileAsync(LocalProfile profile)
 		{
 			// awaited so the returned task finishes or fails with the store call
-			await PrimaryService.UpdateAsync(profile);
+			await ResumeService.UpdateAsync(profile);
 		}
 	}
 }

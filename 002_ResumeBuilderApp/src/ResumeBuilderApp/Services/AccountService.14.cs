@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Services
         /// </summary>
         public async Task<Account> Login(Account account)
         {
-            Account webAccount = await SecondaryService.Account(account);
+            Account webAccount = await AccountService2.Account(account);
             return await ActivateAccount(webAccount);
         }
 
@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Services
         /// </summary>
         public async Task<Account> Register(Account account)
         {
-            Account webAccount = await SecondaryService.RegisterAsync(account);
+            Account webAccount = await AccountService2.RegisterAsync(account);
             return await ActivateAccount(webAccount);
         }
 
@@ -28,8 +28,8 @@ namespace ResumeBuilderApp.Services
         /// </summary>
         public async Task<Account> Logout()
         {
-            await PrimaryService.DeleteAllDataAsync();
-            await PrimaryService.RegisterUser();
+            await ResumeService.DeleteAllDataAsync();
+            await ResumeService.RegisterUser();
             return await GetDefaultAccount();
         }
     }

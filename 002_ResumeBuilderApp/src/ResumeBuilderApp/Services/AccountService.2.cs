@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task<Account> GetDefaultAccount()
         {
-            List<Account> accounts = await PrimaryService.GetAccountAsync();
+            List<Account> accounts = await ResumeService.GetAccountAsync();
 
             Account account = accounts.FirstOrDefault();
             if (account == null)
@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Services
                     DateCreated = DateTime.UtcNow,
                     DateUpdated = DateTime.UtcNow
                 };
-                await PrimaryService.ProcessAccountAsync(account);
+                await ResumeService.ProcessAccountAsync(account);
             }
 
             return account;

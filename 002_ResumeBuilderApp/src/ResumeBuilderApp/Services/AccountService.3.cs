@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task<LocalProfile> GetProfileAsync()
         {
-            var profiles = await PrimaryService.InitialiseProfile();
+            var profiles = await ResumeService.InitialiseProfile();
 
             var result = profiles.FirstOrDefault();
             if (result == null)
@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Services
                     Uuid = Guid.NewGuid()
                 };
 
-                await PrimaryService.InsertLocalProfile(result);
+                await ResumeService.InsertLocalProfile(result);
             }
 
             return result;

@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task<Account> LoadAccountAsync(int accountId)
         {
-            var account = await SecondaryService.GetAccountAsync(accountId);
+            var account = await AccountService2.GetAccountAsync(accountId);
             return await RefreshAccountAsync(account);
         }
     }

@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Services
 	{
 		async internal Task<Models.Account> LoadAccountAsync()
 		{
-			await PrimaryService.d();
+			await ResumeService.d();
 			return await a();
 		}
 	}

@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task<Account> ActivateAccount(Account account)
         {
-            await PrimaryService.RegisterUser();
+            await ResumeService.RegisterUser();
 
             var activeAccount = new Account
             {
@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Services
                 DateUpdated = account.DateUpdated
             };
 
-            return await PrimaryService.ProcessAccountAsync(activeAccount);
+            return await ResumeService.ProcessAccountAsync(activeAccount);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Services
         /// Each access resolves the service through DependencyService, so this class keeps no
         /// reference of its own.
         /// </summary>
-        ResumeService PrimaryService => DependencyService.Get<ResumeService>();
-        AccountService2 SecondaryService => DependencyService.Get<AccountService2>();
+        ResumeService ResumeService => DependencyService.Get<ResumeService>();
+        AccountService2 AccountService2 => DependencyService.Get<AccountService2>();
     }
 }

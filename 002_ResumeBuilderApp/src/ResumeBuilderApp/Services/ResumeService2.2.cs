@@ -8,7 +8,7 @@ namespace ResumeBuilderApp.Services
         public async Task<Resume> CreateDefaultResumeAsync()
         {
             var result = ResumeFactory.BuildDefaultResume();
-            await PrimaryDependency.BuildResumeAsync2(result);
+            await ResumeService.BuildResumeAsync2(result);
             return result;
         }
     }

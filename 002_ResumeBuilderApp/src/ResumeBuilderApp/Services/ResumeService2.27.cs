@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Services
         public async Task RunStartupAsync()
         {
             // Awaiting rethrows any exception from this task to the caller.
-            await PrimaryDependency.n();
+            await ResumeService.n();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
 		{
 			Resume resume = ResumeFactory.BuildDefaultResume();
 			resume.Name = name;
-			await PrimaryDependency.BuildResumeAsync2(resume);
+			await ResumeService.BuildResumeAsync2(resume);
 			return resume;
 		}
 	}

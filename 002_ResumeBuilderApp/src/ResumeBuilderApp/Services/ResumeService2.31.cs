@@ -17,7 +17,7 @@ namespace ResumeBuilderApp.Services
         /// </summary>
         public async Task<IList<Resume>> GetResumesAsync()
         {
-            var av = await PrimaryDependency.GetResumeAsync();
+            var av = await ResumeService.GetResumeAsync();
             return av;
         }
     }

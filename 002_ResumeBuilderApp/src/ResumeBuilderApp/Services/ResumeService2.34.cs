@@ -15,7 +15,7 @@ namespace ResumeBuilderApp.Services
         /// </summary>
         public async Task SyncAsync()
         {
-            Account account = (await PrimaryDependency.GetAccountAsync()).FirstOrDefault();
+            Account account = (await ResumeService.GetAccountAsync()).FirstOrDefault();
             if (isSyncing || account == null || account.IsLocalAccount)
             {
                 return;
@@ -24,9 +24,9 @@ namespace ResumeBuilderApp.Services
             isSyncing = true;
             try
             {
-                List<Resume> resumes = await PrimaryDependency.GetResumeAsync();
+                List<Resume> resumes = await ResumeService.GetResumeAsync();
                 List<Resume> knownToWeb = resumes.Where(r => !r.IsNew).ToList();
-                List<RecycleResume> recycled = await PrimaryDependency.GetResumesFromRecycleBin();
+                List<RecycleResume> recycled = await ResumeService.GetResumesFromRecycleBin();
                 var upload = new SynchronizationDto
                 {
                     DeviceTime = DateTime.UtcNow,
@@ -37,32 +37,32 @@ namespace ResumeBuilderApp.Services
                     DeviceDeletedResumes = recycled.Where(r => !string.IsNullOrEmpty(r.PublicId)).Select(r => r.Uuid).ToList()
                 };
 
-                SynchronizationDto reply = await SecondaryDependency.UploadDatabaseToWebAsync(account.ApiToken, upload);
+                SynchronizationDto reply = await AccountService2.UploadDatabaseToWebAsync(account.ApiToken, upload);
 
                 foreach (Resume resume in upload.DeviceNewResumes)
                 {
                     if (reply.DeviceNewResumesReturn != null && reply.DeviceNewResumesReturn.TryGetValue(resume.Uuid, out string publicId))
                     {
                         resume.PublicId = publicId;
-                        await PrimaryDependency.UpdateDefaultResumeAsync(resume);
+                        await ResumeService.UpdateDefaultResumeAsync(resume);
                     }
                 }
                 foreach (Resume resume in reply.WebUpdatedResumes ?? new List<Resume>())
                 {
-                    await PrimaryDependency.BuildResumeAsync2(resume);
+                    await ResumeService.BuildResumeAsync2(resume);
                 }
                 if (reply.WebAllResumesUuid != null)
                 {
                     foreach (Resume resume in knownToWeb.Where(r => !reply.WebAllResumesUuid.Contains(r.Uuid)))
                     {
-                        await PrimaryDependency.DeleteAsync(resume);
+                        await ResumeService.DeleteAsync(resume);
                     }
                 }
-                await PrimaryDependency.RestoreDefaults();
+                await ResumeService.RestoreDefaults();
 
                 account.LastSyncDeviceTime = upload.DeviceTime;
                 account.LastSyncWebTime = reply.WebTime;
-                await PrimaryDependency.UpdateAccountAsync(account);
+                await ResumeService.UpdateAccountAsync(account);
             }
             finally
             {

@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Services
             copy.PublicId = null;
             copy.Name = newName;
 
-            await PrimaryDependency.BuildResumeAsync2(copy);
+            await ResumeService.BuildResumeAsync2(copy);
 
             return copy;
 

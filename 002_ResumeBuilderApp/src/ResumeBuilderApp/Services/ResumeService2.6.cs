@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Services
                 {
                     continue;
                 }
-                await PrimaryDependency.DeleteAllResumeData(resume.Uuid);
+                await ResumeService.DeleteAllResumeData(resume.Uuid);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
         {
             var recycleResume = new RecycleResume(resume);
             await ResumeService.SaveRecycleResumeAsync(recycleResume);
-            await PrimaryDependency.DeleteAsync(resume);
+            await ResumeService.DeleteAsync(resume);
         }
     }
 }

@@ -17,15 +17,15 @@ namespace ResumeBuilderApp.Services
 
         public async Task<IList<Resume>> GetResumes()
         {
-            List<Resume> resumes = await PrimaryDependency.GetResumeAsync();
+            List<Resume> resumes = await ResumeService.GetResumeAsync();
 
             if (!resumes.Any())
             {
                 Resume resume = ResumeFactory.BuildDefaultResume();
 
-                await PrimaryDependency.BuildResumeAsync2(resume);
+                await ResumeService.BuildResumeAsync2(resume);
 
-                resumes = await PrimaryDependency.GetResumeAsync();
+                resumes = await ResumeService.GetResumeAsync();
             }
             return resumes;
         }

@@ -18,7 +18,7 @@ namespace ResumeBuilderApp.Services
   {
     private static bool isSyncing;
 
-    private ResumeService PrimaryDependency
+    private ResumeService ResumeService
     {
       get
       {
@@ -26,7 +26,7 @@ namespace ResumeBuilderApp.Services
       }
     }
 
-    private AccountService2 SecondaryDependency
+    private AccountService2 AccountService2
     {
       get
       {

@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.ViewModels
         private async Task LoadAboutDataAsync()
         {
             // Awaiting lets any exception from m reach whoever awaits this method.
-            await PrimaryService.m();
+            await AccountService.m();
         }
     }
 }

@@ -71,7 +71,7 @@ namespace ResumeBuilderApp.ViewModels
                 }
             }
 
-            await SecondaryService.UpdateResumeAsync(resume);
+            await ResumeService2.UpdateResumeAsync(resume);
         }
     }
 }

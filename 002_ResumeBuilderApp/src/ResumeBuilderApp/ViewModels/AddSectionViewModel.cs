@@ -136,7 +136,7 @@ namespace ResumeBuilderApp.ViewModels
             resume.SortSections(resume.Sections.Select(s => s.Uuid).ToList());
 
             // Save changes
-            await SecondaryService.UpdateResumeAsync(resume);
+            await ResumeService2.UpdateResumeAsync(resume);
         }
 	}
 }

@@ -31,7 +31,7 @@ namespace ResumeBuilderApp.ViewModels
         /// </summary>
         internal async void CompleteIntro()
         {
-            await PrimaryService.EnableAppIntroAsync();
+            await AccountService.EnableAppIntroAsync();
         }
     }
 }

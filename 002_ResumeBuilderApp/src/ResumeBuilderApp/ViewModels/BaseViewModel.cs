@@ -8,9 +8,9 @@ namespace ResumeBuilderApp.ViewModels
 {
     public class BaseViewModel : INotifyPropertyChanged
     {
-        internal AccountService PrimaryService => DependencyService.Get<AccountService>();
+        internal AccountService AccountService => DependencyService.Get<AccountService>();
 
-        internal ResumeService2 SecondaryService => DependencyService.Get<ResumeService2>();
+        internal ResumeService2 ResumeService2 => DependencyService.Get<ResumeService2>();
 
         bool isBusy;
         public bool IsBusy

@@ -47,8 +47,8 @@ namespace ResumeBuilderApp.ViewModels
                     section.Educations.OrderBy(arg => arg.SortOrder).Select(arg => arg.Uuid).ToList());
             }
 
-            await SecondaryService.UpdateResumeAsync(section.Resume);
-            await SecondaryService.SyncAsync();
+            await ResumeService2.UpdateResumeAsync(section.Resume);
+            await ResumeService2.SyncAsync();
         }
 
         string _help;

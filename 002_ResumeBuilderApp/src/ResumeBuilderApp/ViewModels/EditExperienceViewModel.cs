@@ -30,8 +30,8 @@ namespace ResumeBuilderApp.ViewModels
                     section.Experiences.OrderBy(arg => arg.SortOrder).Select(arg => arg.Uuid).ToList());
             }
 
-            await SecondaryService.UpdateResumeAsync(section.Resume);
-            await SecondaryService.SyncAsync();
+            await ResumeService2.UpdateResumeAsync(section.Resume);
+            await ResumeService2.SyncAsync();
         }
 
         Experience _experience;

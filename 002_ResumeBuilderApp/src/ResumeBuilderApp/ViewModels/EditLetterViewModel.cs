@@ -68,7 +68,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async Task SaveLetterAsync()
         {
-            await SecondaryService.UpdateResumeAsync(Letter.Resume);
+            await ResumeService2.UpdateResumeAsync(Letter.Resume);
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async Task Save()
         {
-            await SecondaryService.UpdateResumeAsync(Section.Resume);
+            await ResumeService2.UpdateResumeAsync(Section.Resume);
         }
     }
 }

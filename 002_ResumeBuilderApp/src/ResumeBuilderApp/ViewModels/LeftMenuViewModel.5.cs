@@ -36,8 +36,8 @@ namespace ResumeBuilderApp.ViewModels
         /// </summary>
         private async void LogoutFromMenu(ResumeBuilderApp.Views.LeftMenuPage view)
         {
-            App.CurrentAccount = await PrimaryService.Logout();
-            App.Resumes = await SecondaryService.GetResumes();
+            App.CurrentAccount = await AccountService.Logout();
+            App.Resumes = await ResumeService2.GetResumes();
             App.CurrentResume = App.Resumes.First();
             BuildMenuItems();
             MessagingCenter.Send(view, MessageKeys.MenuLoadResume, App.CurrentResume.Uuid.ToString());

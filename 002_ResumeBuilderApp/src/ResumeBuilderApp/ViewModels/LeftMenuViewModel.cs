@@ -57,11 +57,11 @@ namespace ResumeBuilderApp.ViewModels
 
 		public async Task RefreshDataAsync()
         {
-            App.CurrentAccount = await PrimaryService.GetDefaultAccount();
-            App.Resumes = await SecondaryService.GetResumes();
+            App.CurrentAccount = await AccountService.GetDefaultAccount();
+            App.Resumes = await ResumeService2.GetResumes();
             App.CurrentResume = App.Resumes.First();
-            App.CurrentProfile = await PrimaryService.GetProfileAsync();
-            await PrimaryService.RecordAppLaunchAsync();
+            App.CurrentProfile = await AccountService.GetProfileAsync();
+            await AccountService.RecordAppLaunchAsync();
         }
 
 		private void RefreshMenuItem(ResumeListViewModel vm)

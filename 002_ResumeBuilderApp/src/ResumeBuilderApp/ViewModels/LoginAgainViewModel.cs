@@ -40,7 +40,7 @@ namespace ResumeBuilderApp.ViewModels
 
                     IsBusy = true;
 
-                    var result = await PrimaryService.Login(new Account
+                    var result = await AccountService.Login(new Account
                     {
                         Email = LoginEmail,
                         Password = LoginPassword

@@ -30,7 +30,7 @@ namespace ResumeBuilderApp.ViewModels
                 try
                 {
                     IsBusy = true;
-                    Account res = await this.PrimaryService.Login(new Account() { Email = LoginEmail, Password = LoginPassword });
+                    Account res = await this.AccountService.Login(new Account() { Email = LoginEmail, Password = LoginPassword });
                     if (res != null)
                     {
                         App.CurrentAccount = res;
@@ -51,7 +51,7 @@ namespace ResumeBuilderApp.ViewModels
                 try
                 {
                     IsBusy = true;
-                    Account res = await this.PrimaryService.Register(new Account() { Email = RegisterEmail, Password = RegisterPassword });
+                    Account res = await this.AccountService.Register(new Account() { Email = RegisterEmail, Password = RegisterPassword });
                     if (res != null)
                     {
                         App.CurrentAccount = res;

@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.ViewModels
 		/// </summary>
 		internal async Task RunRateAppAsync(RateAppAction action)
 		{
-			await PrimaryService.RateApp(action);
+			await AccountService.RateApp(action);
 		}
 	}
 }

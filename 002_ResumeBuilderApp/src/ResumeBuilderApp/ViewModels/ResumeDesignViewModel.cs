@@ -66,7 +66,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async Task Save()
         {
-            await SecondaryService.UpdateResumeAsync(Resume);
+            await ResumeService2.UpdateResumeAsync(Resume);
         }
 
         //LoadResumeOptions

@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.ViewModels
     {
         internal async Task RemoveItem(Section section)
         {
-            await SecondaryService.DeleteSectionAsync(section);
+            await ResumeService2.DeleteSectionAsync(section);
             // Runs only after the awaited call completes, and is skipped if it throws.
             SyncSections();
         }

@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.ViewModels
     {
         internal async Task MoveItemUp(Section section, int phase)
         {
-            await SecondaryService.MoveSectionAsync(section, -phase);
+            await ResumeService2.MoveSectionAsync(section, -phase);
             // Runs only after the update finishes; if the update throws, the section list isn't
             // refreshed.
             SyncSections();

@@ -14,7 +14,7 @@ namespace ResumeBuilderApp.ViewModels
     {
         internal async Task MoveItemDown(Section section, int phase)
         {
-            await SecondaryService.MoveSectionAsync(section, phase);
+            await ResumeService2.MoveSectionAsync(section, phase);
             // Runs only once the service call completes. If that call throws, the section list is
             // not refreshed.
             SyncSections();

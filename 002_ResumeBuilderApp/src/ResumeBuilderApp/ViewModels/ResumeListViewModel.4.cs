@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.ViewModels
         /// </summary>
         private async Task LoadResumesAsync(string key)
         {
-            Resume resume = await SecondaryService.GetResumeAsync(key);
+            Resume resume = await ResumeService2.GetResumeAsync(key);
             LoadResumes(true);
             // Nothing here checks for duplicates or null, so whatever the fetch returned is
             // appended.

@@ -16,7 +16,7 @@ namespace ResumeBuilderApp.ViewModels
         private async Task SaveResumeAsync(Resume resume, string key)
         {
             // If this update throws, App.Resumes stays unchanged and the reload never runs.
-            var saved = await SecondaryService.UpdateResumeAsync(resume, key);
+            var saved = await ResumeService2.UpdateResumeAsync(resume, key);
             // Replaces the résumé's old entry with the service's returned object.
             App.Resumes.Remove(App.Resumes.FirstOrDefault(r => r.Uuid == saved.Uuid));
             App.Resumes.Add(saved);

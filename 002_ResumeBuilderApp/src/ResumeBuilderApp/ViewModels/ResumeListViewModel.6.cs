@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.ViewModels
     {
         internal async Task RenameResumeAsync(Resume resume, string key)
         {
-            await SecondaryService.RenameResumeAsync(resume, key);
+            await ResumeService2.RenameResumeAsync(resume, key);
 
             // Reloads only after the awaited call finishes; if that call throws, no reload
             // happens.

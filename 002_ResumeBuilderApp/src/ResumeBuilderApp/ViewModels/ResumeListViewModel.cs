@@ -43,7 +43,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async void CreateNewResume(string name)
         {
-            var resume = await SecondaryService.CreateResumeAsync(name);
+            var resume = await ResumeService2.CreateResumeAsync(name);
 
             App.Resumes.Add(resume);
             UpdateResumes();
@@ -56,13 +56,13 @@ namespace ResumeBuilderApp.ViewModels
 
         internal async void DeleteResume(Resume resume)
         {
-            await SecondaryService.MoveResumeToRecycleBinAsync(resume);
+            await ResumeService2.MoveResumeToRecycleBinAsync(resume);
 
             // refresh list
             App.Resumes.Remove(resume);
             if (!App.Resumes.Any())
             {
-                var newResume = await SecondaryService.CreateDefaultResumeAsync();
+                var newResume = await ResumeService2.CreateDefaultResumeAsync();
                 App.Resumes.Add(newResume);
             }
 

@@ -115,7 +115,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal bool CanSend()
         {
-            return (PrimaryService.HasExtension());
+            return (AccountService.HasExtension());
         }
         #endregion
     }

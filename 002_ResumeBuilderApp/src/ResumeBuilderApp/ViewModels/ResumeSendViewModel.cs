@@ -71,6 +71,6 @@ namespace ResumeBuilderApp.ViewModels {
             return filePath;
         }
         
-        internal bool CanSend() => PrimaryService.IsProOrOrg();
+        internal bool CanSend() => AccountService.IsProOrOrg();
     }
 }

@@ -26,13 +26,13 @@ namespace ResumeBuilderApp.ViewModels
             object content = item.Item;
 
             if (content is Education)
-                await SecondaryService.UpdateItemAsync(content as Education, 999);
+                await ResumeService2.UpdateItemAsync(content as Education, 999);
             else if (content is Experience)
-                await SecondaryService.UpdateItemAsync(content as Experience, 999);
+                await ResumeService2.UpdateItemAsync(content as Experience, 999);
             else if (content is Section)
-                await SecondaryService.UpdateItemAsync(content as Section, 999);
+                await ResumeService2.UpdateItemAsync(content as Section, 999);
             else if (content is Letter)
-                await SecondaryService.UpdateItemAsync(content as Letter, 999);
+                await ResumeService2.UpdateItemAsync(content as Letter, 999);
 
             BuildContentItems();
         }

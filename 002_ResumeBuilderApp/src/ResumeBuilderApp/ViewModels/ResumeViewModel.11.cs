@@ -17,9 +17,9 @@ namespace ResumeBuilderApp.ViewModels
         /// </summary>
         async Task Setup()
         {
-            await PrimaryService.InitializeAsync();
-            App.CurrentAccount = await PrimaryService.GetAccount();
-            App.Resumes = await SecondaryService.GetResumesListAsync();
+            await AccountService.InitializeAsync();
+            App.CurrentAccount = await AccountService.GetAccount();
+            App.Resumes = await ResumeService2.GetResumesListAsync();
             App.CurrentResume = App.Resumes.First();
             BuildContentItems();
         }

@@ -20,11 +20,11 @@ namespace ResumeBuilderApp.ViewModels
 
             try
             {
-                await this.SecondaryService.SyncAsync();
+                await this.ResumeService2.SyncAsync();
 
                 var uuid = App.CurrentResume.Uuid;
 
-                App.Resumes = await this.SecondaryService.GetResumesAsync();
+                App.Resumes = await this.ResumeService2.GetResumesAsync();
 
                 App.CurrentResume = App.Resumes.Any(r => r.Uuid == uuid) ? App.Resumes.First(r => r.Uuid == uuid) : App.Resumes.First();
 

@@ -29,9 +29,9 @@ namespace ResumeBuilderApp.ViewModels
             MessagingCenter.Subscribe<Views.ResumePage, (ResumeContentItem, string)>(this, "ContentDelete", async (page, rename) =>
             {
                 if (rename.Item1.Item is Section section)
-                    await SecondaryService.SaveAsync(section, rename.Item2);
+                    await ResumeService2.SaveAsync(section, rename.Item2);
                 else if (rename.Item1.Item is Letter letter)
-                    await SecondaryService.SaveLetterAsync(letter, rename.Item2);
+                    await ResumeService2.SaveLetterAsync(letter, rename.Item2);
                 BuildContentItems();
             });
         }

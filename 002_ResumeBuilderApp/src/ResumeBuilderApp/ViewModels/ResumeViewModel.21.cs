@@ -4,7 +4,7 @@ namespace ResumeBuilderApp.ViewModels
     {
         private async void RefreshAndSynchronize()
         {
-            await SecondaryService.RefreshAsync();
+            await ResumeService2.RefreshAsync();
             // Starts only after RefreshAsync completes; a throwing refresh skips it.
             SynchronizeResumesCommand.Execute(null);
         }

@@ -17,16 +17,16 @@ namespace ResumeBuilderApp.ViewModels
             switch (contentItem.Item)
             {
                 case Education education:
-                    await SecondaryService.SaveItemAsync(education);
+                    await ResumeService2.SaveItemAsync(education);
                     break;
                 case Experience experience:
-                    await SecondaryService.SaveItemAsync(experience);
+                    await ResumeService2.SaveItemAsync(experience);
                     break;
                 case Section section:
-                    await SecondaryService.SaveItemAsync(section);
+                    await ResumeService2.SaveItemAsync(section);
                     break;
                 case Letter letter:
-                    await SecondaryService.SaveItemAsync(letter);
+                    await ResumeService2.SaveItemAsync(letter);
                     break;
             }
             BuildContentItems();

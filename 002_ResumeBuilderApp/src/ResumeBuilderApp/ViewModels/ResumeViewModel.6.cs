@@ -12,11 +12,11 @@ namespace ResumeBuilderApp.ViewModels
         {
             if (itemAndText.Item1.Item is Models.Section section)
             {
-                await SecondaryService.SetImageToSection(section, itemAndText.Item2);
+                await ResumeService2.SetImageToSection(section, itemAndText.Item2);
             }
             if (itemAndText.Item1.Item is Letter letter)
             {
-                await SecondaryService.SetImageToLetter(letter, itemAndText.Item2);
+                await ResumeService2.SetImageToLetter(letter, itemAndText.Item2);
             }
             BuildContentItems();
         }

@@ -19,19 +19,19 @@ namespace ResumeBuilderApp.ViewModels
 
             if (item is Education education)
             {
-                await SecondaryService.SortEducations(education, step);
+                await ResumeService2.SortEducations(education, step);
             }
             else if (item is Experience experience)
             {
-                await SecondaryService.MoveExperienceAsync(experience, step);
+                await ResumeService2.MoveExperienceAsync(experience, step);
             }
             else if (item is Section section)
             {
-                await SecondaryService.MoveSectionAsync(section, step);
+                await ResumeService2.MoveSectionAsync(section, step);
             }
             else if (item is Letter letter)
             {
-                await SecondaryService.MoveLetterAsync(letter, step);
+                await ResumeService2.MoveLetterAsync(letter, step);
             }
 
             BuildContentItems();

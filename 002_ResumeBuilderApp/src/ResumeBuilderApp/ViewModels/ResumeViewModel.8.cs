@@ -10,19 +10,19 @@ namespace ResumeBuilderApp.ViewModels
             var item = contentItem.Item;
             if (item is Education)
             {
-                await SecondaryService.InsertUpdateEducation(item as Education, 999);//update
+                await ResumeService2.InsertUpdateEducation(item as Education, 999);//update
             }
             else if (item is Experience)
             {
-                await SecondaryService.InsertUpdateExperience(item as Experience, 999);//update
+                await ResumeService2.InsertUpdateExperience(item as Experience, 999);//update
             }
             else if (item is Section)
             {
-                await SecondaryService.InsertUpdateSection(item as Section, 999);//update
+                await ResumeService2.InsertUpdateSection(item as Section, 999);//update
             }
             else if (item is Letter)
             {
-                await SecondaryService.InsertUpdateLetter(item as Letter, 999);//update
+                await ResumeService2.InsertUpdateLetter(item as Letter, 999);//update
             }
             BuildContentItems();
         }

@@ -18,25 +18,25 @@ namespace ResumeBuilderApp.ViewModels
 
             if (item is Education education)
             {
-                await SecondaryService.DeleteEducationAsync(education);
+                await ResumeService2.DeleteEducationAsync(education);
             }
             else
             {
                 if (item is Experience experience)
                 {
-                    await SecondaryService.DeleteExperienceAsync(experience);
+                    await ResumeService2.DeleteExperienceAsync(experience);
                 }
                 else
                 {
                     if (item is Section section)
                     {
-                        await SecondaryService.DeleteSectionAsync(section);
+                        await ResumeService2.DeleteSectionAsync(section);
                     }
                     else
                     {
                         if (item is Letter letter)
                         {
-                            await SecondaryService.DeleteLetterAsync(letter);
+                            await ResumeService2.DeleteLetterAsync(letter);
                         }
                     }
                 }
