@@ -4,7 +4,7 @@ namespace ResumeBuilderApp.Renders
 {
     /// <summary>
     /// The design choices the templates understand: page margins (SectionRenderer.GetMargins), font
-    /// faces (SectionRenderer.ResolveLabel) and font sizes (SectionRenderer.LookupStatusCode).
+    /// faces (SectionRenderer.GetFontName) and font sizes (SectionRenderer.GetFontSize).
     /// </summary>
     internal static class Configuration
     {

@@ -9,8 +9,8 @@ namespace ResumeBuilderApp.Renders
 		{
 			ContactSection contactSection = this.GetContactSection(resume);
 			builder.PushFont();
-			// Scales with cellCount; 10 cells gives a 26-point heading.
-			builder.Font.Size = this.cellCount * 2.6;
+			// Scales with baseFontSize; 10 gives a 26-point heading.
+			builder.Font.Size = this.baseFontSize * 2.6;
 			builder.Font.AllCaps = true;
 			builder.Writeln(SectionRenderer.FormatFullName(contactSection));
 			builder.ParagraphFormat.ClearFormatting();

@@ -13,12 +13,12 @@ namespace ResumeBuilderApp.Renders
             _builder.ParagraphFormat.StyleName = _style;
             if (_style.Contains(StringResources.GetString(731)))
             {
-                // Matching styles get 1.3 times cellCount; for example, 10 becomes 13.
-                _builder.Font.Size = cellCount * 1.3;
+                // Matching styles get 1.3 times baseFontSize; for example, 10 becomes 13.
+                _builder.Font.Size = baseFontSize * 1.3;
             }
             if (_style == StringResources.GetString(718))
             {
-                _builder.Font.Size = cellCount;
+                _builder.Font.Size = baseFontSize;
             }
         }
     }

@@ -15,52 +15,52 @@ namespace ResumeBuilderApp.Renders
                              FontFace = StringResources.GetString(962)
                          };
 
-            cellWidths = GetPageMargins(findPs.PageMargin);
-            cellCount = LookupStatusCode(findPs.FontSize);
+            pageMargins = GetPageMargins(findPs.PageMargin);
+            baseFontSize = GetFontSize(findPs.FontSize);
 
             doc.PageSetup.PaperSize = PaperSize.Letter;
-            doc.PageSetup.TopMargin = cellWidths[0];
-            doc.PageSetup.RightMargin = cellWidths[1];
-            doc.PageSetup.BottomMargin = cellWidths[2];
-            doc.PageSetup.LeftMargin = cellWidths[3];
+            doc.PageSetup.TopMargin = pageMargins[0];
+            doc.PageSetup.RightMargin = pageMargins[1];
+            doc.PageSetup.BottomMargin = pageMargins[2];
+            doc.PageSetup.LeftMargin = pageMargins[3];
             doc.PageSetup.DifferentFirstPageHeaderFooter = false;
 
-            doc.Font.Name = ResolveLabel(findPs.FontFace);
-            doc.Font.Size = cellCount;
-            doc.ParagraphFormat.Style.Font.Name = ResolveLabel(findPs.FontFace);
-            doc.ParagraphFormat.Style.Font.Size = LookupStatusCode(findPs.FontSize);
+            doc.Font.Name = GetFontName(findPs.FontFace);
+            doc.Font.Size = baseFontSize;
+            doc.ParagraphFormat.Style.Font.Name = GetFontName(findPs.FontFace);
+            doc.ParagraphFormat.Style.Font.Size = GetFontSize(findPs.FontSize);
 
             doc.CellFormat.LeftPadding = 0;
             doc.CellFormat.RightPadding = 0;
             doc.CellFormat.TopPadding = 0;
             doc.CellFormat.BottomPadding = 0;
 
-            ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(972)).Font.Size = cellCount;
+            ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(972)).Font.Size = baseFontSize;
 
             Style style1 = ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(555));
-            style1.Font.Size = cellCount * 1.3;
+            style1.Font.Size = baseFontSize * 1.3;
             style1.Font.AllCaps = true;
-            style1.ParagraphFormat.LineSpacing = cellCount * 1.3;
-            style1.ParagraphFormat.SpaceBefore = cellCount * 2;
-            style1.ParagraphFormat.SpaceAfter = cellCount;
+            style1.ParagraphFormat.LineSpacing = baseFontSize * 1.3;
+            style1.ParagraphFormat.SpaceBefore = baseFontSize * 2;
+            style1.ParagraphFormat.SpaceAfter = baseFontSize;
             Border b = style1.ParagraphFormat.Borders[BorderType.Bottom];
             b.Color = Color.FromArgb(102, 102, 102);
             b.LineStyle = LineStyle.Single;
             b.LineWidth = .75;
 
             Style style2 = ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(565));
-            style2.Font.Size = cellCount * 1.3;
+            style2.Font.Size = baseFontSize * 1.3;
             style2.Font.AllCaps = true;
-            style2.ParagraphFormat.LineSpacing = cellCount * 1.3;
-            style2.ParagraphFormat.SpaceBefore = cellCount * 2;
-            style2.ParagraphFormat.SpaceAfter = cellCount;
+            style2.ParagraphFormat.LineSpacing = baseFontSize * 1.3;
+            style2.ParagraphFormat.SpaceBefore = baseFontSize * 2;
+            style2.ParagraphFormat.SpaceAfter = baseFontSize;
             Border b2 = style2.ParagraphFormat.Borders[BorderType.Bottom];
             b2.Color = Color.FromArgb(102, 102, 102);
             b2.LineStyle = LineStyle.Single;
             b2.LineWidth = .75;
 
             Style style = ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(548));
-            style.Font.Size = cellCount;
+            style.Font.Size = baseFontSize;
             style.Font.AllCaps = false;
             style.Font.Bold = true;
         }

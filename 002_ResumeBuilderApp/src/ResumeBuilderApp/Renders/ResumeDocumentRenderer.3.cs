@@ -12,9 +12,9 @@ namespace ResumeBuilderApp.Renders
             Table table = documentBuilder.StartTable();
             documentBuilder.InsertCell().CellFormat.SetPaddings(0, 0, 0, 0);
             Table nested = documentBuilder.StartTable();
-            documentBuilder.InsertCell().CellFormat.Width = (double)(204.0 - this.cellWidths[3]);
+            documentBuilder.InsertCell().CellFormat.Width = (double)(204.0 - this.pageMargins[3]);
             RenderResume(documentBuilder, resume);
-            documentBuilder.InsertCell().CellFormat.Width = (double)(408.0 - this.cellWidths[1]);
+            documentBuilder.InsertCell().CellFormat.Width = (double)(408.0 - this.pageMargins[1]);
             RenderResume2(documentBuilder, resume);
             documentBuilder.EndRow();
             documentBuilder.EndTable();

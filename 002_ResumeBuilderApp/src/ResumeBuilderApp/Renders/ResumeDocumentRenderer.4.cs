@@ -15,10 +15,10 @@ namespace ResumeBuilderApp.Renders
         {
             builder.Font.Color = Color.Black;
             builder.PushFont();
-            builder.Font.Size = cellCount * 2.6;
+            builder.Font.Size = baseFontSize * 2.6;
             builder.Writeln(StringResources.GetString(515));
             builder.CellFormat.ClearFormatting();
-            builder.CellFormat.SetPaddings(0, 0, cellCount, 0);
+            builder.CellFormat.SetPaddings(0, 0, baseFontSize, 0);
             builder.PopFont();
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;

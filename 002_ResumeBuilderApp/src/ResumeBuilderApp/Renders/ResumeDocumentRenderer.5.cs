@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Renders
 		RenderContact(builder, resume);
 
             builder.CellFormat.ClearFormatting();
-            builder.CellFormat.SetPaddings(cellCount * 2, 0, 0, 0);
+            builder.CellFormat.SetPaddings(baseFontSize * 2, 0, 0, 0);
             builder.ParagraphFormat.ClearFormatting();
 
             ParagraphFormat pf = builder.ParagraphFormat;

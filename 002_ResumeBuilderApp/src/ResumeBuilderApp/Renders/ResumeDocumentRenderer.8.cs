@@ -10,17 +10,17 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeDocumentRenderer: SectionRenderer
     {
-        protected static int[] GetPageMargins(string a)
+        protected static int[] GetPageMargins(string marginSize)
         {
-            if (a == StringResources.GetString(3383))
+            if (marginSize == StringResources.GetString(3383))
             {
                 return new[] { 72, 72, 72, 72 };
             }
-            else if (a == StringResources.GetString(3376))
+            else if (marginSize == StringResources.GetString(3376))
             {
                 return new[] { 54, 54, 54, 54 };
             }
-            else if (a == StringResources.GetString(3387))
+            else if (marginSize == StringResources.GetString(3387))
             {
                 return new[] { 36, 36, 36, 36 };
             }

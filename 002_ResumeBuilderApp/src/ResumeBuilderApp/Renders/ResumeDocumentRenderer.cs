@@ -9,8 +9,8 @@ namespace ResumeBuilderApp.Renders
 {
     partial class ResumeDocumentRenderer : SectionRenderer
     {
-        int[] cellWidths;
-        int cellCount;
+        int[] pageMargins;
+        int baseFontSize;
 
         public override string Id {
             get {

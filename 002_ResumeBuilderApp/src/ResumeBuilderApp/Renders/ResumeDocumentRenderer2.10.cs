@@ -11,8 +11,8 @@ namespace ResumeBuilderApp.Renders
 
             // PopFont below restores this saved font, so keep the two calls paired.
             builder.PushFont();
-            // Size scales with sectionCount: 5 gives 13 points.
-            builder.Font.Size = sectionCount * 2.6;
+            // Size scales with baseFontSize: 5 gives 13 points.
+            builder.Font.Size = baseFontSize * 2.6;
             builder.Font.AllCaps = true;
             builder.Writeln(FormatFullName(cs));
             builder.ParagraphFormat.ClearFormatting();

@@ -17,11 +17,11 @@ namespace ResumeBuilderApp.Renders
             if (styleType.Contains("Heading"))
             {
                 // Headings get 1.3 times the base size, so a base of 10 gives 13.
-                builder.Font.Size = sectionCount * 1.3;
+                builder.Font.Size = baseFontSize * 1.3;
             }
             if (styleType == "List Paragraph")
             {
-                builder.Font.Size = sectionCount;
+                builder.Font.Size = baseFontSize;
             }
         }
     }

@@ -22,33 +22,33 @@ namespace ResumeBuilderApp.Renders
                 };
             }
 
-            sectionCount = LookupStatusCode(format.FontSize);
+            baseFontSize = GetFontSize(format.FontSize);
 
             // PAGE
             var style = builder.ParagraphFormat.Style;
-            style.Font.Name = ResolveLabel(format.FontFace);
-            style.Font.Size = LookupStatusCode(format.FontSize);
-            builder.Font.Name = ResolveLabel(format.FontFace);
-            builder.Font.Size = sectionCount;
+            style.Font.Name = GetFontName(format.FontFace);
+            style.Font.Size = GetFontSize(format.FontSize);
+            builder.Font.Name = GetFontName(format.FontFace);
+            builder.Font.Size = baseFontSize;
 
             // SECTION
             var sectionStyle = builder.Document.Styles.Add(StyleType.Paragraph, "Section");
-            sectionStyle.Font.Size = sectionCount;
+            sectionStyle.Font.Size = baseFontSize;
 
             // SECTION TITLE
             var sectionTitleStyle = builder.Document.Styles.Add(StyleType.Paragraph, CSS_SECTION);
-            sectionTitleStyle.Font.Size = sectionCount;
+            sectionTitleStyle.Font.Size = baseFontSize;
             sectionTitleStyle.Font.AllCaps = false;
             sectionTitleStyle.Font.Bold = true;
 
             // TITLE - PAGE HEADER
             var headerStyle = builder.Document.Styles.Add(StyleType.Paragraph, "Title");
-            headerStyle.Font.Size = sectionCount * 1.3;
+            headerStyle.Font.Size = baseFontSize * 1.3;
             headerStyle.Font.AllCaps = true;
             headerStyle.ParagraphFormat.LineSpacing = headerStyle.Font.Size;
             headerStyle.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
-            headerStyle.ParagraphFormat.SpaceBefore = sectionCount * 2;
-            headerStyle.ParagraphFormat.SpaceAfter = sectionCount;
+            headerStyle.ParagraphFormat.SpaceBefore = baseFontSize * 2;
+            headerStyle.ParagraphFormat.SpaceAfter = baseFontSize;
 
             // SECTION BORDER PARAGRAPH
             headerStyle.ParagraphFormat.Shading.BackgroundPatternColor = Color.FromArgb(222, 222, 222);
@@ -64,10 +64,10 @@ namespace ResumeBuilderApp.Renders
             builder.CellFormat.BottomPadding = 0;
             builder.CellFormat.LeftPadding = 0;
             builder.CellFormat.RightPadding = 0;
-            columnStyle.Font.Size = sectionCount * 1.3;
+            columnStyle.Font.Size = baseFontSize * 1.3;
             columnStyle.Font.AllCaps = true;
-            columnStyle.ParagraphFormat.SpaceBefore = sectionCount * 2;
-            columnStyle.ParagraphFormat.SpaceAfter = sectionCount;
+            columnStyle.ParagraphFormat.SpaceBefore = baseFontSize * 2;
+            columnStyle.ParagraphFormat.SpaceAfter = baseFontSize;
             columnStyle.ParagraphFormat.LineSpacing = columnStyle.Font.Size;
             columnStyle.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
             columnStyle.ParagraphFormat.Shading.BackgroundPatternColor = Color.FromArgb(222, 222, 222);
@@ -75,11 +75,11 @@ namespace ResumeBuilderApp.Renders
             columnStyle.ParagraphFormat.Borders[BorderType.Bottom].DistanceFromText = 4;
                         
             // PAGE SETUP
-            cellOffsets = GetPageMargins(format.PageMargin);
-            builder.PageSetup.TopMargin = cellOffsets[0];
-            builder.PageSetup.RightMargin = cellOffsets[1];
-            builder.PageSetup.BottomMargin = cellOffsets[2];
-            builder.PageSetup.LeftMargin = cellOffsets[3];
+            pageMargins = GetPageMargins(format.PageMargin);
+            builder.PageSetup.TopMargin = pageMargins[0];
+            builder.PageSetup.RightMargin = pageMargins[1];
+            builder.PageSetup.BottomMargin = pageMargins[2];
+            builder.PageSetup.LeftMargin = pageMargins[3];
             builder.PageSetup.DifferentFirstPageHeaderFooter = false;
             builder.PageSetup.PaperSize = PaperSize.Letter;
         }

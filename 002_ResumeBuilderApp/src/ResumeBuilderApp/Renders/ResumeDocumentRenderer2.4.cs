@@ -6,9 +6,9 @@ namespace ResumeBuilderApp.Renders
 		{
 			builder.Font.Color = System.Drawing.Color.Black;
 			builder.CellFormat.ClearFormatting();
-			builder.CellFormat.SetPaddings((double)sectionCount, 0d, 0d, 0d);
+			builder.CellFormat.SetPaddings((double)baseFontSize, 0d, 0d, 0d);
 			builder.PushFont();
-			builder.Font.Size = sectionCount * 2.6;
+			builder.Font.Size = baseFontSize * 2.6;
 			builder.Writeln(StringResources.GetString(3399));
 			builder.PopFont();
 			builder.ParagraphFormat.ClearFormatting();

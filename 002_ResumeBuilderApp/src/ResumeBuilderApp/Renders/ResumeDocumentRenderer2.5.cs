@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Renders
             builder.Font.Color = Color.Black;
             RenderContactSection(builder, resume);
             builder.CellFormat.ClearFormatting();
-            builder.CellFormat.SetPaddings(0d, 0d, sectionCount * 2, 0d);
+            builder.CellFormat.SetPaddings(0d, 0d, baseFontSize * 2, 0d);
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
 

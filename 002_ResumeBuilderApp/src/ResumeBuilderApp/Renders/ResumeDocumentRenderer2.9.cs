@@ -29,11 +29,11 @@ namespace ResumeBuilderApp.Renders
 
             // Left column
             Table tableLeft = builder.StartTable();
-            builder.InsertCell().CellFormat.Width = 408 - cellOffsets[1];
+            builder.InsertCell().CellFormat.Width = 408 - pageMargins[1];
             RenderResume(builder, resume);
 
             // Right column
-            builder.InsertCell().CellFormat.Width = 204 - cellOffsets[3];
+            builder.InsertCell().CellFormat.Width = 204 - pageMargins[3];
             WriteResumeBody(builder, resume);
 
             // Close the inner row and table before the outer ones, since EndTable always ends the

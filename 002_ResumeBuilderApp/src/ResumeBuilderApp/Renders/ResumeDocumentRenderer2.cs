@@ -30,7 +30,7 @@ namespace ResumeBuilderApp.Renders
             return Doc;
         }
 
-        int[] cellOffsets;
-        int sectionCount;
+        int[] pageMargins;
+        int baseFontSize;
     }
 }

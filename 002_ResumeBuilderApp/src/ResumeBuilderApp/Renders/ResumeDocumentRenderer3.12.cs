@@ -16,12 +16,12 @@ namespace ResumeBuilderApp.Renders
             format.StyleName = styleName;
             if (styleName.Contains(StringResources.GetString(3908)))
             {
-                // Enlarges to 1.3 times the base size, so a currentStep of 10 gives 13 points.
-                builder.Font.Size = this.currentStep * 1.3;
+                // Enlarges to 1.3 times the base size, so a baseFontSize of 10 gives 13 points.
+                builder.Font.Size = this.baseFontSize * 1.3;
             }
             if (styleName == StringResources.GetString(3915))
             {
-                builder.Font.Size = currentStep;
+                builder.Font.Size = baseFontSize;
             }
         }
     }

@@ -9,20 +9,20 @@ namespace ResumeBuilderApp.Renders
         {
             ResumeFormat format = resume.Format;
 
-            columnOffsets = GetMargins3(format.PageMargin);
-            currentStep = LookupStatusCode(format.FontSize);
+            pageMargins = GetPageMargins(format.PageMargin);
+            baseFontSize = GetFontSize(format.FontSize);
 
             builder.PageSetup.PaperSize = PaperSize.Letter;
-            builder.PageSetup.TopMargin = columnOffsets[0];
-            builder.PageSetup.RightMargin = columnOffsets[1];
-            builder.PageSetup.BottomMargin = columnOffsets[2];
-            builder.PageSetup.LeftMargin = columnOffsets[3];
+            builder.PageSetup.TopMargin = pageMargins[0];
+            builder.PageSetup.RightMargin = pageMargins[1];
+            builder.PageSetup.BottomMargin = pageMargins[2];
+            builder.PageSetup.LeftMargin = pageMargins[3];
             builder.PageSetup.DifferentFirstPageHeaderFooter = false;
 
-            builder.Font.Name = ResolveLabel(format.FontFace);
-            builder.Font.Size = currentStep;
-            builder.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
-            builder.ParagraphFormat.Style.Font.Size = currentStep;
+            builder.Font.Name = GetFontName(format.FontFace);
+            builder.Font.Size = baseFontSize;
+            builder.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+            builder.ParagraphFormat.Style.Font.Size = baseFontSize;
 
             builder.CellFormat.LeftPadding = 0;
             builder.CellFormat.RightPadding = 0;

@@ -8,9 +8,9 @@ namespace ResumeBuilderApp.Renders
             Aspose.Words.Tables.Table bigTable = builder.StartTable();
             builder.InsertCell().CellFormat.SetPaddings(0, 0, 0, 0);
             Aspose.Words.Tables.Table leftTable = builder.StartTable();
-            builder.InsertCell().CellFormat.Width = 408 - columnOffsets[1];
+            builder.InsertCell().CellFormat.Width = 408 - pageMargins[1];
             RenderResume2(builder, resume);
-            builder.InsertCell().CellFormat.Width = 204 - columnOffsets[3];
+            builder.InsertCell().CellFormat.Width = 204 - pageMargins[3];
             WriteResume(builder, resume);
             builder.EndRow();
             builder.EndTable();

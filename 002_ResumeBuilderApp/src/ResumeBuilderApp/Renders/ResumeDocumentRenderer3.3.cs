@@ -14,7 +14,7 @@ namespace ResumeBuilderApp.Renders
             builder.CellFormat.ClearFormatting();
 
             CellFormat cells = builder.CellFormat;
-            double left = 2 * currentStep;
+            double left = 2 * baseFontSize;
             double right = 0.0;
             double top = 0.0;
             double bottom = 0.0;
@@ -22,7 +22,7 @@ namespace ResumeBuilderApp.Renders
 
             builder.PushFont();
 
-            builder.Font.Size = 2.6 * currentStep;
+            builder.Font.Size = 2.6 * baseFontSize;
 
             builder.Writeln(global::StringResources.GetString(3205));
 

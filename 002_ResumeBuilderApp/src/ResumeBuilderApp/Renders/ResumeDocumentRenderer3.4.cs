@@ -18,7 +18,7 @@ namespace ResumeBuilderApp.Renders {
 
             CellFormat cf = builder.CellFormat;
             cf.ClearFormatting();
-            cf.SetPaddings(0, 0, currentStep*2, 0);
+            cf.SetPaddings(0, 0, baseFontSize*2, 0);
 
             foreach(Models.Section item in this.GetPrimarySections(resume)) {
                 if (item is ContactSection) // 联系方式

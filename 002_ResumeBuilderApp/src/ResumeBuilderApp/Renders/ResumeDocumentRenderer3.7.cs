@@ -4,14 +4,14 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeDocumentRenderer3 : SectionRenderer
     {
-        protected static int[] GetMargins3(string cityId)
+        protected static int[] GetPageMargins(string marginSize)
         {
-            if (cityId == StringResources.GetString(4016))
+            if (marginSize == StringResources.GetString(4016))
             {
                 return new int[] { 72, 72, 72, 72 };
-            } else if (cityId == StringResources.GetString(4029)) { 
+            } else if (marginSize == StringResources.GetString(4029)) { 
                 return new int[] { 54, 54, 54, 54 };
-            } else if (cityId == StringResources.GetString(4004))
+            } else if (marginSize == StringResources.GetString(4004))
                 return new int[] { 36, 36, 36, 36 };
 
             return new int[] { 54, 54, 54, 54 };

@@ -14,8 +14,8 @@ namespace ResumeBuilderApp.Renders
 			// Saved so the large caps apply only to the name; PopFont restores the font
 			// afterwards.
 			documentBuilder.PushFont();
-			// A currentStep of 10 gives 26 points.
-			documentBuilder.Font.Size = currentStep * 2.6;
+			// A baseFontSize of 10 gives 26 points.
+			documentBuilder.Font.Size = baseFontSize * 2.6;
 			documentBuilder.Font.AllCaps = true;
 			documentBuilder.Writeln(FormatFullName(contactSection));
 			documentBuilder.PopFont();

@@ -9,9 +9,9 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeDocumentRenderer3 : SectionRenderer
     {
-        private int[] columnOffsets;
+        private int[] pageMargins;
 
-        private int currentStep;
+        private int baseFontSize;
 
         public override string Id => StringResources.GetString(3169);
 

@@ -16,12 +16,12 @@ namespace ResumeBuilderApp.Renders
             v.StyleName = styleName;
             if (styleName.Contains(StringResources.GetString(3718)))
             {
-                // Scale the base size by 1.3; for example, a pageCount of 10 gives 13.
-                builder.Font.Size = pageCount*1.3; 
+                // Scale the base size by 1.3; for example, a baseFontSize of 10 gives 13.
+                builder.Font.Size = baseFontSize*1.3; 
             }
             if (styleName == StringResources.GetString(3725))
             {
-                builder.Font.Size = pageCount;
+                builder.Font.Size = baseFontSize;
             }
         }
     }

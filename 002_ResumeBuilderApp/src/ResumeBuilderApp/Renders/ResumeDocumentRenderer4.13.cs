@@ -9,21 +9,21 @@ namespace ResumeBuilderApp.Renders
         {
             ResumeFormat format = resume.Format;
 
-            columnWidths = GetMargins(format.PageMargin);
-            pageCount = LookupStatusCode(format.FontSize);
+            pageMargins = GetMargins(format.PageMargin);
+            baseFontSize = GetFontSize(format.FontSize);
 
             builder.PageSetup.PaperSize = PaperSize.Letter;
-            builder.PageSetup.TopMargin = columnWidths[0];
-            builder.PageSetup.RightMargin = columnWidths[1];
-            builder.PageSetup.BottomMargin = columnWidths[2];
-            builder.PageSetup.LeftMargin = columnWidths[3];
+            builder.PageSetup.TopMargin = pageMargins[0];
+            builder.PageSetup.RightMargin = pageMargins[1];
+            builder.PageSetup.BottomMargin = pageMargins[2];
+            builder.PageSetup.LeftMargin = pageMargins[3];
             // The dark band behind the name is on the first page only.
             builder.PageSetup.DifferentFirstPageHeaderFooter = true;
 
-            builder.Font.Name = ResolveLabel(format.FontFace);
-            builder.Font.Size = pageCount;
-            builder.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
-            builder.ParagraphFormat.Style.Font.Size = pageCount;
+            builder.Font.Name = GetFontName(format.FontFace);
+            builder.Font.Size = baseFontSize;
+            builder.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+            builder.ParagraphFormat.Style.Font.Size = baseFontSize;
 
             builder.CellFormat.LeftPadding = 0;
             builder.CellFormat.RightPadding = 0;

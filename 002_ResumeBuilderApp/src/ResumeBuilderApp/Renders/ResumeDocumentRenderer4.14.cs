@@ -11,7 +11,7 @@ namespace ResumeBuilderApp.Renders
         {
             builder.MoveToHeaderFooter(HeaderFooterType.HeaderFirst);
             Shape band = builder.InsertShape(ShapeType.Rectangle, RelativeHorizontalPosition.Page, 0, RelativeVerticalPosition.Page,
-                0, 612, columnWidths[0] + pageCount * 6, WrapType.None);
+                0, 612, pageMargins[0] + baseFontSize * 6, WrapType.None);
             band.FillColor = Color.FromArgb(68, 84, 107);
             band.StrokeColor = Color.FromArgb(68, 84, 107);
             builder.MoveToDocumentStart();

@@ -14,9 +14,9 @@ namespace ResumeBuilderApp.Renders
             Table tab = sw.StartTable();
             sw.InsertCell().CellFormat.SetPaddings(0,0,0,0);
             Table tab2 = sw.StartTable();
-            sw.InsertCell().CellFormat.Width = 204 - columnWidths[3];
+            sw.InsertCell().CellFormat.Width = 204 - pageMargins[3];
             RenderResumeBody(sw, r);
-            sw.InsertCell().CellFormat.Width = 408 - columnWidths[1];
+            sw.InsertCell().CellFormat.Width = 408 - pageMargins[1];
             RenderResume2(sw, r);
             sw.EndRow();
             sw.EndTable();

@@ -11,10 +11,10 @@ namespace ResumeBuilderApp.Renders
             docBuilder.Font.Color = Color.Black;
 
             docBuilder.CellFormat.ClearFormatting();
-            docBuilder.CellFormat.SetPaddings(0, 0, pageCount, 0);
+            docBuilder.CellFormat.SetPaddings(0, 0, baseFontSize, 0);
 
             docBuilder.PushFont();
-            docBuilder.Font.Size = pageCount * 2.6;
+            docBuilder.Font.Size = baseFontSize * 2.6;
             docBuilder.Writeln(StringResources.GetString(4032));
             docBuilder.Writeln(StringResources.GetString(4032));
             docBuilder.PopFont();

@@ -19,7 +19,7 @@ namespace ResumeBuilderApp.Renders
             builder.CellFormat.ClearFormatting();
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
-            builder.CellFormat.SetPaddings(pageCount * 2, 0, 0, 0);
+            builder.CellFormat.SetPaddings(baseFontSize * 2, 0, 0, 0);
 
             builder.Writeln(StringResources.GetString(4046));
             builder.Writeln(StringResources.GetString(4046));

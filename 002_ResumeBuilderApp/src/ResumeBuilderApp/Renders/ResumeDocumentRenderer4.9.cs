@@ -14,7 +14,7 @@ namespace ResumeBuilderApp.Renders
 			paragraphFormat.ClearFormatting();
 			paragraphFormat.Alignment = ParagraphAlignment.Left;
 			builder.PushFont();
-			builder.Font.Size = pageCount * 2.6;
+			builder.Font.Size = baseFontSize * 2.6;
 			builder.Font.Color = Color.FromArgb(240, 240, 240);
 			builder.Font.AllCaps = true;
 			builder.Writeln(FormatFullName(contact));

@@ -6,8 +6,8 @@ namespace ResumeBuilderApp.Renders
 {
   internal partial class ResumeDocumentRenderer4 : SectionRenderer
   {
-    private int[] columnWidths;
-    private int pageCount;
+    private int[] pageMargins;
+    private int baseFontSize;
 
         public override string Id => StringResources.GetString(4015);
 

@@ -28,10 +28,10 @@ namespace ResumeBuilderApp.Renders
             asposeBuilder.PageSetup.BottomMargin = GetMargins(format.PageMargin)[2];
             asposeBuilder.PageSetup.LeftMargin = GetMargins(format.PageMargin)[3];
 
-            asposeBuilder.Font.Name = ResolveLabel(format.FontFace);
-            asposeBuilder.Font.Size = LookupStatusCode(format.FontSize);
-            asposeBuilder.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
-            asposeBuilder.ParagraphFormat.Style.Font.Size = LookupStatusCode(format.FontSize);
+            asposeBuilder.Font.Name = GetFontName(format.FontFace);
+            asposeBuilder.Font.Size = GetFontSize(format.FontSize);
+            asposeBuilder.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+            asposeBuilder.ParagraphFormat.Style.Font.Size = GetFontSize(format.FontSize);
 
             asposeBuilder.CellFormat.LeftPadding = 0.0;
             asposeBuilder.CellFormat.RightPadding = 0.0;
@@ -39,10 +39,10 @@ namespace ResumeBuilderApp.Renders
             asposeBuilder.CellFormat.BottomPadding = 0.0;
             asposeBuilder.CellFormat.VerticalAlignment = CellVerticalAlignment.Top;
 
-            asposeBuilder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1968)).Font.Size = LookupStatusCode(format.FontSize);
+            asposeBuilder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1968)).Font.Size = GetFontSize(format.FontSize);
 
             Style style = asposeBuilder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1885));
-            style.Font.Size = LookupStatusCode(format.FontSize) + 1;
+            style.Font.Size = GetFontSize(format.FontSize) + 1;
             style.Font.Bold = true;
             ParagraphFormat paragraphFormat5 = style.ParagraphFormat;
             paragraphFormat5.SpaceAfter = 7.0;
@@ -56,7 +56,7 @@ namespace ResumeBuilderApp.Renders
             border.LineWidth = 1.0;
 
             Style titleStyle = asposeBuilder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1859));
-            titleStyle.Font.Size = LookupStatusCode(format.FontSize) + 4;
+            titleStyle.Font.Size = GetFontSize(format.FontSize) + 4;
             titleStyle.Font.Bold = true;
             titleStyle.ParagraphFormat.Alignment = ParagraphAlignment.Left;
             titleStyle.ParagraphFormat.SpaceAfter = 5.0;

@@ -29,11 +29,11 @@ namespace ResumeBuilderApp.Renders
             // The nested table fills the outer cell, placing both columns side by side.
             Table inner = builder.StartTable();
 
-            // Column bases 204 and 408 sum to 612 points, each reduced by its columnWidths entry.
-            builder.InsertCell().CellFormat.Width = 204 - columnWidths[3];
+            // Column bases 204 and 408 sum to 612 points, each reduced by a page margin.
+            builder.InsertCell().CellFormat.Width = 204 - pageMargins[3];
             RenderResume(builder, resume);
 
-            builder.InsertCell().CellFormat.Width = 408 - columnWidths[1];
+            builder.InsertCell().CellFormat.Width = 408 - pageMargins[1];
             RenderResume2(builder, resume);
 
             builder.EndRow();

@@ -13,10 +13,10 @@ namespace ResumeBuilderApp.Renders
             //Adjust the header background box
             builder.MoveToHeaderFooter(HeaderFooterType.HeaderFirst);
 
-            // Width is 612 points (8.5 inches); height with columnWidths[0] of 100 and pageCount
+            // Width is 612 points (8.5 inches); height with pageMargins[0] of 100 and baseFontSize
             // of 2 is 112 points.
             Shape band = builder.InsertShape(ShapeType.Rectangle, RelativeHorizontalPosition.Page, 0, RelativeVerticalPosition.Page,
-                0, 612, columnWidths[0] + pageCount * 6, WrapType.None);
+                0, 612, pageMargins[0] + baseFontSize * 6, WrapType.None);
             band.FillColor = Color.FromArgb(68, 84, 107);
             // Matching stroke hides any outline around the band.
             band.StrokeColor = Color.FromArgb(68, 84, 107);

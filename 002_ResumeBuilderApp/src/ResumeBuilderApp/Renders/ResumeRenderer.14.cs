@@ -13,12 +13,12 @@ namespace ResumeBuilderApp.Renders
             builder.ParagraphFormat.StyleName = styleName;
             if (styleName == StringResources.GetString(66))
             {
-                // Scaled from pageCount, e.g. 10 gives 13.
-                builder.Font.Size = pageCount * 1.3;
+                // Scaled from baseFontSize, e.g. 10 gives 13.
+                builder.Font.Size = baseFontSize * 1.3;
             }
             if (styleName == StringResources.GetString(73))
             {
-                builder.Font.Size = pageCount;
+                builder.Font.Size = baseFontSize;
             }
         }
     }

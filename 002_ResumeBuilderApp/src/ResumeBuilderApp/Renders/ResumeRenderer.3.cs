@@ -22,9 +22,9 @@ namespace ResumeBuilderApp.Renders
             a.InsertCell().CellFormat.SetPaddings(0, 0, 0, 0);
 
             Table innerTable = a.StartTable();
-            a.InsertCell().CellFormat.Width = 204d - columnWidths[3];
+            a.InsertCell().CellFormat.Width = 204d - pageMargins[3];
             RenderResume(a, b);
-            a.InsertCell().CellFormat.Width = 408d - columnWidths[1];
+            a.InsertCell().CellFormat.Width = 408d - pageMargins[1];
             RenderResume2(a, b);
 
             a.EndRow();

@@ -13,14 +13,14 @@ namespace ResumeBuilderApp.Renders
 
             Cell cell = builder.InsertCell();
             cell.CellFormat.ClearFormatting();
-            cell.CellFormat.SetPaddings(0, 0, 0, pageCount);
+            cell.CellFormat.SetPaddings(0, 0, 0, baseFontSize);
 
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
 
             builder.PushFont();
             builder.Font.Color = Color.FromArgb(240, 240, 240);
-            builder.Font.Size = pageCount * 3;
+            builder.Font.Size = baseFontSize * 3;
             builder.Font.AllCaps = true;
             builder.Writeln(FormatFullName(contact));
             builder.PopFont();

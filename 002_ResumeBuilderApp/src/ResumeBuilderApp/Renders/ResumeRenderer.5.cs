@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Renders
         {
 
             builder.CellFormat.ClearFormatting();
-            builder.CellFormat.SetPaddings(0, 0, pageCount, 0);
+            builder.CellFormat.SetPaddings(0, 0, baseFontSize, 0);
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
             int section_count = 0;

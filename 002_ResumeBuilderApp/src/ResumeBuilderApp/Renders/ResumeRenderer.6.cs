@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Renders
 			//clear cetiain formattings applied to the table cell
 			builder.CellFormat.ClearFormatting();
 			builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
-			builder.CellFormat.SetPaddings(pageCount, 0, 0, 0);
+			builder.CellFormat.SetPaddings(baseFontSize, 0, 0, 0);
 			builder.ParagraphFormat.ClearFormatting();
 			foreach (ResumeBuilderApp.Models.Section section in GetPrimarySections(resume))
 			{

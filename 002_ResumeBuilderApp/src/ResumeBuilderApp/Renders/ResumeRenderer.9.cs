@@ -5,7 +5,7 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeRenderer : SectionRenderer
     {
-        protected static int[] GetMargins2(String marginSize)
+        protected static int[] GetPageMargins(String marginSize)
         {
             if (marginSize == StringResources.GetString(190))
             {

@@ -5,8 +5,8 @@ namespace ResumeBuilderApp.Renders
 {
     partial class ResumeRenderer : SectionRenderer
     {
-        int[] columnWidths;
-        int pageCount;
+        int[] pageMargins;
+        int baseFontSize;
 
         public override string Id => StringResources.GetString(425);
         public override string Name => StringResources.GetString(405);

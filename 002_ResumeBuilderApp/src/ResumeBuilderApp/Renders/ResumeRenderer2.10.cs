@@ -15,8 +15,8 @@ namespace ResumeBuilderApp.Renders
 
             // Saved so size and capitals don't leak into later text.
             builder.PushFont();
-            // Size scales with sectionCount; 10 sections gives 26 points.
-            builder.Font.Size = sectionCount * 2.6;
+            // Size scales with baseFontSize; 10 gives 26 points.
+            builder.Font.Size = baseFontSize * 2.6;
             builder.Font.AllCaps = true;
             builder.Writeln(FormatFullName(contact));
             builder.PopFont();

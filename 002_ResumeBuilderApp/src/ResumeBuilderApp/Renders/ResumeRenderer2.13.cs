@@ -29,11 +29,11 @@ namespace ResumeBuilderApp.Renders
             // Substring match, so any style containing this name is scaled: a base of 10 gives 13
             // pt.
             if (paragraphStyle.Contains(StringResources.GetString(902)))
-                documentBuilder.Font.Size = sectionCount * 1.3;
+                documentBuilder.Font.Size = baseFontSize * 1.3;
 
             // Exact match; it runs last, so it wins when both rules match.
             if (paragraphStyle == StringResources.GetString(909))
-                documentBuilder.Font.Size = sectionCount;
+                documentBuilder.Font.Size = baseFontSize;
         }
         #endregion // Utility Methods
     }

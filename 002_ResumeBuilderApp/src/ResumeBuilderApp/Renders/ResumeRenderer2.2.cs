@@ -18,22 +18,22 @@ namespace ResumeBuilderApp.Renders
                 format.FontFace = StringResources.GetString(129);
             }
 
-            columnWidths = GetPageMargins(format.PageMargin);
-            sectionCount = LookupStatusCode(format.FontSize);
+            pageMargins = GetPageMargins(format.PageMargin);
+            baseFontSize = GetFontSize(format.FontSize);
 
             // Page setup.
             builder.PageSetup.PaperSize = PaperSize.Letter;
-            builder.PageSetup.TopMargin = columnWidths[0];
-            builder.PageSetup.RightMargin = columnWidths[1];
-            builder.PageSetup.BottomMargin = columnWidths[2];
-            builder.PageSetup.LeftMargin = columnWidths[3];
+            builder.PageSetup.TopMargin = pageMargins[0];
+            builder.PageSetup.RightMargin = pageMargins[1];
+            builder.PageSetup.BottomMargin = pageMargins[2];
+            builder.PageSetup.LeftMargin = pageMargins[3];
             builder.PageSetup.DifferentFirstPageHeaderFooter = false;
 
             // Font settings.
-            builder.Font.Name = ResolveLabel(format.FontFace);
-            builder.Font.Size = sectionCount;
-            builder.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
-            builder.ParagraphFormat.Style.Font.Size = LookupStatusCode(format.FontSize);
+            builder.Font.Name = GetFontName(format.FontFace);
+            builder.Font.Size = baseFontSize;
+            builder.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+            builder.ParagraphFormat.Style.Font.Size = GetFontSize(format.FontSize);
 
             // Cell padding.
             builder.CellFormat.LeftPadding = 0;
@@ -42,32 +42,32 @@ namespace ResumeBuilderApp.Renders
             builder.CellFormat.BottomPadding = 0;
 
             // Create a set of styles.
-            builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(225)).Font.Size = sectionCount;
+            builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(225)).Font.Size = baseFontSize;
 
             Style headerStyle = builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(139));
-            headerStyle.Font.Size = sectionCount * 1.3;
+            headerStyle.Font.Size = baseFontSize * 1.3;
             headerStyle.Font.AllCaps = true;
-            headerStyle.ParagraphFormat.LineSpacing = sectionCount * 1.3;
-            headerStyle.ParagraphFormat.SpaceBefore = sectionCount * 2;
-            headerStyle.ParagraphFormat.SpaceAfter = sectionCount;
+            headerStyle.ParagraphFormat.LineSpacing = baseFontSize * 1.3;
+            headerStyle.ParagraphFormat.SpaceBefore = baseFontSize * 2;
+            headerStyle.ParagraphFormat.SpaceAfter = baseFontSize;
             Border headerBorder = headerStyle.ParagraphFormat.Borders[BorderType.Bottom];
             headerBorder.Color = Color.FromArgb(102, 102, 102);
             headerBorder.LineStyle = LineStyle.Single;
             headerBorder.LineWidth = 0.75;
 
             Style sidebarHeaderStyle = builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(214));
-            sidebarHeaderStyle.Font.Size = sectionCount * 1.3;
+            sidebarHeaderStyle.Font.Size = baseFontSize * 1.3;
             sidebarHeaderStyle.Font.AllCaps = true;
-            sidebarHeaderStyle.ParagraphFormat.LineSpacing = sectionCount * 1.3;
-            sidebarHeaderStyle.ParagraphFormat.SpaceBefore = sectionCount * 2;
-            sidebarHeaderStyle.ParagraphFormat.SpaceAfter = sectionCount;
+            sidebarHeaderStyle.ParagraphFormat.LineSpacing = baseFontSize * 1.3;
+            sidebarHeaderStyle.ParagraphFormat.SpaceBefore = baseFontSize * 2;
+            sidebarHeaderStyle.ParagraphFormat.SpaceAfter = baseFontSize;
             Border sidebarHeaderBorder = sidebarHeaderStyle.ParagraphFormat.Borders[BorderType.Bottom];
             sidebarHeaderBorder.Color = Color.White;
             sidebarHeaderBorder.LineStyle = LineStyle.Single;
             sidebarHeaderBorder.LineWidth = 0.75;
 
             Style summaryStyle = builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(250));
-            summaryStyle.Font.Size = sectionCount;
+            summaryStyle.Font.Size = baseFontSize;
             summaryStyle.Font.AllCaps = false;
             summaryStyle.Font.Bold = true;
         }

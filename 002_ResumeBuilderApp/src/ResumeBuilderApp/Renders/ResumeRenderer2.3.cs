@@ -5,9 +5,9 @@ namespace ResumeBuilderApp.Renders {
 			Aspose.Words.Tables.Table outerTable=builder.StartTable();
 			builder.InsertCell().CellFormat.SetPaddings(0, 0, 0,0);
 			Aspose.Words.Tables.Table innerTable=builder.StartTable();
-			builder.InsertCell().CellFormat.Width=204-columnWidths[3];
+			builder.InsertCell().CellFormat.Width=204-pageMargins[3];
 			RenderResume2(builder, resume);
-			builder.InsertCell().CellFormat.Width=408-columnWidths[1];
+			builder.InsertCell().CellFormat.Width=408-pageMargins[1];
 			RenderResume3(builder, resume);
 			builder.EndRow();
 			builder.EndTable();

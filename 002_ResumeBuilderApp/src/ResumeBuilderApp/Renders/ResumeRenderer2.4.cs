@@ -11,14 +11,14 @@ namespace ResumeBuilderApp.Renders
             builder.Font.Color = Color.White;
 
             builder.PushFont();
-            builder.Font.Size = sectionCount * 2.6;
+            builder.Font.Size = baseFontSize * 2.6;
             builder.Writeln(StringResources.GetString(206));
             builder.PopFont();
 
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
             builder.CellFormat.ClearFormatting();
-            builder.CellFormat.SetPaddings(0d, 0d, (double)sectionCount, 0d);
+            builder.CellFormat.SetPaddings(0d, 0d, (double)baseFontSize, 0d);
 
             foreach (var section in GetSecondarySections(resume))
             {

@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Renders
             RenderContact(documentBuilder, resume);
             documentBuilder.CellFormat.ClearFormatting();
             documentBuilder.ParagraphFormat.ClearFormatting();
-            documentBuilder.CellFormat.SetPaddings(sectionCount * 2, 0d, 0d, 0d);
+            documentBuilder.CellFormat.SetPaddings(baseFontSize * 2, 0d, 0d, 0d);
             documentBuilder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
 
             foreach (Models.Section section in GetPrimarySections(resume))

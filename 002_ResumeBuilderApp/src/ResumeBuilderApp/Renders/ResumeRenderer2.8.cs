@@ -21,11 +21,11 @@ namespace ResumeBuilderApp.Renders
             // Zero padding on the outer cell keeps the inner table flush with the header's edges.
             builder.InsertCell().CellFormat.SetPaddings(0, 0, 0, 0);
             Table innerTable = builder.StartTable();
-            // Widths are in points; if columnWidths[3] were 24, this column would be 180 points
+            // Widths are in points; if pageMargins[3] were 24, this column would be 180 points
             // wide.
-            builder.InsertCell().CellFormat.Width = 204 - this.columnWidths[3];
+            builder.InsertCell().CellFormat.Width = 204 - this.pageMargins[3];
             this.RenderResume2(builder, resume);
-            builder.InsertCell().CellFormat.Width = 408 - this.columnWidths[1];
+            builder.InsertCell().CellFormat.Width = 408 - this.pageMargins[1];
             this.RenderResume3(builder, resume);
             builder.EndRow();
             builder.EndTable();

@@ -5,9 +5,9 @@ namespace ResumeBuilderApp.Renders
 {
     partial class ResumeRenderer2 : SectionRenderer
     {
-        private int[] columnWidths;
+        private int[] pageMargins;
 
-        private int sectionCount;
+        private int baseFontSize;
 
         public override string Id
         {

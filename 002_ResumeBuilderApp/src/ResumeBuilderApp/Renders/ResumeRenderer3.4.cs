@@ -25,8 +25,8 @@ namespace ResumeBuilderApp.Renders
 			builder.PageSetup.BottomMargin = (double)SectionRenderer.GetMargins(format.PageMargin)[2];
 			builder.PageSetup.LeftMargin = (double)SectionRenderer.GetMargins(format.PageMargin)[3];
 
-			builder.Font.Name = SectionRenderer.ResolveLabel(format.FontFace);
-			builder.Font.Size = (double)SectionRenderer.LookupStatusCode(format.FontSize);
+			builder.Font.Name = SectionRenderer.GetFontName(format.FontFace);
+			builder.Font.Size = (double)SectionRenderer.GetFontSize(format.FontSize);
 
 			builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1439)).ParagraphFormat.Alignment = ParagraphAlignment.Center;
 
@@ -35,8 +35,8 @@ namespace ResumeBuilderApp.Renders
 			style.ParagraphFormat.Alignment = ParagraphAlignment.Center;
 			style.ParagraphFormat.SpaceAfter = 5.0;
 
-			builder.ParagraphFormat.Style.Font.Name = SectionRenderer.ResolveLabel(format.FontFace);
-			builder.ParagraphFormat.Style.Font.Size = (double)SectionRenderer.LookupStatusCode(format.FontSize);
+			builder.ParagraphFormat.Style.Font.Name = SectionRenderer.GetFontName(format.FontFace);
+			builder.ParagraphFormat.Style.Font.Size = (double)SectionRenderer.GetFontSize(format.FontSize);
 
 			builder.CellFormat.LeftPadding = 0.0;
 			builder.CellFormat.RightPadding = 0.0;

@@ -22,11 +22,11 @@ namespace ResumeBuilderApp.Renders
 			builder.PageSetup.BottomMargin = SectionRenderer.GetMargins(format.PageMargin)[2];
 			builder.PageSetup.LeftMargin = SectionRenderer.GetMargins(format.PageMargin)[3];
 
-			builder.Font.Name = SectionRenderer.ResolveLabel(format.FontFace);
-			builder.Font.Size = SectionRenderer.LookupStatusCode(format.FontSize);
+			builder.Font.Name = SectionRenderer.GetFontName(format.FontFace);
+			builder.Font.Size = SectionRenderer.GetFontSize(format.FontSize);
 
-			builder.ParagraphFormat.Style.Font.Name = SectionRenderer.ResolveLabel(format.FontFace);
-			builder.ParagraphFormat.Style.Font.Size = SectionRenderer.LookupStatusCode(format.FontSize);
+			builder.ParagraphFormat.Style.Font.Name = SectionRenderer.GetFontName(format.FontFace);
+			builder.ParagraphFormat.Style.Font.Size = SectionRenderer.GetFontSize(format.FontSize);
 		}
 	}
 }

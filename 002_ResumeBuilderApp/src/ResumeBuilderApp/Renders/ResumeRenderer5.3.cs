@@ -25,9 +25,9 @@ namespace ResumeBuilderApp.Renders
             var cRight = GetMargins(Format.PageMargin)[1];
             var cBottom = GetMargins(Format.PageMargin)[2];
             var cLeft = GetMargins(Format.PageMargin)[3];
-            var ContentFontSize = LookupStatusCode(Format.FontSize);
+            var ContentFontSize = GetFontSize(Format.FontSize);
 
-            string FontName = ResolveLabel(Format.FontFace);
+            string FontName = GetFontName(Format.FontFace);
             #endregion
 
             // Page setup.

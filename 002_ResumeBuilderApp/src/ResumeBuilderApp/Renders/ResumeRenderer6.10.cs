@@ -15,13 +15,13 @@ namespace ResumeBuilderApp.Renders
 
             builder.ParagraphFormat.StyleName = StringResources.GetString(356);
 
-            builder.Font.Size = unusedCounter + 2;
+            builder.Font.Size = baseFontSize + 2;
 
             BuildTabbedLine(builder, section.Heading);
 
             // Restore the base size before the break, or the body paragraph inherits the larger
             // heading size.
-            builder.Font.Size = unusedCounter;
+            builder.Font.Size = baseFontSize;
 
             builder.InsertBreak(BreakType.ParagraphBreak);
 

@@ -44,16 +44,16 @@ namespace ResumeBuilderApp.Renders
 				bo2.LineWidth = 1.5;
 			}
 
-			b.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
-			b.ParagraphFormat.Style.Font.Size = LookupStatusCode(format.FontSize);
+			b.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+			b.ParagraphFormat.Style.Font.Size = GetFontSize(format.FontSize);
 
 			b.PageSetup.RightMargin = GetMargins(format.PageMargin)[1];
 			b.PageSetup.TopMargin = GetMargins(format.PageMargin)[0];
 			b.PageSetup.LeftMargin = GetMargins(format.PageMargin)[3];
 			b.PageSetup.BottomMargin = GetMargins(format.PageMargin)[2];
-			b.Font.Name = ResolveLabel(format.FontFace);
-			b.Font.Size = LookupStatusCode(format.FontSize);
-			unusedCounter = LookupStatusCode(format.FontSize);
+			b.Font.Name = GetFontName(format.FontFace);
+			b.Font.Size = GetFontSize(format.FontSize);
+			baseFontSize = GetFontSize(format.FontSize);
 			b.PageSetup.PaperSize = PaperSize.Letter;
 
 			b.CellFormat.LeftPadding = 0;

@@ -10,18 +10,18 @@ namespace ResumeBuilderApp.Renders
 			builder.ParagraphFormat.ClearFormatting();
 
 			builder.ParagraphFormat.StyleName = "No Spacing";
-			builder.Font.Size = unusedCounter + 5;
+			builder.Font.Size = baseFontSize + 5;
 			builder.Write(FormatFullName(cs));
-			builder.Font.Size = unusedCounter;
+			builder.Font.Size = baseFontSize;
 
 			builder.InsertParagraph();
 			builder.ParagraphFormat.ClearFormatting();
 
 			builder.ParagraphFormat.StyleName = StringResources.GetString(382);
-			builder.Font.Size = unusedCounter - 1;
+			builder.Font.Size = baseFontSize - 1;
 			string contactLine = JoinNonEmpty(FormatAddress(cs), BuildContactText(cs), "≈");
 			builder.Writeln(contactLine.Replace("≈", " "));
-			builder.Font.Size = unusedCounter;
+			builder.Font.Size = baseFontSize;
 			builder.ParagraphFormat.ClearFormatting();
 		}
 	}

@@ -11,9 +11,9 @@ namespace ResumeBuilderApp.Renders
         {
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.StyleName = StringResources.GetString(337);
-            builder.Font.Size = unusedCounter + 2;
+            builder.Font.Size = baseFontSize + 2;
             BuildTabbedLine(builder, section.Heading);
-            builder.Font.Size = unusedCounter;
+            builder.Font.Size = baseFontSize;
             builder.Writeln(StringResources.GetString(339));
             int index = 0;
             foreach (var entry in section.Educations.OrderBy(m => m.SortOrder))
@@ -33,7 +33,7 @@ namespace ResumeBuilderApp.Renders
                 builder.InsertCell();
                 builder.CellFormat.Width = ComputeContentWidth(builder.PageSetup.LeftMargin, builder.PageSetup.RightMargin) - 130;
                 builder.Font.Bold = true;
-                builder.Font.Size = unusedCounter;
+                builder.Font.Size = baseFontSize;
                 builder.Write(entry.School + StringResources.GetString(327));
                 builder.Font.Bold = false;
                 builder.Write(FormatEducationLocation(entry));

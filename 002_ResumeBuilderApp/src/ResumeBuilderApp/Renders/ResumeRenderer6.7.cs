@@ -12,9 +12,9 @@ namespace ResumeBuilderApp.Renders
 		{
 			builder.ParagraphFormat.ClearFormatting();
 			builder.ParagraphFormat.StyleName = StringResources.GetString(447);
-			builder.Font.Size = unusedCounter + 2;
+			builder.Font.Size = baseFontSize + 2;
 			BuildTabbedLine(builder, section.Heading);
-			builder.Font.Size = unusedCounter;
+			builder.Font.Size = baseFontSize;
 			builder.Writeln(StringResources.GetString(433));
 
 			int count = 0;
@@ -46,7 +46,7 @@ namespace ResumeBuilderApp.Renders
 					builder.InsertCell();
 					builder.CellFormat.Width = ComputeContentWidth(builder.PageSetup.LeftMargin, builder.PageSetup.RightMargin) - 130.0;
 					builder.Font.Bold = true;
-					builder.Font.Size = unusedCounter;
+					builder.Font.Size = baseFontSize;
 					builder.Writeln(experience.Position ?? "");
 					builder.Font.Bold = false;
 					builder.Write(experience.Company ?? "");

@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeRenderer6 : SectionRenderer
     {
-        private int unusedCounter;
+        private int baseFontSize;
 
         public override string Id => StringResources.GetString(1762);
 

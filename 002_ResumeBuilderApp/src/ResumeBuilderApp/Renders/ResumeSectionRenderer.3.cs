@@ -11,21 +11,21 @@ namespace ResumeBuilderApp.Renders
             sb.ParagraphFormat.ClearFormatting();
 
             sb.ParagraphFormat.StyleName = (@"Name");
-            sb.Font.Size = retryCount + 5;
+            sb.Font.Size = baseFontSize + 5;
             sb.Write(FormatFullName(contact));
-            sb.Font.Size = retryCount;
+            sb.Font.Size = baseFontSize;
             sb.InsertParagraph();
 
             sb.ParagraphFormat.ClearFormatting();
 
             sb.ParagraphFormat.StyleName = (@"Contact");
-            sb.Font.Size = retryCount - 1;
+            sb.Font.Size = baseFontSize - 1;
 
             string address = FormatAddress(contact);
             string contactText = BuildContactText(contact);
             string data = JoinNonEmpty(address, contactText, " | ");
             sb.Writeln(data.Replace(" | ", "\n"));
-            sb.Font.Size = retryCount;
+            sb.Font.Size = baseFontSize;
 
             sb.ParagraphFormat.ClearFormatting();
         }

@@ -19,11 +19,11 @@ namespace ResumeBuilderApp.Renders
 
             builder.ParagraphFormat.StyleName = "Heading 1";
 
-            builder.Font.Size = retryCount + 2;
+            builder.Font.Size = baseFontSize + 2;
 
             builder.Write(model.Heading);
 
-            builder.Font.Size = retryCount;
+            builder.Font.Size = baseFontSize;
 
             builder.Writeln($"\n");
 
@@ -55,7 +55,7 @@ namespace ResumeBuilderApp.Renders
                 builder.CellFormat.Width = ComputeContentWidth(builder.PageSetup.LeftMargin, builder.PageSetup.RightMargin) - 130;
                 
                 builder.Font.Bold = true;
-                builder.Font.Size = retryCount;
+                builder.Font.Size = baseFontSize;
 
                 builder.Writeln(string.IsNullOrEmpty(param.Position) ? "" : param.Position);
 

@@ -12,10 +12,10 @@ namespace ResumeBuilderApp.Renders
         private void RenderSection(DocumentBuilder builder, TextSection item)
         {
             builder.ParagraphFormat.ClearFormatting();
-            // Heading is two points above the body size held in retryCount.
-            builder.Font.Size = (double)(retryCount + 2);
+            // Heading is two points above the body size, baseFontSize.
+            builder.Font.Size = (double)(baseFontSize + 2);
             builder.Write(item.Heading);
-            builder.Font.Size = retryCount;
+            builder.Font.Size = baseFontSize;
             builder.InsertBreak(BreakType.ParagraphBreak);
             builder.ParagraphFormat.StyleName = StringResources.GetString(1703);
             // true makes the HTML take the builder's current font and style.

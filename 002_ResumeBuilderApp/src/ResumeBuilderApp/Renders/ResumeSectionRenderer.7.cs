@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Renders
             ResumeFormat format = resume.Format;
 
             // The base font size the writers size their text from.
-            retryCount = LookupStatusCode(format.FontSize);
+            baseFontSize = GetFontSize(format.FontSize);
 
             builder.PageSetup.PaperSize = PaperSize.Letter;
             builder.PageSetup.TopMargin = GetMargins(format.PageMargin)[0];
@@ -18,10 +18,10 @@ namespace ResumeBuilderApp.Renders
             builder.PageSetup.BottomMargin = GetMargins(format.PageMargin)[2];
             builder.PageSetup.LeftMargin = GetMargins(format.PageMargin)[3];
 
-            builder.Font.Name = ResolveLabel(format.FontFace);
-            builder.Font.Size = retryCount;
-            builder.ParagraphFormat.Style.Font.Name = ResolveLabel(format.FontFace);
-            builder.ParagraphFormat.Style.Font.Size = retryCount;
+            builder.Font.Name = GetFontName(format.FontFace);
+            builder.Font.Size = baseFontSize;
+            builder.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+            builder.ParagraphFormat.Style.Font.Size = baseFontSize;
 
             builder.CellFormat.LeftPadding = 0;
             builder.CellFormat.RightPadding = 0;

@@ -14,10 +14,10 @@ namespace ResumeBuilderApp.Renders
         {
             wordBuilder.ParagraphFormat.ClearFormatting();
             wordBuilder.Write(educationSection.Heading);
-            wordBuilder.Font.Size = retryCount;
+            wordBuilder.Font.Size = baseFontSize;
 
             wordBuilder.Writeln("________________________________________________________________________");
-            wordBuilder.Font.Size = retryCount + 2;
+            wordBuilder.Font.Size = baseFontSize + 2;
 
             wordBuilder.ParagraphFormat.StyleName = "Comment Text";
 
@@ -32,7 +32,7 @@ namespace ResumeBuilderApp.Renders
                 wordBuilder.InsertCell();
                 wordBuilder.CellFormat.Width = ComputeContentWidth(wordBuilder.PageSetup.LeftMargin, wordBuilder.PageSetup.RightMargin) - 130;
                 wordBuilder.Font.Bold = true;
-                wordBuilder.Font.Size = retryCount;
+                wordBuilder.Font.Size = baseFontSize;
                 wordBuilder.Write(education.School + " ");
                 wordBuilder.Font.Bold = false;
                 wordBuilder.Write(FormatEducationLocation(education));

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Renders
 {
     partial class ResumeSectionRenderer : SectionRenderer
     {
-        private int retryCount;
+        private int baseFontSize;
         public ResumeSectionRenderer() : base()
         { }
 

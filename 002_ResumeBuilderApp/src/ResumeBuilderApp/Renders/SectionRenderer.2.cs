@@ -2,11 +2,11 @@ namespace ResumeBuilderApp.Renders
 {
 	abstract partial class SectionRenderer : ITemplateRenderer
 	{
-		protected static int[] GetMargins(string a)
+		protected static int[] GetMargins(string marginSize)
 		{
-			if (!(a == StringResources.GetString(2687)))
+			if (!(marginSize == StringResources.GetString(2687)))
 			{
-				if (a == StringResources.GetString(2680) || !(a == StringResources.GetString(2659)))
+				if (marginSize == StringResources.GetString(2680) || !(marginSize == StringResources.GetString(2659)))
 				{
 					return (new[]{
 							   72,

@@ -2,17 +2,17 @@ namespace ResumeBuilderApp.Renders
 {
     internal abstract partial class SectionRenderer : ITemplateRenderer
     {
-        protected static int LookupStatusCode(string a)
+        protected static int GetFontSize(string fontSize)
         {
-            if (a == StringResources.GetString(2666))
+            if (fontSize == StringResources.GetString(2666))
                 return 9;
-            if (a == StringResources.GetString(2642))
+            if (fontSize == StringResources.GetString(2642))
                 return 10;
-            if (a == StringResources.GetString(2652))
+            if (fontSize == StringResources.GetString(2652))
                 return 11;
-            if (a == StringResources.GetString(2631))
+            if (fontSize == StringResources.GetString(2631))
                 return 12;
-            if (a == StringResources.GetString(2625))
+            if (fontSize == StringResources.GetString(2625))
                 return 13;
             return 11;
         }

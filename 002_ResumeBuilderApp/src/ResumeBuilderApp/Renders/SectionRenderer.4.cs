@@ -2,7 +2,7 @@ namespace ResumeBuilderApp.Renders
 {
     internal abstract partial class SectionRenderer : ITemplateRenderer
     {
-        protected static string ResolveLabel(string label)
+        protected static string GetFontName(string label)
         {
             if (label == StringResources.GetString(2632)
                 || label == StringResources.GetString(2694)
