@@ -15,7 +15,7 @@ namespace ResumeBuilderApp.Renders
             documentBuilder.InsertCell().CellFormat.Width = (double)(204.0 - this.pageMargins[3]);
             RenderResume(documentBuilder, resume);
             documentBuilder.InsertCell().CellFormat.Width = (double)(408.0 - this.pageMargins[1]);
-            RenderResume2(documentBuilder, resume);
+            RenderPrimarySections(documentBuilder, resume);
             documentBuilder.EndRow();
             documentBuilder.EndTable();
             nested.ClearBorders();

@@ -6,7 +6,7 @@ namespace ResumeBuilderApp.Renders
 {
     partial class ResumeDocumentRenderer : SectionRenderer
     {
-        void RenderResume2(DocumentBuilder builder, Resume resume)
+        void RenderPrimarySections(DocumentBuilder builder, Resume resume)
         {
 		builder.Font.Color = Color.Black;
 		RenderContact(builder, resume);

@@ -29,7 +29,7 @@ namespace ResumeBuilderApp.Renders {
             this.RenderResume(builder, resume);
             Cell cell3 = builder.InsertCell();
             cell3.CellFormat.Width = 408.0 - (double)this.pageMargins[1];
-            this.RenderResume2(builder, resume);
+            this.RenderPrimarySections(builder, resume);
             builder.EndRow();
             builder.EndTable();
             table2.ClearBorders();

@@ -8,7 +8,7 @@ using Aspose.Words.Drawing;
 
 namespace ResumeBuilderApp.Renders {
     partial class ResumeDocumentRenderer3 : SectionRenderer {
-        private void RenderAsWord1(DocumentBuilder builder, Resume resume) {
+        private void RenderPrimarySections(DocumentBuilder builder, Resume resume) {
             builder.Font.Color = Color.Black;
 
             this.RenderContactSection(builder, resume);

@@ -25,7 +25,7 @@ namespace ResumeBuilderApp.Renders
             // Columns are 408 and 204 points less their offsets. Together 408 + 204 = 612, so the
             // right column starts where the tinted panel at x = 408 begins.
             a.InsertCell().CellFormat.Width = 408.0 - this.pageMargins[1];
-            this.RenderAsWord1(a, b);
+            this.RenderPrimarySections(a, b);
             a.InsertCell().CellFormat.Width = 204.0 - this.pageMargins[3];
             this.WriteResume(a, b);
             a.EndRow();

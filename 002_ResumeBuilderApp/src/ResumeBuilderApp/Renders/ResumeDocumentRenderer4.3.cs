@@ -17,7 +17,7 @@ namespace ResumeBuilderApp.Renders
             sw.InsertCell().CellFormat.Width = 204 - pageMargins[3];
             RenderResumeBody(sw, r);
             sw.InsertCell().CellFormat.Width = 408 - pageMargins[1];
-            RenderResume2(sw, r);
+            RenderPrimarySections(sw, r);
             sw.EndRow();
             sw.EndTable();
             tab2.ClearBorders();

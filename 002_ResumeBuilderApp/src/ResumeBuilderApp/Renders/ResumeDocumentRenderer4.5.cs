@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Renders
     internal partial class ResumeDocumentRenderer4 : SectionRenderer
     {
         //Resume rendering based on Aspose.Words
-        private void RenderResume2(DocumentBuilder builder, Resume resume)
+        private void RenderPrimarySections(DocumentBuilder builder, Resume resume)
         {
             builder.Font.Color = Color.Black;
 

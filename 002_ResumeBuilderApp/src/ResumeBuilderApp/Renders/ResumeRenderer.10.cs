@@ -34,7 +34,7 @@ namespace ResumeBuilderApp.Renders
             RenderResume(builder, resume);
 
             builder.InsertCell().CellFormat.Width = 408 - pageMargins[1];
-            RenderResume2(builder, resume);
+            RenderPrimarySections(builder, resume);
 
             builder.EndRow();
             builder.EndTable();

@@ -25,7 +25,7 @@ namespace ResumeBuilderApp.Renders
             a.InsertCell().CellFormat.Width = 204d - pageMargins[3];
             RenderResume(a, b);
             a.InsertCell().CellFormat.Width = 408d - pageMargins[1];
-            RenderResume2(a, b);
+            RenderPrimarySections(a, b);
 
             a.EndRow();
             a.EndTable();

@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Renders
 	internal partial class ResumeRenderer : SectionRenderer
 	{
 		// We did create section separately to support multiple experience/education section + any other section user wants to add
-		private void RenderResume2(DocumentBuilder builder, Resume resume)
+		private void RenderPrimarySections(DocumentBuilder builder, Resume resume)
 		{
 			//clear cetiain formattings applied to the table cell
 			builder.CellFormat.ClearFormatting();

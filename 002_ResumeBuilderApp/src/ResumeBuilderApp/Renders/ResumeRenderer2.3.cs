@@ -6,9 +6,9 @@ namespace ResumeBuilderApp.Renders {
 			builder.InsertCell().CellFormat.SetPaddings(0, 0, 0,0);
 			Aspose.Words.Tables.Table innerTable=builder.StartTable();
 			builder.InsertCell().CellFormat.Width=204-pageMargins[3];
-			RenderResume2(builder, resume);
+			RenderSecondarySections(builder, resume);
 			builder.InsertCell().CellFormat.Width=408-pageMargins[1];
-			RenderResume3(builder, resume);
+			RenderPrimarySections(builder, resume);
 			builder.EndRow();
 			builder.EndTable();
 			innerTable.ClearBorders();

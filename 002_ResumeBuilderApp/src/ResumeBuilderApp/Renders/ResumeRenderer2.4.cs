@@ -6,7 +6,7 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeRenderer2 : SectionRenderer
     {
-        private void RenderResume2(DocumentBuilder builder, Resume resume)
+        private void RenderSecondarySections(DocumentBuilder builder, Resume resume)
         {
             builder.Font.Color = Color.White;
 

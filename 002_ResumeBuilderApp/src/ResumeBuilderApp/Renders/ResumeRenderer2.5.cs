@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Renders
 {
     internal partial class ResumeRenderer2 : SectionRenderer
     {
-        private void RenderResume3(DocumentBuilder documentBuilder, Resume resume)
+        private void RenderPrimarySections(DocumentBuilder documentBuilder, Resume resume)
         {
             documentBuilder.Font.Color = System.Drawing.Color.Black;
             RenderContact(documentBuilder, resume);

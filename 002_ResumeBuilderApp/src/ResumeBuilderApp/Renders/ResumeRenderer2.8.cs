@@ -24,9 +24,9 @@ namespace ResumeBuilderApp.Renders
             // Widths are in points; if pageMargins[3] were 24, this column would be 180 points
             // wide.
             builder.InsertCell().CellFormat.Width = 204 - this.pageMargins[3];
-            this.RenderResume2(builder, resume);
+            this.RenderSecondarySections(builder, resume);
             builder.InsertCell().CellFormat.Width = 408 - this.pageMargins[1];
-            this.RenderResume3(builder, resume);
+            this.RenderPrimarySections(builder, resume);
             builder.EndRow();
             builder.EndTable();
             // Borders are cleared only after the table is ended, so every cell loses them.

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
     internal partial class ResumeService
     {
 
-        public async Task<Resume> BuildResumeAsync2(Resume ParentResume)
+        public async Task<Resume> SaveResumeAsync(Resume ParentResume)
         {
             Experience exp1 = new Experience();
             exp1.ParentList = ParentResume.ExperienceList;

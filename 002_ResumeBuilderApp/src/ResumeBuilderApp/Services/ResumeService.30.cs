@@ -8,7 +8,7 @@ namespace ResumeBuilderApp.Services
 {
     internal partial class ResumeService
     {
-        public async Task<Resume> BuildResumeAsync2(Resume resume)
+        public async Task<Resume> SaveResumeAsync(Resume resume)
         {
             // recursive: true also stores nested sections and entries, not just the résumé.
             await asyncConnection.InsertWithChildrenAsync(resume, recursive: true);

@@ -7,7 +7,7 @@ namespace ResumeBuilderApp.Services
 {
     partial class ResumeService
     {
-        public async Task<Resume> BuildResumeAsync2(Resume resume)
+        public async Task<Resume> SaveResumeAsync(Resume resume)
         {
             Reset();
 

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
         public async Task<Resume> RenameResumeAsync(Resume resume, string resumeName)
         {
             resume.Name = resumeName;
-            await ResumeService.BuildResumeAsync2(resume);
+            await ResumeService.SaveResumeAsync(resume);
             return resume;
         }
     }

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
         public async Task<Resume> UpdateResumeAsync(Resume resume)
         {
             resume.DateUpdated = DateTime.UtcNow;
-            await ResumeService.BuildResumeAsync2(resume);
+            await ResumeService.SaveResumeAsync(resume);
             return resume;
         }
     }

@@ -8,7 +8,7 @@ namespace ResumeBuilderApp.Services
         public async Task<Resume> CreateDefaultResumeAsync()
         {
             var result = ResumeFactory.BuildDefaultResume();
-            await ResumeService.BuildResumeAsync2(result);
+            await ResumeService.SaveResumeAsync(result);
             return result;
         }
     }

@@ -9,7 +9,7 @@ namespace ResumeBuilderApp.Services
 		{
 			Resume resume = ResumeFactory.BuildDefaultResume();
 			resume.Name = name;
-			await ResumeService.BuildResumeAsync2(resume);
+			await ResumeService.SaveResumeAsync(resume);
 			return resume;
 		}
 	}

@@ -49,7 +49,7 @@ namespace ResumeBuilderApp.Services
                 }
                 foreach (Resume resume in reply.WebUpdatedResumes ?? new List<Resume>())
                 {
-                    await ResumeService.BuildResumeAsync2(resume);
+                    await ResumeService.SaveResumeAsync(resume);
                 }
                 if (reply.WebAllResumesUuid != null)
                 {

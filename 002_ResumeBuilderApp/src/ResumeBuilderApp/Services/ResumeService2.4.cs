@@ -12,7 +12,7 @@ namespace ResumeBuilderApp.Services
             copy.PublicId = null;
             copy.Name = newName;
 
-            await ResumeService.BuildResumeAsync2(copy);
+            await ResumeService.SaveResumeAsync(copy);
 
             return copy;
 

@@ -23,7 +23,7 @@ namespace ResumeBuilderApp.Services
             {
                 Resume resume = ResumeFactory.BuildDefaultResume();
 
-                await ResumeService.BuildResumeAsync2(resume);
+                await ResumeService.SaveResumeAsync(resume);
 
                 resumes = await ResumeService.GetResumeAsync();
             }
