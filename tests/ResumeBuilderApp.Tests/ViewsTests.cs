@@ -245,7 +245,7 @@ namespace ResumeBuilderApp.Tests
         [Fact]
         public void ResumePagesAddLetterRowTakesTheAppStylesAndTheSectionsName()
         {
-            // ResumeViewModel.2.cs:21 (7567) stops the page after it has set its row templates.
+            // ResumeViewModel.BuildContentItems.cs:21 (7567) stops the page after it has set its row templates.
             var page = ConstructedUpToItsHiddenString<ResumePage>();
             var selector = (SectionTemplateSelector)Named<ListView>(page, "resumeList").ItemTemplate;
 
@@ -300,7 +300,7 @@ namespace ResumeBuilderApp.Tests
             Assert.Contains(menu.MenuItems, i => i.Type == MenuItemType.Logout);
 
             // Sent as the menu page sends it, from a page without rows: a shown menu's rows read a
-            // hidden string when the menu is rebuilt (LeftMenuPage.5.xaml.cs:12, 27167).
+            // hidden string when the menu is rebuilt (LeftMenuPage.LeftMenuCellBuilder.xaml.cs:12, 27167).
             var page = (LeftMenuPage)RuntimeHelpers.GetUninitializedObject(typeof(LeftMenuPage));
             string loaded = null;
             var listener = new object();

@@ -1,5 +1,0 @@
-namespace ResumeBuilderApp.Services
-{ 
-    partial class ResumeService2
-    { }
-}
