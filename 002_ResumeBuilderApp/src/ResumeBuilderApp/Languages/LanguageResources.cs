@@ -1,4 +1,4 @@
-namespace ResumeBuilderApp.Language
+namespace ResumeBuilderApp.Languages
 {
     /// <summary>
     /// Help texts the editing pages show.

@@ -1,4 +1,4 @@
-using ResumeBuilderApp.Language;
+using ResumeBuilderApp.Languages;
 using ResumeBuilderApp.Models;
 using System.Threading.Tasks;
 
