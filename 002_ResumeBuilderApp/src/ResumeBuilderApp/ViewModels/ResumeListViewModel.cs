@@ -38,7 +38,7 @@ namespace ResumeBuilderApp.ViewModels
 
         internal void NotifyResumesChanged()
         {
-            MessagingCenter.Send(this, "SetResume");
+            MessagingCenter.Send(this, Constants.ResumeUpdate);
         }
 
         internal async void CreateNewResume(string name)

@@ -15,7 +15,7 @@ namespace ResumeBuilderApp.Views
         {
             InitializeComponent();
 
-            Pages.Add(0, (NavigationPage)Detail);
+            Pages.Add((int)MenuItemType.Resume, (NavigationPage)Detail);
             MasterBehavior = MasterBehavior.SplitOnPortrait;
         }
 
@@ -25,11 +25,11 @@ namespace ResumeBuilderApp.Views
             {
                 switch (id)
                 {
-                    case 0:
+                    case (int)MenuItemType.Resume:
                         Pages.Add(id, new NavigationPage(new ResumePage()));
                         break;
 
-                    case 3:
+                    case (int)MenuItemType.About:
                         Pages.Add(id, new NavigationPage(new AboutPage()));
                         break;
 
