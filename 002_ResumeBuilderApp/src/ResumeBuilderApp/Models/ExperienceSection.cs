@@ -49,8 +49,7 @@ namespace ResumeBuilderApp.Models
             {
                 if(Experiences.Any((e => e.Uuid == experience.Uuid)))
                 {
-                    Experience will = Experiences.First((e => e.Uuid == experience.Uuid));
-                    will.Update(experience);
+                    Experiences.First((e => e.Uuid == experience.Uuid)).Update(experience);
                 }
                 else
                 {

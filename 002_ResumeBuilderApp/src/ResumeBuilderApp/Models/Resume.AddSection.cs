@@ -17,23 +17,19 @@ namespace ResumeBuilderApp.Models
         {
             if (section is ContactSection)
             {
-                ContactSection contactSection = section as ContactSection;
-                ContactSections.Add(contactSection);
+                ContactSections.Add(section as ContactSection);
             }
             else if (section is EducationSection)
             {
-                EducationSection educationSection = section as EducationSection;
-                EducationSections.Add(educationSection);
+                EducationSections.Add(section as EducationSection);
             }
             else if (section is ExperienceSection)
             {
-                ExperienceSection experienceSection = section as ExperienceSection;
-                ExperienceSections.Add(experienceSection);
+                ExperienceSections.Add(section as ExperienceSection);
             }
             else if (section is TextSection)
             {
-                TextSection textSection = section as TextSection;
-                TextSections.Add(textSection);
+                TextSections.Add(section as TextSection);
             }
         }
     }

@@ -9,10 +9,9 @@ namespace ResumeBuilderApp.Models
     {
         public static Resume BuildDefaultResume()
         {
-            var resumeId = Guid.NewGuid();
             var résumé = new Resume
             {
-                Uuid = resumeId,
+                Uuid = Guid.NewGuid(),
                 PublicId = "",
                 DateCreated = DateTime.UtcNow,
                 DateUpdated = DateTime.UtcNow,

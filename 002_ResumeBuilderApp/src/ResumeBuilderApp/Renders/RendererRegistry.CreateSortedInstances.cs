@@ -13,10 +13,8 @@ namespace ResumeBuilderApp.Renders
             // that order for renderers with equal Name and Kind.
             foreach (Type type in RenderersByType.Keys.OrderBy((Type t) => t.FullName))
             {
-                IList<ITemplateRenderer> list2 = list;
                 // Each registered type needs a parameterless constructor.
-                ITemplateRenderer renderer = Activator.CreateInstance(type) as ITemplateRenderer;
-                list2.Add(renderer);
+                list.Add(Activator.CreateInstance(type) as ITemplateRenderer);
             }
             return list.OrderBy((ITemplateRenderer t) => t.Name).ThenBy((ITemplateRenderer t) => t.Type).ToList<ITemplateRenderer>();
         }

@@ -8,15 +8,15 @@ namespace ResumeBuilderApp.Renders
     {
         private void ApplyResumeFormat(DocumentBuilder doc, Resume resume)
         {
-            var findPs = resume.Format ?? new ResumeFormat
+            var format = resume.Format ?? new ResumeFormat
                          {
                              PageMargin = StringResources.GetString(976),
                              FontSize = StringResources.GetString(987),
                              FontFace = StringResources.GetString(962)
                          };
 
-            pageMargins = GetPageMargins(findPs.PageMargin);
-            baseFontSize = GetFontSize(findPs.FontSize);
+            pageMargins = GetPageMargins(format.PageMargin);
+            baseFontSize = GetFontSize(format.FontSize);
 
             doc.PageSetup.PaperSize = PaperSize.Letter;
             doc.PageSetup.TopMargin = pageMargins[0];
@@ -25,19 +25,19 @@ namespace ResumeBuilderApp.Renders
             doc.PageSetup.LeftMargin = pageMargins[3];
             doc.PageSetup.DifferentFirstPageHeaderFooter = false;
 
-            doc.Font.Name = GetFontName(findPs.FontFace);
+            doc.Font.Name = GetFontName(format.FontFace);
             doc.Font.Size = baseFontSize;
-            doc.ParagraphFormat.Style.Font.Name = GetFontName(findPs.FontFace);
-            doc.ParagraphFormat.Style.Font.Size = GetFontSize(findPs.FontSize);
+            doc.ParagraphFormat.Style.Font.Name = GetFontName(format.FontFace);
+            doc.ParagraphFormat.Style.Font.Size = GetFontSize(format.FontSize);
 
             doc.CellFormat.LeftPadding = 0;
             doc.CellFormat.RightPadding = 0;
             doc.CellFormat.TopPadding = 0;
             doc.CellFormat.BottomPadding = 0;
 
-            ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(972)).Font.Size = baseFontSize;
+            doc.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(972)).Font.Size = baseFontSize;
 
-            Style style1 = ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(555));
+            Style style1 = doc.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(555));
             style1.Font.Size = baseFontSize * 1.3;
             style1.Font.AllCaps = true;
             style1.ParagraphFormat.LineSpacing = baseFontSize * 1.3;
@@ -48,7 +48,7 @@ namespace ResumeBuilderApp.Renders
             b.LineStyle = LineStyle.Single;
             b.LineWidth = .75;
 
-            Style style2 = ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(565));
+            Style style2 = doc.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(565));
             style2.Font.Size = baseFontSize * 1.3;
             style2.Font.AllCaps = true;
             style2.ParagraphFormat.LineSpacing = baseFontSize * 1.3;
@@ -59,7 +59,7 @@ namespace ResumeBuilderApp.Renders
             b2.LineStyle = LineStyle.Single;
             b2.LineWidth = .75;
 
-            Style style = ((DocumentBase)doc.Document).Styles.Add(StyleType.Paragraph, StringResources.GetString(548));
+            Style style = doc.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(548));
             style.Font.Size = baseFontSize;
             style.Font.AllCaps = false;
             style.Font.Bold = true;

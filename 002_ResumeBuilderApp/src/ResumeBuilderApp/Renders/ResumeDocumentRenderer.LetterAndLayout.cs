@@ -25,10 +25,10 @@ namespace ResumeBuilderApp.Renders {
             // The inner table nests in the outer cell, whose zero paddings keep the columns flush.
             Table table2 = builder.StartTable();
             Cell cell2 = builder.InsertCell();
-            cell2.CellFormat.Width = 204.0 - (double)this.pageMargins[3];
+            cell2.CellFormat.Width = 204.0 - this.pageMargins[3];
             this.RenderResume(builder, resume);
             Cell cell3 = builder.InsertCell();
-            cell3.CellFormat.Width = 408.0 - (double)this.pageMargins[1];
+            cell3.CellFormat.Width = 408.0 - this.pageMargins[1];
             this.RenderPrimarySections(builder, resume);
             builder.EndRow();
             builder.EndTable();
@@ -44,10 +44,9 @@ namespace ResumeBuilderApp.Renders {
 
             // The left edge plus the width always equals 204 points, the same figure the left
             // column starts from. For example, pageMargins[3] = 20 gives left 10 and width 194.
-            Shape shape1 = builder.InsertShape(ShapeType.Rectangle, RelativeHorizontalPosition.Page, this.pageMargins[3] / 2.0, RelativeVerticalPosition.Page, 0.0, 204.0 - (double)this.pageMargins[3] / 2.0, 792.0, WrapType.None);
+            Shape shape1 = builder.InsertShape(ShapeType.Rectangle, RelativeHorizontalPosition.Page, this.pageMargins[3] / 2.0, RelativeVerticalPosition.Page, 0.0, 204.0 - this.pageMargins[3] / 2.0, 792.0, WrapType.None);
             shape1.FillColor = System.Drawing.Color.FromArgb(235, 229, 231);
-            System.Drawing.Color color = System.Drawing.Color.FromArgb(235, 229, 231);
-            shape1.StrokeColor = color;
+            shape1.StrokeColor = System.Drawing.Color.FromArgb(235, 229, 231);
 
             builder.MoveToDocumentEnd();
         }

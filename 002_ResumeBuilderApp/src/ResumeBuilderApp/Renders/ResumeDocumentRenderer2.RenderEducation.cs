@@ -9,13 +9,11 @@ namespace ResumeBuilderApp.Renders
 	{
 		private void RenderEducation(DocumentBuilder builder, EducationSection section, bool useAlternateStyle = false)
 		{
-			DocumentBuilder documentBuilder = builder;
 			string headingStyle = useAlternateStyle ? StringResources.GetString(3563) : StringResources.GetString(3576);
-			ApplyParagraphStyle(documentBuilder, headingStyle);
+			ApplyParagraphStyle(builder, headingStyle);
 			builder.Write(StringResources.GetString(3546) + section.Heading);
 
-			List<Education> educations = section.Educations;
-			foreach (Education education in educations.OrderBy(e => e.SortOrder))
+			foreach (Education education in section.Educations.OrderBy(e => e.SortOrder))
 			{
 				if (education == null)
 				{

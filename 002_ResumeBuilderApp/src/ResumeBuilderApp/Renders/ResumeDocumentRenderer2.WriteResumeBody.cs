@@ -6,7 +6,7 @@ namespace ResumeBuilderApp.Renders
 		{
 			builder.Font.Color = System.Drawing.Color.Black;
 			builder.CellFormat.ClearFormatting();
-			builder.CellFormat.SetPaddings((double)baseFontSize, 0d, 0d, 0d);
+			builder.CellFormat.SetPaddings(baseFontSize, 0d, 0d, 0d);
 			builder.PushFont();
 			builder.Font.Size = baseFontSize * 2.6;
 			builder.Writeln(StringResources.GetString(3399));

@@ -51,8 +51,7 @@ namespace ResumeBuilderApp.Renders
                 792.0,
                 WrapType.None);
             shape.FillColor = Color.FromArgb(237, 233, 230);
-            Color color = Color.FromArgb(237, 233, 230);
-            shape.StrokeColor = color;
+            shape.StrokeColor = Color.FromArgb(237, 233, 230);
             a.MoveToDocumentEnd();
         }
     }

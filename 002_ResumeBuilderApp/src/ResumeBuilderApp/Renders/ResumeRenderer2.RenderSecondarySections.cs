@@ -18,7 +18,7 @@ namespace ResumeBuilderApp.Renders
             builder.ParagraphFormat.ClearFormatting();
             builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
             builder.CellFormat.ClearFormatting();
-            builder.CellFormat.SetPaddings(0d, 0d, (double)baseFontSize, 0d);
+            builder.CellFormat.SetPaddings(0d, 0d, baseFontSize, 0d);
 
             foreach (var section in GetSecondarySections(resume))
             {

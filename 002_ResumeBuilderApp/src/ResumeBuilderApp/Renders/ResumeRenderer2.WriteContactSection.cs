@@ -4,22 +4,22 @@ using ResumeBuilderApp.Models;
 namespace ResumeBuilderApp.Renders {
 	internal partial class ResumeRenderer2 : SectionRenderer {
 
-		private void WriteContactSection(DocumentBuilder bob, ContactSection section, bool includeHeading = false) {
+		private void WriteContactSection(DocumentBuilder builder, ContactSection section, bool includeHeading = false) {
 
-			ApplyStyle(bob, includeHeading ? StringResources.GetString(831) : StringResources.GetString(204));
+			ApplyStyle(builder, includeHeading ? StringResources.GetString(831) : StringResources.GetString(204));
 
 			// Starts a new paragraph so the label doesn't run into earlier text.
-			bob.InsertParagraph();
-			bob.Writeln(StringResources.GetString(812));
+			builder.InsertParagraph();
+			builder.Writeln(StringResources.GetString(812));
 
-			ApplyStyle(bob, StringResources.GetString(788));
+			ApplyStyle(builder, StringResources.GetString(788));
 
 			string address = FormatAddress(section);
 			string contactText = BuildContactText(section);
 			string combined = JoinNonEmpty(address, contactText, StringResources.GetString(814));
 
 			// Writeln ends the paragraph, so later content starts fresh.
-			bob.Writeln(combined);
+			builder.Writeln(combined);
 		}
 	}
 }

@@ -20,13 +20,13 @@ namespace ResumeBuilderApp.Renders
 			}
 
 			builder.PageSetup.PaperSize = PaperSize.Letter;
-			builder.PageSetup.TopMargin = (double)SectionRenderer.GetMargins(format.PageMargin)[0];
-			builder.PageSetup.RightMargin = (double)SectionRenderer.GetMargins(format.PageMargin)[1];
-			builder.PageSetup.BottomMargin = (double)SectionRenderer.GetMargins(format.PageMargin)[2];
-			builder.PageSetup.LeftMargin = (double)SectionRenderer.GetMargins(format.PageMargin)[3];
+			builder.PageSetup.TopMargin = SectionRenderer.GetMargins(format.PageMargin)[0];
+			builder.PageSetup.RightMargin = SectionRenderer.GetMargins(format.PageMargin)[1];
+			builder.PageSetup.BottomMargin = SectionRenderer.GetMargins(format.PageMargin)[2];
+			builder.PageSetup.LeftMargin = SectionRenderer.GetMargins(format.PageMargin)[3];
 
 			builder.Font.Name = SectionRenderer.GetFontName(format.FontFace);
-			builder.Font.Size = (double)SectionRenderer.GetFontSize(format.FontSize);
+			builder.Font.Size = SectionRenderer.GetFontSize(format.FontSize);
 
 			builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1439)).ParagraphFormat.Alignment = ParagraphAlignment.Center;
 
@@ -36,13 +36,12 @@ namespace ResumeBuilderApp.Renders
 			style.ParagraphFormat.SpaceAfter = 5.0;
 
 			builder.ParagraphFormat.Style.Font.Name = SectionRenderer.GetFontName(format.FontFace);
-			builder.ParagraphFormat.Style.Font.Size = (double)SectionRenderer.GetFontSize(format.FontSize);
+			builder.ParagraphFormat.Style.Font.Size = SectionRenderer.GetFontSize(format.FontSize);
 
 			builder.CellFormat.LeftPadding = 0.0;
 			builder.CellFormat.RightPadding = 0.0;
 			builder.CellFormat.TopPadding = 0.0;
-			CellFormat cellFormat = builder.CellFormat;
-			cellFormat.BottomPadding = 0.0;
+			builder.CellFormat.BottomPadding = 0.0;
 
 			builder.Document.Styles.Add(StyleType.Paragraph, StringResources.GetString(1459));
 

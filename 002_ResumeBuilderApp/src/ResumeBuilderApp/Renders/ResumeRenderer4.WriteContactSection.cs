@@ -10,7 +10,7 @@ internal partial class ResumeRenderer4 : SectionRenderer
   /// </summary>
   private static void WriteContactSection(Aspose.Words.DocumentBuilder builder, ResumeBuilderApp.Models.ContactSection section)
 	{
-		builder.Writeln(string.Format(StringResources.GetString(1036), (object)SectionRenderer.FormatFullName(section).ToUpper()));
+		builder.Writeln(string.Format(StringResources.GetString(1036), SectionRenderer.FormatFullName(section).ToUpper()));
 		// An empty Writeln still ends a paragraph, leaving a blank line.
 		builder.Writeln("");
 		builder.Writeln(SectionRenderer.FormatAddress(section));

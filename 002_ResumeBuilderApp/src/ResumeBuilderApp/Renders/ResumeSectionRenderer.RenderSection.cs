@@ -13,7 +13,7 @@ namespace ResumeBuilderApp.Renders
         {
             builder.ParagraphFormat.ClearFormatting();
             // Heading is two points above the body size, baseFontSize.
-            builder.Font.Size = (double)(baseFontSize + 2);
+            builder.Font.Size = baseFontSize + 2;
             builder.Write(item.Heading);
             builder.Font.Size = baseFontSize;
             builder.InsertBreak(BreakType.ParagraphBreak);

@@ -9,8 +9,7 @@ namespace ResumeBuilderApp.Renders
             string text = paragraph.GetText();
             // Null text counts as blank.
             string trimmed = text != null ? text.Trim() : null;
-            bool isEmpty = String.IsNullOrEmpty(trimmed);
-            if (isEmpty) {
+            if (String.IsNullOrEmpty(trimmed)) {
                 return true;
             }
             string content = paragraph.GetText().Trim();

@@ -31,8 +31,7 @@ namespace ResumeBuilderApp.Renders
             stream.Position = 0;
             // Disposing the reader also disposes the memory stream.
             using (StreamReader sr = new StreamReader(stream, System.Text.Encoding.UTF8)) {
-                string content = sr.ReadToEnd();
-                return content;
+                return sr.ReadToEnd();
             }
         }
     }

@@ -31,9 +31,7 @@ namespace ResumeBuilderApp.Services
                 throw new BadRequestException(JsonConvert.DeserializeObject<ApiMessage>(resolveBody).Message);
             }
 
-            Account account = JsonConvert.DeserializeObject<Account>(resolveBody);
-
-            return account;
+            return JsonConvert.DeserializeObject<Account>(resolveBody);
         }
     }
 }

@@ -24,15 +24,11 @@ namespace ResumeBuilderApp.Services
 
             if (httpResponse.IsSuccessStatusCode)
             {
-                Account result = JsonConvert.DeserializeObject<Account>(content);
-
-                return result;
+                return JsonConvert.DeserializeObject<Account>(content);
             }
             else
             {
-                ApiMessage message = JsonConvert.DeserializeObject<ApiMessage>(content);
-
-                throw new BadRequestException(message.Message);
+                throw new BadRequestException(JsonConvert.DeserializeObject<ApiMessage>(content).Message);
             }
         }
     }

@@ -37,8 +37,7 @@ namespace ResumeBuilderApp.Services
                     if (responseMessage.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         var responseString = await responseMessage.Content.ReadAsStringAsync();
-                        var resultResponse = JsonConvert.DeserializeObject<SynchronizationDto>(responseString);
-                        return resultResponse;
+                        return JsonConvert.DeserializeObject<SynchronizationDto>(responseString);
                     }
                     return null;
             

@@ -30,8 +30,7 @@ namespace ResumeBuilderApp.Services
             if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
             {
                 string value = await response.Content.ReadAsStringAsync();
-                ApiMessage apiMessage = JsonConvert.DeserializeObject<ApiMessage>(value);
-                throw new BadRequestException(apiMessage.Message);
+                throw new BadRequestException(JsonConvert.DeserializeObject<ApiMessage>(value).Message);
             }
             throw new WebApiException(string.Format(StringResources.GetString(6816), response.StatusCode, response.ReasonPhrase));
         }

@@ -17,9 +17,7 @@ namespace ResumeBuilderApp.Services
         {
             Reset();
 
-            var user = await asyncConnection.Table<LocalProfile>().ToListAsync();
-
-            return user;
+            return await asyncConnection.Table<LocalProfile>().ToListAsync();
         }
     }
 }

@@ -17,8 +17,7 @@ namespace ResumeBuilderApp.Services
         /// </summary>
         public async Task<IList<Resume>> GetResumesAsync()
         {
-            var av = await ResumeService.GetResumeAsync();
-            return av;
+            return await ResumeService.GetResumeAsync();
         }
     }
 }

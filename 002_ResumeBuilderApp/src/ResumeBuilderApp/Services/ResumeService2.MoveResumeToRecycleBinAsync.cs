@@ -7,8 +7,7 @@ namespace ResumeBuilderApp.Services
     {
         public async Task MoveResumeToRecycleBinAsync(Resume resume)
         {
-            var recycleResume = new RecycleResume(resume);
-            await ResumeService.SaveRecycleResumeAsync(recycleResume);
+            await ResumeService.SaveRecycleResumeAsync(new RecycleResume(resume));
             await ResumeService.DeleteAsync(resume);
         }
     }

@@ -16,8 +16,8 @@ namespace ResumeBuilderApp.Services
             Guid id = education.Uuid;
             List<Education> educations = educationSection.Educations;
 
-            List<Education> sortedEducations = educations.OrderBy<Education, int>((Func<Education, int>)(r => r.SortOrder)).ToList();
-            List<Guid> outputSortedIds = sortedEducations.Select<Education, Guid>((Func<Education, Guid>)(r => r.Uuid)).ToList<Guid>();
+            List<Education> sortedEducations = educations.OrderBy<Education, int>(r => r.SortOrder).ToList();
+            List<Guid> outputSortedIds = sortedEducations.Select<Education, Guid>(r => r.Uuid).ToList<Guid>();
             GuidListOrdering.Move(id, outputSortedIds, step);
             resume.SortSectionItems(educationSection.Uuid, outputSortedIds);
             await UpdateResumeAsync(resume);

@@ -7,8 +7,7 @@ namespace ResumeBuilderApp.Utilities
     {
         private void AnimateContent(object sender, EventArgs e)
         {
-            double height = Application.Current.MainPage.Height - Content.Height;
-            double moveY = (height / 2);
+            double moveY = (Application.Current.MainPage.Height - Content.Height) / 2;
             moveY = moveY > 0 ? moveY : 0;
 
             if (Content.Scale > 1)

@@ -6,9 +6,7 @@ namespace ResumeBuilderApp.Utilities
     {
         public void HandlePanUpdated(object sender, PanUpdatedEventArgs e)
         {
-            var scale = this.Content.Scale;
-
-            if (scale <= 1)
+            if (this.Content.Scale <= 1)
             {
                 switch (e.StatusType)
                 {

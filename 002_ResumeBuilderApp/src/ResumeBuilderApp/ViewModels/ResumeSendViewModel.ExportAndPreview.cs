@@ -55,10 +55,9 @@ namespace ResumeBuilderApp.ViewModels
 
             // Guid.Empty stands for "Resume Only" and is always the first entry; the letters
             // follow in Resume.Letters order.
-            IList<KeyValuePair<Guid, String>> options = new List<KeyValuePair<Guid, String>> {
+            ResumeLetterOptions = new List<KeyValuePair<Guid, String>> {
                 new KeyValuePair<Guid, String>(Guid.Empty, "Resume Only")
             };
-            ResumeLetterOptions = options;
 
             foreach (Letter letter in Resume.Letters)
             {

@@ -39,8 +39,7 @@ namespace ResumeBuilderApp.ViewModels
                             var sortedExps = mainExpSection.Experiences.OrderBy(i => i.SortOrder).ToList();
                             for (int j = 0; j < sortedExps.Count; j++)
                             {
-                                var exp = sortedExps[j];
-                                newItems.Add(new ResumeContentItem() { Item = exp, IsFirst = j == 0, IsLast = j == sortedExps.Count - 1 });
+                                newItems.Add(new ResumeContentItem() { Item = sortedExps[j], IsFirst = j == 0, IsLast = j == sortedExps.Count - 1 });
                             }
                         }
                     }
@@ -51,8 +50,7 @@ namespace ResumeBuilderApp.ViewModels
                             var sortedEdus = eduSection.Educations.OrderBy(i => i.SortOrder).ToList();
                             for (int j = 0; j < sortedEdus.Count; j++)
                             {
-                                var edu = sortedEdus[j];
-                                newItems.Add(new ResumeContentItem() { Item = edu, IsFirst = j == 0, IsLast = j == sortedEdus.Count - 1 });
+                                newItems.Add(new ResumeContentItem() { Item = sortedEdus[j], IsFirst = j == 0, IsLast = j == sortedEdus.Count - 1 });
                             }
                         }
                     }

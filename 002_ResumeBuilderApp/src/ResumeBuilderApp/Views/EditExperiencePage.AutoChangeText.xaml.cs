@@ -26,8 +26,7 @@ namespace ResumeBuilderApp.Views
             {
                 description = "";
             }
-            bool change = description != text;
-            return (text, change);
+            return (text, description != text);
         }
     }
 }

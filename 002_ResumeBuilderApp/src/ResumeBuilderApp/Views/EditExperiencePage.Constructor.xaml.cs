@@ -20,9 +20,7 @@ namespace ResumeBuilderApp.Views
 
             string resourceFoldePath = DependencyService.Get<IDeviceUtility>().GetResourceFolderPath();
             // Each platform supplies its own resource folder for the bundled editor page.
-            var popHtmlLink = $"{resourceFoldePath}/Html/rich_editor.html";
-
-            descriptionEditor.Source = popHtmlLink;
+            descriptionEditor.Source = $"{resourceFoldePath}/Html/rich_editor.html";
             descriptionEditor.Navigated += OnWebViewNavigated;
         }
      

@@ -19,9 +19,7 @@ namespace ResumeBuilderApp.Views
             this.viewModel = viewModel;
             BindingContext = viewModel;
 
-            var ssss = DependencyService.Get<IDeviceUtility>().GetResourceFolderPath() + "QuillBase/letter.html";
-
-            editor.Source = ssss;
+            editor.Source = DependencyService.Get<IDeviceUtility>().GetResourceFolderPath() + "QuillBase/letter.html";
             editor.Navigated += HandleNavigated;
         }
 

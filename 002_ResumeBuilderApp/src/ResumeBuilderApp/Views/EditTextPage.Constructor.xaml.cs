@@ -15,8 +15,7 @@ namespace ResumeBuilderApp.Views
             BuildPageLayout();
             BindingContext = this.viewModel = viewModel;
             // The editor is a local HTML file under the device's resource folder.
-            var filePath = DependencyService.Get<IDeviceUtility>().GetResourceFolderPath() + "/TinyMCE/EditTextInFormFile.html";
-            richTextEditor.Source = filePath;
+            richTextEditor.Source = DependencyService.Get<IDeviceUtility>().GetResourceFolderPath() + "/TinyMCE/EditTextInFormFile.html";
             richTextEditor.Navigated += OnNavigated;
         }
     }

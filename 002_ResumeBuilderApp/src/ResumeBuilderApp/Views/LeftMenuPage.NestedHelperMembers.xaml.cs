@@ -9,8 +9,7 @@ namespace ResumeBuilderApp.Views
 			internal bool Matches(LeftMenuItem item)
 			{
 				string itemData = item?.Data;
-				Resume currentResume = App.CurrentResume;
-				string resumeId = currentResume?.Uuid.ToString();
+				string resumeId = App.CurrentResume?.Uuid.ToString();
 				// A null item or null Data matches when no resume is open, since both sides are
 				// null.
 				return itemData == resumeId;

@@ -25,8 +25,7 @@ namespace ResumeBuilderApp.Views
             internal bool MatchesCurrentResume(LeftMenuItem item)
             {
                 string itemData = item?.Data;
-                Resume currentResume = App.CurrentResume;
-                string resumeId = currentResume?.Uuid.ToString();
+                string resumeId = App.CurrentResume?.Uuid.ToString();
                 // A null item and no current résumé both give null, so they compare equal and the
                 // entry counts as a match.
                 return itemData == resumeId;

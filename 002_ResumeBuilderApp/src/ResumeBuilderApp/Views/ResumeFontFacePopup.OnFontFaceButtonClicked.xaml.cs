@@ -27,8 +27,7 @@ namespace ResumeBuilderApp.Views
                 .Replace(StringResources.GetString(22974), "")
                 .Replace(StringResources.GetString(22971), "")
                 .Replace(StringResources.GetString(22945), StringResources.GetString(22959));
-            var kvp = resumeDesignViewModel.FontFaceOptions.FirstOrDefault(k => k.Value == fontName);
-            resumeDesignViewModel.SelectedFontFace = kvp;
+            resumeDesignViewModel.SelectedFontFace = resumeDesignViewModel.FontFaceOptions.FirstOrDefault(k => k.Value == fontName);
             await PopupNavigation.Instance.PopAsync(true);
         }
     }

@@ -22,9 +22,7 @@ namespace ResumeBuilderApp.Views
         {
             // Coordinates come from the IDeviceUtility registered with DependencyService for each
             // platform.
-            PointF pointF = DependencyService.Get<IDeviceUtility>().GetCoordinates(menuButton);
-
-            PointF point = pointF;
+            PointF point = DependencyService.Get<IDeviceUtility>().GetCoordinates(menuButton);
 
             if (Device.RuntimePlatform == Device.UWP)
             {

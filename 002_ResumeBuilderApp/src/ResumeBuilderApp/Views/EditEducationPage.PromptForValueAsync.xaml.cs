@@ -10,7 +10,7 @@ namespace ResumeBuilderApp.Views
 {
     public partial class EditEducationPage : ContentPage
     {
-        public async Task<(string, bool)> cv()
+        public async Task<(string, bool)> PromptForValueAsync()
         {
             string value = await DisplayPromptAsync("Add", "", "Save", "Cancel", "Enter Value", -1, Keyboard.Text, "");
             if (value != null)
